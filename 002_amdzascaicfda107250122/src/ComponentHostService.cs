@@ -1,0 +1,8 @@
+using Autodesk.Windows;
+
+public partial class ComponentHostService : IComponentHostService
+{
+    public ComponentHostService()
+    {
+    }
+}

@@ -1,0 +1,1758 @@
+using System;
+using System.Runtime.InteropServices;
+
+internal unsafe partial class Module1
+{
+    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+     System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
+     System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe extern static void* @new(ulong p0);
+    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+     System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
+     System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe extern static void delete(void* p0);
+    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+     System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
+     System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe extern static int wcscpy_s(char* p0, ulong p1, char* p2);
+    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+     System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
+     System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe extern static int RegCreateKeyExW(HKEY__* p0, char* p1, uint p2, char* p3, uint p4, uint p5, _SECURITY_ATTRIBUTES* p6, HKEY__** p7, uint* p8);
+    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+     System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
+     System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe extern static int RegOpenKeyExW(HKEY__* p0, char* p1, uint p2, uint p3, HKEY__** p4);
+    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+     System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
+     System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe extern static int ReleaseDC(HWND__* p0, HDC__* p1);
+    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+     System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
+     System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe extern static int GetDeviceCaps(HDC__* p0, int p1);
+    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+     System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
+     System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe extern static HWND__* GetDesktopWindow();
+    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+     System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
+     System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe extern static HDC__* GetDC(HWND__* p0);
+    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+     System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
+     System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe extern static int MoveWindow(HWND__* p0, int p1, int p2, int p3, int p4, int p5);
+    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+     System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
+     System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe extern static int GetClientRect(HWND__* p0, tagRECT* p1);
+
+    internal unsafe static char* GetWideString(
+        StringToWchar* value) {
+        return (char*)((long*)(value))[(int)0];
+    }
+
+    internal unsafe static void CreateAirlookManager() {
+        if ((AirlookManagerInstance == null)) {
+            AirlookManager* manager = ((AirlookManager*)(@new((ulong)20488)));
+            bool owned = false;
+            AirlookManager* result;
+            try {
+                result = manager;
+                owned = true;
+            }
+            finally {
+                if (!owned) {
+                    delete((void*)(manager));
+                }
+            }
+            AirlookManagerInstance = result;
+        }
+    }
+
+    internal unsafe static void DestroyAirlookManager() {
+        if ((AirlookManagerInstance != null)) {
+            delete((void*)(AirlookManagerInstance));
+        }
+        AirlookManagerInstance = null;
+    }
+
+    internal unsafe static AirlookManager* GetAirlookManager() {
+        return AirlookManagerInstance;
+    }
+
+    internal unsafe static void SetAirlookManagerPath(
+        AirlookManager* manager, 
+         char* path) {
+        wcscpy_s(((char*)(manager)), (ulong)1024, path);
+    }
+
+    internal unsafe static char* GetAirlookManagerPath(
+        AirlookManager* manager) {
+        return ((char*)(manager));
+    }
+
+    internal unsafe static void SetAirlookManagerText(
+        AirlookManager* manager, 
+         char* text) {
+    }
+
+    internal unsafe static AirlookManager* ConstructAirlookManager(
+        AirlookManager* manager) {
+        return manager;
+    }
+
+    internal unsafe static void DestructAirlookManager(
+        AirlookManager* manager) {
+    }
+
+    internal unsafe static void SetApplicationWindow(
+        AirlookManager* manager, 
+        HWND__* window)
+{
+        Autodesk.Windows.ComponentManager.ApplicationWindow = (System.IntPtr)((void*)(window));
+}
+
+    internal unsafe static HWND__* GetApplicationWindow(
+        AirlookManager* manager)
+{
+        System.IntPtr window = Autodesk.Windows.ComponentManager.ApplicationWindow;
+        return (HWND__*)((void*)(window));
+}
+
+    internal unsafe static bool IsWpfAvailable(
+        AirlookManager* manager) {
+        try {
+            new System.Windows.Window().ShowActivated = false;
+            return true;
+        }
+        catch (System.Exception) {
+            return false;
+        }
+    }
+
+    internal unsafe static string WcharToString(
+        char* value)
+{
+        return new string(value);
+}
+
+    internal unsafe static ApplicationMenuHost* ConstructApplicationMenuHost(
+        ApplicationMenuHost* host) {
+        *((long*)(host)) = 0;
+        ApplicationMenuImp* imp = ((ApplicationMenuImp*)(@new((ulong)1)));
+        bool owned = false;
+        ApplicationMenuImp* result;
+        try {
+            if ((imp != null)) {
+                result = ConstructApplicationMenuImp(imp);
+            }
+            else {
+                result = null;
+            }
+            owned = true;
+        }
+        finally {
+            if (!owned) {
+                delete((void*)(imp));
+            }
+        }
+        *((long*)(host)) = (long)(result);
+        return host;
+    }
+
+    internal unsafe static void DestructApplicationMenuHost(
+        ApplicationMenuHost* host) {
+        ApplicationMenuImp* imp = (ApplicationMenuImp*)((long*)(host))[(int)0];
+        if ((imp != null)) {
+            DestructApplicationMenuImp(imp);
+            delete((void*)(imp));
+        }
+        *((long*)(host)) = 0;
+    }
+
+    internal unsafe static void CreateApplicationMenuHost() {
+        if ((ApplicationMenuHostInstance == null)) {
+            ApplicationMenuHost* host = ((ApplicationMenuHost*)(@new((ulong)8)));
+            bool owned = false;
+            ApplicationMenuHost* result;
+            try {
+                if ((host != null)) {
+                    *((long*)(host)) = 0;
+                    ApplicationMenuImp* imp = ((ApplicationMenuImp*)(@new((ulong)1)));
+                    bool impOwned = false;
+                    ApplicationMenuImp* impResult;
+                    try {
+                        if ((imp != null)) {
+                            impResult = ConstructApplicationMenuImp(imp);
+                        }
+                        else {
+                            impResult = null;
+                        }
+                        impOwned = true;
+                    }
+                    finally {
+                        if (!impOwned) {
+                            delete((void*)(imp));
+                        }
+                    }
+                    *((long*)(host)) = (long)(impResult);
+                    result = host;
+                }
+                else {
+                    result = null;
+                }
+                owned = true;
+            }
+            finally {
+                if (!owned) {
+                    delete((void*)(host));
+                }
+            }
+            ApplicationMenuHostInstance = result;
+        }
+    }
+
+    internal unsafe static void DestroyApplicationMenuHost() {
+        ApplicationMenuHost* host = ApplicationMenuHostInstance;
+        if ((host != null)) {
+            ApplicationMenuImp* imp = (ApplicationMenuImp*)((long*)(host))[(int)0];
+            if ((imp != null)) {
+                DestructApplicationMenuImp(imp);
+                delete((void*)(imp));
+            }
+            *((long*)(host)) = 0;
+            delete((void*)(host));
+        }
+        ApplicationMenuHostInstance = null;
+    }
+
+    internal unsafe static ApplicationMenuHost* GetApplicationMenuHost() {
+        return ApplicationMenuHostInstance;
+    }
+
+    internal unsafe static void CustomizeApplicationMenu(
+        ApplicationMenuHost* host) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            CustomizeApplicationMenuImpl((ApplicationMenuImp*)imp);
+        }
+    }
+
+    internal unsafe static void HideApplicationMenu(
+        ApplicationMenuHost* host) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            HideApplicationMenuImpl((ApplicationMenuImp*)imp);
+        }
+    }
+
+    internal unsafe static void LoadApplicationMenu(
+        ApplicationMenuHost* host, 
+         char* pszFile) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            LoadApplicationMenuImpl((ApplicationMenuImp*)imp, pszFile);
+        }
+    }
+
+    internal unsafe static void AddRecentDocument(
+        ApplicationMenuHost* host, 
+         char* pszFile) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            AddRecentDocumentImpl((ApplicationMenuImp*)imp, pszFile);
+        }
+    }
+
+    internal unsafe static void ClearRecentDocuments(
+        ApplicationMenuHost* host) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            ClearRecentDocumentsImpl((ApplicationMenuImp*)imp);
+        }
+    }
+
+    internal unsafe static ApplicationMenuImp* ConstructApplicationMenuImp(
+        ApplicationMenuImp* imp) {
+        return imp;
+    }
+
+    internal unsafe static void DestructApplicationMenuImp(
+        ApplicationMenuImp* imp) {
+    }
+
+    internal unsafe static void CustomizeApplicationMenuImpl(
+        ApplicationMenuImp* imp) {
+        Autodesk.Windows.ApplicationMenu menu = Autodesk.Windows.ComponentManager.ApplicationMenu;
+        ((Autodesk.Windows.RibbonItem)(menu.RecentDocumentsButton)).IsVisible = false;
+        ((Autodesk.Windows.RibbonItem)(menu.OpenDocumentsButton)).IsVisible = false;
+        menu.IsDocumentViewButtonVisible = false;
+        ((Autodesk.Windows.RibbonItem)(menu.ExitButton)).Text = "Exit Simulation CFD";
+    }
+
+    internal unsafe static void HideApplicationMenuImpl(
+        ApplicationMenuImp* imp) {
+        Autodesk.Windows.ApplicationMenu menu = Autodesk.Windows.ComponentManager.ApplicationMenu;
+        ((Autodesk.Windows.RibbonItem)(menu.RecentDocumentsButton)).IsVisible = false;
+        ((Autodesk.Windows.RibbonItem)(menu.OpenDocumentsButton)).IsVisible = false;
+        ((Autodesk.Windows.RibbonItem)(menu.OptionsButton)).IsVisible = false;
+        ((Autodesk.Windows.RibbonItem)(menu.ExitButton)).IsVisible = false;
+        menu.IsDocumentViewButtonVisible = false;
+        menu.IsDocumentGroupByButtonVisible = false;
+        System.Windows.Rect rectX = menu.PlacementRectangle;
+        rectX.X = 0;
+        System.Windows.Rect rectY = menu.PlacementRectangle;
+        rectY.Y = 0;
+        System.Windows.Rect rectWidth = menu.PlacementRectangle;
+        rectWidth.Width = 0;
+        System.Windows.Rect rectHeight = menu.PlacementRectangle;
+        rectHeight.Height = 0;
+    }
+
+    internal unsafe static void LoadApplicationMenuImpl(
+        ApplicationMenuImp* imp, 
+         char* pszFile) {
+        System.Xml.XmlTextReader reader = new System.Xml.XmlTextReader(new string(pszFile));
+        reader.XmlResolver = null;
+        Autodesk.Windows.ComponentManager.ApplicationMenu.MenuContent = ((Autodesk.Windows.MenuContent)(System.Windows.Markup.XamlReader.Load((System.Xml.XmlReader)reader)));
+        reader.Close();
+    }
+
+    internal unsafe static void AddRecentDocumentImpl(
+        ApplicationMenuImp* imp, 
+         char* pszFile) {
+        if (System.IO.File.Exists(new string(pszFile))) {
+            Autodesk.Windows.RibbonItemCollection recentDocuments = Autodesk.Windows.ComponentManager.ApplicationMenu.MenuContent.RecentDocuments;
+            string fullName = new string(pszFile);
+            Autodesk.Windows.DocumentItem document = new Autodesk.Windows.DocumentItem();
+            document.FullName = fullName;
+            ((Autodesk.Windows.RibbonItem)(document)).Text = System.IO.Path.GetFileName(fullName);
+            System.DateTime lastWriteTime = System.IO.File.GetLastWriteTime(fullName);
+            document.LastWriteTime = lastWriteTime;
+            System.DateTime lastAccessTime = System.IO.File.GetLastAccessTime(fullName);
+            document.LastAccessTime = lastAccessTime;
+            int count = recentDocuments.Count;
+            ((Autodesk.Windows.RibbonItem)(document)).Id = "ID_RecentFile_" + count.ToString();
+            recentDocuments.Add(((Autodesk.Windows.RibbonItem)(document)));
+        }
+    }
+
+    internal unsafe static void ClearRecentDocumentsImpl(
+        ApplicationMenuImp* imp) {
+        Autodesk.Windows.ComponentManager.ApplicationMenu.MenuContent.RecentDocuments.Clear();
+    }
+
+    internal unsafe static Autodesk.Windows.RibbonItem FindApplicationMenuItem(
+        ApplicationMenuImp* imp, 
+        Autodesk.Windows.RibbonItemCollection items, 
+        string id) {
+        System.Collections.Generic.IEnumerator< Autodesk.Windows.RibbonItem> enumerator = items.GetEnumerator();
+        try {
+            while (enumerator.MoveNext()) {
+                Autodesk.Windows.RibbonItem item = enumerator.Current;
+                if ((item.Id == id)) {
+                    return item;
+                }
+                Autodesk.Windows.ApplicationMenuItem menuItem = (item as Autodesk.Windows.ApplicationMenuItem);
+                if ((menuItem != null)) {
+                    Autodesk.Windows.RibbonItemCollection children = menuItem.Items;
+                    if ((children.Count > 0)) {
+                        Autodesk.Windows.RibbonItem found = FindApplicationMenuItem(imp, children, id);
+                        if ((found != null)) {
+                            return found;
+                        }
+                    }
+                }
+            }
+        }
+        finally {
+            if ((enumerator != null)) {
+                enumerator.Dispose();
+            }
+        }
+        return null;
+    }
+
+    internal unsafe static void CreateInfoCenterHost(
+        HWND__* hParent) {
+        if ((InfoCenterHostInstance == null)) {
+            InfoCenterHost* host = ((InfoCenterHost*)(@new((ulong)8)));
+            bool owned = false;
+            InfoCenterHost* result;
+            try {
+                if ((host != null)) {
+                    InfoCenterImp* imp = ((InfoCenterImp*)(@new((ulong)8)));
+                    bool impOwned = false;
+                    InfoCenterImp* impResult;
+                    try {
+                        if ((imp != null)) {
+                            impResult = ConstructInfoCenterImp(imp, hParent);
+                        }
+                        else {
+                            impResult = null;
+                        }
+                        impOwned = true;
+                    }
+                    finally {
+                        if (!impOwned) {
+                            delete((void*)(imp));
+                        }
+                    }
+                    *((long*)(host)) = (long)(impResult);
+                    result = host;
+                }
+                else {
+                    result = null;
+                }
+                owned = true;
+            }
+            finally {
+                if (!owned) {
+                    delete((void*)(host));
+                }
+            }
+            InfoCenterHostInstance = result;
+        }
+    }
+
+    internal unsafe static void DestroyInfoCenterHost() {
+        InfoCenterHost* host = InfoCenterHostInstance;
+        if ((host != null)) {
+            InfoCenterImp* imp = (InfoCenterImp*)((long*)(host))[(int)0];
+            if ((imp != null)) {
+                DestructInfoCenterImp(imp);
+                delete((void*)(imp));
+            }
+            *((long*)(host)) = 0;
+            delete((void*)(host));
+        }
+        InfoCenterHostInstance = null;
+    }
+
+    internal unsafe static InfoCenterHost* GetInfoCenterHost() {
+        return InfoCenterHostInstance;
+    }
+
+    internal unsafe static InfoCenterHost* ConstructInfoCenterHost(
+        InfoCenterHost* host, 
+        HWND__* hParent)
+{
+        InfoCenterImp* imp = ((InfoCenterImp*)(@new((ulong)8)));
+        bool owned = false;
+        InfoCenterImp* result;
+        try {
+            if ((imp != null)) {
+                result = ConstructInfoCenterImp(imp, hParent);
+            }
+            else {
+                result = null;
+            }
+            owned = true;
+        }
+        finally {
+            if (!owned) {
+                delete((void*)(imp));
+            }
+        }
+        *((long*)(host)) = (long)(result);
+        return host;
+}
+
+    internal unsafe static void DestructInfoCenterHost(
+        InfoCenterHost* host) {
+        InfoCenterImp* imp = (InfoCenterImp*)((long*)(host))[(int)0];
+        if ((imp != null)) {
+            DestructInfoCenterImp(imp);
+            delete((void*)(imp));
+        }
+        *((long*)(host)) = 0;
+    }
+
+    internal unsafe static HWND__* GetInfoCenterWindow(
+        InfoCenterHost* host) {
+        return GetInfoCenterWindowImpl((InfoCenterImp*)((long*)(host))[(int)0]);
+    }
+
+    internal unsafe static void ExecuteInfoCenterItem(
+        InfoCenterHost* host) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            ExecuteInfoCenterItemImpl((InfoCenterImp*)imp);
+        }
+    }
+
+    internal static void OnRequestAuthorizedURL(
+        object sender, 
+        Autodesk.Internal.InfoCenter.RequestExchangeButtonUrlEventArgs args) {
+        args.FullUrl = "http://apps.exchange.autodesk.com/SCFD/Home/Index";
+    }
+
+    internal unsafe static void DestructInfoCenterImp(
+        InfoCenterImp* imp) {
+        Autodesk.Windows.ComponentManager.InfoCenterToolBar.InfoToolbarButtonClicked -= new System.EventHandler<Autodesk.Internal.InfoCenter.InfoToolbarItemClickedEventArgs>(ButtonClickedEvent);
+    }
+
+    internal unsafe static HWND__* GetInfoCenterWindowImpl(
+        InfoCenterImp* imp) {
+        System.IntPtr window = Autodesk.Windows.ComponentManager.InfoCenterToolBarHost.Handle;
+        return (HWND__*)((void*)(window));
+    }
+
+    internal unsafe static void SetInfoCenterItemVisible(
+        InfoCenterImp* imp, 
+        int index, 
+        bool visible) {
+        ((Autodesk.Private.Windows.ToolBars.ToolBarControl)(Autodesk.Windows.ComponentManager.InfoCenterToolBar)).Source.Items[index].IsVisible = visible;
+    }
+
+    internal unsafe static void ExecuteInfoCenterItemImpl(
+        InfoCenterImp* imp) {
+        Autodesk.Internal.InfoCenter.InfoToolbar toolbar = Autodesk.Windows.ComponentManager.InfoCenterToolBar;
+        Autodesk.Windows.RibbonItem item = ((Autodesk.Private.Windows.ToolBars.ToolBarControl)(toolbar)).Source.Items[1];
+        toolbar.Execute(((object)(item)));
+        ((Autodesk.Private.Windows.ToolBars.ToolBarControl)(Autodesk.Windows.ComponentManager.InfoCenterToolBar)).Source.Items[1].IsVisible = false;
+        ((Autodesk.Private.Windows.ToolBars.ToolBarControl)(Autodesk.Windows.ComponentManager.InfoCenterToolBar)).Source.Items[0].IsVisible = false;
+    }
+
+    internal unsafe static void CreateQuickAccessToolBarHost() {
+        if ((QuickAccessToolBarHostInstance == null)) {
+            QuickAccessToolBarHost* host = ((QuickAccessToolBarHost*)(@new((ulong)8)));
+            bool owned = false;
+            QuickAccessToolBarHost* result;
+            try {
+                if ((host != null)) {
+                    *((long*)(host)) = 0;
+                    QuickAccessToolBarImp* imp = ((QuickAccessToolBarImp*)(@new((ulong)8)));
+                    bool impOwned = false;
+                    QuickAccessToolBarImp* impResult;
+                    try {
+                        if ((imp != null)) {
+                            impResult = ConstructQuickAccessToolBarImp(imp);
+                        }
+                        else {
+                            impResult = null;
+                        }
+                        impOwned = true;
+                    }
+                    finally {
+                        if (!impOwned) {
+                            delete((void*)(imp));
+                        }
+                    }
+                    *((long*)(host)) = (long)(impResult);
+                    result = host;
+                }
+                else {
+                    result = null;
+                }
+                owned = true;
+            }
+            finally {
+                if (!owned) {
+                    delete((void*)(host));
+                }
+            }
+            QuickAccessToolBarHostInstance = result;
+        }
+    }
+
+    internal unsafe static void DestroyQuickAccessToolBarHost() {
+        QuickAccessToolBarHost* host = QuickAccessToolBarHostInstance;
+        if ((host != null)) {
+            QuickAccessToolBarImp* imp = (QuickAccessToolBarImp*)((long*)(host))[(int)0];
+            if ((imp != null)) {
+                DestructQuickAccessToolBarImp(imp);
+                delete((void*)(imp));
+            }
+            delete((void*)(host));
+        }
+        QuickAccessToolBarHostInstance = null;
+    }
+
+    internal unsafe static QuickAccessToolBarHost* GetQuickAccessToolBarHost() {
+        return QuickAccessToolBarHostInstance;
+    }
+
+    internal unsafe static QuickAccessToolBarHost* ConstructQuickAccessToolBarHost(
+        QuickAccessToolBarHost* host) {
+        *((long*)(host)) = 0;
+        QuickAccessToolBarImp* imp = ((QuickAccessToolBarImp*)(@new((ulong)8)));
+        bool owned = false;
+        QuickAccessToolBarImp* result;
+        try {
+            if ((imp != null)) {
+                result = ConstructQuickAccessToolBarImp(imp);
+            }
+            else {
+                result = null;
+            }
+            owned = true;
+        }
+        finally {
+            if (!owned) {
+                delete((void*)(imp));
+            }
+        }
+        *((long*)(host)) = (long)(result);
+        return host;
+    }
+
+    internal unsafe static void DestructQuickAccessToolBarHost(
+        QuickAccessToolBarHost* host) {
+        QuickAccessToolBarImp* imp = (QuickAccessToolBarImp*)((long*)(host))[(int)0];
+        if ((imp != null)) {
+            DestructQuickAccessToolBarImp(imp);
+            delete((void*)(imp));
+        }
+    }
+
+    internal unsafe static void AddQuickAccessItem(
+        QuickAccessToolBarHost* host, 
+        RibbonItemHost* item) {
+        if ((((long*)(host))[(int)0] != 0)) {
+            AddQuickAccessItemImpl((QuickAccessToolBarImp*)((long*)(host))[(int)0], GetRibbonItemFromBlock(GetRibbonItemBlock(item)));
+        }
+    }
+
+    internal unsafe static void AddQuickAccessSeparator(
+        QuickAccessToolBarHost* host, 
+        RibbonItemHost* item) {
+        if ((((long*)(host))[(int)0] != 0)) {
+            AddQuickAccessSeparatorImpl((QuickAccessToolBarImp*)((long*)(host))[(int)0], GetRibbonItemFromBlock(GetRibbonItemBlock(item)));
+        }
+    }
+
+    internal unsafe static void AddShareButton(
+        QuickAccessToolBarHost* host, 
+         char* text) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            AddShareButtonImpl((QuickAccessToolBarImp*)imp, text);
+        }
+    }
+
+    internal unsafe static void AddStandardButtons(
+        QuickAccessToolBarHost* host) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            AddStandardButtonsImpl((QuickAccessToolBarImp*)imp);
+        }
+    }
+
+    internal unsafe static void LoadQuickAccessState(
+        QuickAccessToolBarHost* host) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            LoadQuickAccessStateImpl((QuickAccessToolBarImp*)imp);
+        }
+    }
+
+    internal unsafe static void SaveQuickAccessState(
+        QuickAccessToolBarHost* host) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            SaveQuickAccessStateImpl((QuickAccessToolBarImp*)imp);
+        }
+    }
+
+    internal unsafe static void EnableQuickAccessToolBar(
+        QuickAccessToolBarHost* host, 
+        bool bEnabled) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            EnableQuickAccessToolBarImpl((QuickAccessToolBarImp*)imp, bEnabled);
+        }
+    }
+
+    internal unsafe static bool IsQuickAccessToolBarEnabled(
+        QuickAccessToolBarHost* host) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            return IsQuickAccessToolBarEnabledImpl((QuickAccessToolBarImp*)imp);
+        }
+        return false;
+    }
+
+    internal unsafe static void DestructQuickAccessToolBarImp(
+        QuickAccessToolBarImp* imp) {
+        FreeScopeBlock(((ScopeBlock*)(imp)));
+    }
+
+    internal unsafe static void AddShareButtonImpl(
+        QuickAccessToolBarImp* imp, 
+         char* text) {
+        Autodesk.Windows.ComponentManager.QuickAccessToolBar.DefaultCommands = (Autodesk.Windows.ToolBars.QuickAccessStandardCommands)(7);
+        Autodesk.Windows.RibbonButton button = new Autodesk.Windows.RibbonButton();
+        ((Autodesk.Windows.RibbonItem)(button)).Text = new string(text);
+        ((Autodesk.Windows.RibbonItem)(button)).Id = "ID_SaveShareFile";
+        System.Windows.Media.Imaging.BitmapImage image = new System.Windows.Media.Imaging.BitmapImage();
+        image.BeginInit();
+        image.UriSource = new System.Uri("pack://application:,,,/AirLookResources;component/QAT/AppMenu-SaveAs_Share_16.ico", System.UriKind.RelativeOrAbsolute);
+        image.EndInit();
+        ((Autodesk.Windows.RibbonItem)(button)).Image = image;
+        ((Autodesk.Windows.RibbonItem)(button)).ShowImage = true;
+        ((Autodesk.Windows.RibbonItem)(button)).ShowText = false;
+        Autodesk.Windows.ComponentManager.QuickAccessToolBar.AddStandardItem(((Autodesk.Windows.RibbonItem)(button)));
+        Autodesk.Windows.ComponentManager.QuickAccessToolBar.IsShowMenuBarCommandVisible = false;
+    }
+
+    internal unsafe static void AddStandardButtonsImpl(
+        QuickAccessToolBarImp* imp) {
+        Autodesk.Windows.ComponentManager.QuickAccessToolBar.DefaultCommands = (Autodesk.Windows.ToolBars.QuickAccessStandardCommands)(0);
+        // Options
+        Autodesk.Windows.RibbonButton optionsButton = new Autodesk.Windows.RibbonButton();
+        ((Autodesk.Windows.RibbonItem)(optionsButton)).Text = "Options";
+        ((Autodesk.Windows.RibbonItem)(optionsButton)).Id = "ID_Options";
+        ((Autodesk.Windows.RibbonItem)(optionsButton)).Description = "Options";
+
+        System.Windows.Media.Imaging.BitmapImage optionsImage = new System.Windows.Media.Imaging.BitmapImage();
+        optionsImage.BeginInit();
+        optionsImage.UriSource = new System.Uri("pack://application:,,,/AirLookResources;component/QAT/UJM_Options_16.ico", System.UriKind.RelativeOrAbsolute);
+        optionsImage.EndInit();
+        ((Autodesk.Windows.RibbonItem)(optionsButton)).Image = optionsImage;
+        ((Autodesk.Windows.RibbonItem)(optionsButton)).ShowImage = true;
+        ((Autodesk.Windows.RibbonItem)(optionsButton)).ShowText = false;
+        Autodesk.Windows.ComponentManager.QuickAccessToolBar.AddStandardItem(((Autodesk.Windows.RibbonItem)(optionsButton)));
+        // Exit
+        Autodesk.Windows.RibbonButton exitButton = new Autodesk.Windows.RibbonButton();
+        ((Autodesk.Windows.RibbonItem)(exitButton)).Text = "Exit";
+        ((Autodesk.Windows.RibbonItem)(exitButton)).Id = "ID_Exit";
+        ((Autodesk.Windows.RibbonItem)(exitButton)).Description = "Exit";
+
+        System.Windows.Media.Imaging.BitmapImage exitImage = new System.Windows.Media.Imaging.BitmapImage();
+        exitImage.BeginInit();
+        exitImage.UriSource = new System.Uri("pack://application:,,,/AirLookResources;component/QAT/UJM_Exit_16.ico", System.UriKind.RelativeOrAbsolute);
+        exitImage.EndInit();
+        ((Autodesk.Windows.RibbonItem)(exitButton)).Image = exitImage;
+        ((Autodesk.Windows.RibbonItem)(exitButton)).ShowImage = true;
+        ((Autodesk.Windows.RibbonItem)(exitButton)).ShowText = false;
+
+        Autodesk.Windows.ComponentManager.QuickAccessToolBar.AddStandardItem(((Autodesk.Windows.RibbonItem)(exitButton)));
+        Autodesk.Windows.ComponentManager.QuickAccessToolBar.IsShowMenuBarCommandVisible = false;
+        Autodesk.Windows.ComponentManager.QuickAccessToolBar.IsBelowRibbonCommandVisible = false;
+    }
+
+    internal unsafe static void AddQuickAccessItemImpl(
+        QuickAccessToolBarImp* imp, 
+        Autodesk.Windows.RibbonItem item) {
+        Autodesk.Windows.ComponentManager.QuickAccessToolBar.AddStandardItem(item);
+    }
+
+    internal unsafe static void AddQuickAccessSeparatorImpl(
+        QuickAccessToolBarImp* imp, 
+        Autodesk.Windows.RibbonItem item) {
+        ((Autodesk.Windows.ToolBars.ToolBarSource)(Autodesk.Windows.ComponentManager.QuickAccessToolBar)).AddSeparatorBeforeItem(item);
+    }
+
+    internal unsafe static Autodesk.Windows.RibbonItem FindQuickAccessItem(
+        QuickAccessToolBarImp* imp, 
+        string id) {
+        System.Collections.Generic.IEnumerator< Autodesk.Windows.RibbonItem> enumerator = ((Autodesk.Windows.ToolBars.ToolBarSource)(Autodesk.Windows.ComponentManager.QuickAccessToolBar)).Items.GetEnumerator();
+        try {
+            while (enumerator.MoveNext()) {
+                Autodesk.Windows.RibbonItem item = enumerator.Current;
+                if ((item.Id == id)) {
+                    return item;
+                }
+            }
+        }
+        finally {
+            if ((enumerator != null)) {
+                enumerator.Dispose();
+            }
+        }
+        return null;
+    }
+
+    internal unsafe static void LoadQuickAccessStateImpl(
+        QuickAccessToolBarImp* imp) {
+        string line;
+        System.IO.StreamReader reader;
+        string state = null;
+        string path = (new string(GetAirlookManagerDataFolder(GetAirlookManager()))) + "\\" + GetScopeBlockText(((ScopeBlock*)(imp)));
+        if ((System.IO.File.Exists(path) == true)) {
+            reader = new System.IO.StreamReader(path);
+            line = reader.ReadLine();
+            if ((line != null)) {
+                for (; ; ) {
+                    state += line;
+                    line = reader.ReadLine();
+                    if ((line == null)) {
+                        break;
+                    }
+                }
+            }
+            reader.Close();
+            Autodesk.Windows.ComponentManager.LoadState(state);
+        }
+    }
+
+    internal unsafe static void SaveQuickAccessStateImpl(
+        QuickAccessToolBarImp* imp) {
+        string path = (new string(GetAirlookManagerDataFolder(GetAirlookManager()))) + "\\" + GetScopeBlockText(((ScopeBlock*)(imp)));
+        System.IO.StreamWriter writer;
+        string state = Autodesk.Windows.ComponentManager.SaveState();
+        writer = new System.IO.StreamWriter(path);
+        writer.Write(state);
+        writer.Close();
+    }
+
+    internal unsafe static void EnableQuickAccessToolBarImpl(
+        QuickAccessToolBarImp* imp, 
+        bool bEnabled) {
+        ((Autodesk.Windows.ToolBars.ToolBarSource)(Autodesk.Windows.ComponentManager.QuickAccessToolBar)).IsEnabled = bEnabled;
+    }
+
+    internal unsafe static bool IsQuickAccessToolBarEnabledImpl(
+        QuickAccessToolBarImp* imp) {
+        return  ((Autodesk.Windows.ToolBars.ToolBarSource)(Autodesk.Windows.ComponentManager.QuickAccessToolBar)).IsEnabled;
+    }
+
+    internal unsafe static ScopeBlock* InitScopeBlock(
+        ScopeBlock* block) {
+        *((long*)(block)) = (long)GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return block;
+    }
+
+    internal unsafe static void FreeScopeBlock(
+        ScopeBlock* block) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(block))));
+        handle.Free();
+        *((long*)(block)) = 0;
+    }
+
+    internal unsafe static ScopeBlock* SetScopeBlockText(
+        ScopeBlock* block, 
+        string text) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(block))));
+        handle.Target = text;
+        return block;
+    }
+
+    internal unsafe static string GetScopeBlockText(
+        ScopeBlock* block) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(block))));
+        return ((string)(handle.Target));
+    }
+
+    internal unsafe static void DestructRibbonBarHost(
+        RibbonBarHost* host) {
+        RibbonBarImp* imp = (RibbonBarImp*)((long*)(host))[(int)0];
+        if ((imp != null)) {
+            DestructRibbonBarImp(imp);
+            delete((void*)(imp));
+        }
+        *((long*)(host)) = 0;
+    }
+
+    internal unsafe static bool LoadRibbonBar(
+        RibbonBarHost* host, 
+         char* pszFile) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            return  LoadRibbonBarImpl((RibbonBarImp*)imp, pszFile);
+        }
+        return false;
+    }
+
+    internal unsafe static HWND__* GetRibbonBarWindow(
+        RibbonBarHost* host) {
+        return GetRibbonBarWindowImpl((RibbonBarImp*)((long*)(host))[(int)0]);
+    }
+
+    internal unsafe static void RefreshRibbonBar(
+        RibbonBarHost* host) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            RefreshRibbonBarImpl((RibbonBarImp*)imp);
+        }
+    }
+
+    internal unsafe static void AttachRibbonBar(
+        RibbonBarHost* host, 
+        HWND__* hWnd) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            AttachRibbonBarImpl((RibbonBarImp*)imp, hWnd);
+        }
+    }
+
+    internal unsafe static void DetachRibbonBar(
+        RibbonBarHost* host) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            DetachRibbonBarImpl((RibbonBarImp*)imp);
+        }
+    }
+
+    internal unsafe static void ResizeRibbonBar(
+        RibbonBarHost* host, 
+        int cx, 
+        int cy) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            ResizeRibbonBarImpl((RibbonBarImp*)imp);
+        }
+    }
+
+    internal unsafe static bool HasRibbonTab(
+        RibbonBarHost* host, 
+         char* tabName) {
+        string name = new string(tabName);
+        Autodesk.Windows.RibbonTab tab = GetRibbonBarControl((RibbonBarImp*)((long*)(host))[(int)0]).FindTab(name);
+        return ((tab != null) ? true : false);
+    }
+
+    internal unsafe static void ActivateRibbonTab(
+        RibbonBarHost* host, 
+         char* tabName) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            ActivateRibbonTabImpl((RibbonBarImp*)imp, tabName);
+        }
+    }
+
+    internal unsafe static char* GetActiveRibbonTab(
+        RibbonBarHost* host) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            return  GetActiveRibbonTabImpl((RibbonBarImp*)imp);
+        }
+        return null;
+    }
+
+    internal unsafe static void SetRibbonTabText(
+        RibbonBarHost* host, 
+         char* tabName, 
+         char* text) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            SetRibbonTabTextImpl((RibbonBarImp*)imp, tabName, text);
+        }
+    }
+
+    internal unsafe static void RemoveRibbonTab(
+        RibbonBarHost* host, 
+         char* tabName) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            RemoveRibbonTabImpl((RibbonBarImp*)imp, tabName);
+        }
+    }
+
+    internal unsafe static void SetRibbonBarState(
+        RibbonBarHost* host, 
+        int state) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            SetRibbonBarStateImpl((RibbonBarImp*)imp, state);
+        }
+    }
+
+    internal unsafe static int GetRibbonBarState(
+        RibbonBarHost* host) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            return  GetRibbonBarStateImpl((RibbonBarImp*)imp);
+        }
+        return -1;
+    }
+
+    internal unsafe static void MinimizeRibbonBar(
+        RibbonBarHost* host) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            MinimizeRibbonBarImpl((RibbonBarImp*)imp);
+        }
+    }
+
+    internal unsafe static void RestoreRibbonBar(
+        RibbonBarHost* host) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            RestoreRibbonBarImpl((RibbonBarImp*)imp);
+        }
+    }
+
+    internal unsafe static void ResetRibbonBar(
+        RibbonBarHost* host) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            ResetRibbonBarImpl((RibbonBarImp*)imp);
+        }
+    }
+
+    internal unsafe static void EnableRibbonBar(
+        RibbonBarHost* host, 
+        bool bEnabled) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            EnableRibbonBarImpl((RibbonBarImp*)imp, bEnabled);
+        }
+    }
+
+    internal unsafe static bool IsRibbonBarEnabled(
+        RibbonBarHost* host) {
+        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        if ((imp != 0)) {
+            return  IsRibbonBarEnabledImpl((RibbonBarImp*)imp);
+        }
+        return false;
+    }
+
+    internal unsafe static HWND__* GetRibbonBarWindowImpl(
+        RibbonBarImp* imp) {
+        System.IntPtr window = AccessScopeRecordSource(((ScopeRecord*)(imp))).Handle;
+        return (HWND__*)((void*)(window));
+    }
+
+    internal unsafe static void ReadScreenDpi() {
+        HDC__* dc = GetDC(GetDesktopWindow());
+        if ((dc != null)) {
+            DpiX = GetDeviceCaps(dc, 88);
+            DpiX = ((DpiX != 0) ? DpiX : 96);
+            DpiY = GetDeviceCaps(dc, 90);
+            DpiY = ((DpiY != 0) ? DpiY : 96);
+            ReleaseDC(GetDesktopWindow(), dc);
+        }
+    }
+
+    internal unsafe static ContextSlot* InitContextSlot(
+        ContextSlot* slot, 
+        Autodesk.Windows.RibbonTab tab) {
+        *((long*)(slot)) = (long)GCHandle.ToIntPtr(GCHandle.Alloc(((object)(tab))));
+        return slot;
+    }
+
+    internal unsafe static void FreeContextSlot(
+        ContextSlot* slot) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(slot))));
+        handle.Free();
+        *((long*)(slot)) = 0;
+    }
+
+    internal unsafe static ContextSlot* SetContextSlotTab(
+        ContextSlot* slot, 
+        Autodesk.Windows.RibbonTab tab) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(slot))));
+        handle.Target = tab;
+        return slot;
+    }
+
+    internal unsafe static Autodesk.Windows.RibbonTab GetContextSlotTab(
+        ContextSlot* slot) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(slot))));
+        return ((Autodesk.Windows.RibbonTab)(handle.Target));
+    }
+
+    internal unsafe static ScopeRecord* InitScopeRecord(
+        ScopeRecord* record) {
+        *((long*)(record)) = (long)GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return record;
+    }
+
+    internal unsafe static void FreeScopeRecord(
+        ScopeRecord* record) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(record))));
+        handle.Free();
+        *((long*)(record)) = 0;
+    }
+
+    internal unsafe static ScopeRecord* SetScopeRecordSource(
+        ScopeRecord* record, 
+        System.Windows.Interop.HwndSource source) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(record))));
+        handle.Target = source;
+        return record;
+    }
+
+    internal unsafe static System.Windows.Interop.HwndSource GetScopeRecordSource(
+        ScopeRecord* record) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(record))));
+        return ((System.Windows.Interop.HwndSource)(handle.Target));
+    }
+
+    internal unsafe static System.Windows.Interop.HwndSource AccessScopeRecordSource(
+        ScopeRecord* record) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(record))));
+        return ((System.Windows.Interop.HwndSource)(handle.Target));
+    }
+
+    internal unsafe static ContextRecord* InitContextRecord(
+        ContextRecord* record) {
+        *((long*)(record)) = (long)GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return record;
+    }
+
+    internal unsafe static void FreeContextRecord(
+        ContextRecord* record) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(record))));
+        handle.Free();
+        *((long*)(record)) = 0;
+    }
+
+    internal unsafe static ContextRecord* SetContextRecordControl(
+        ContextRecord* record, 
+        CFDRibbonControl control) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(record))));
+        handle.Target = control;
+        return record;
+    }
+
+    internal unsafe static CFDRibbonControl GetContextRecordControl(
+        ContextRecord* record) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(record))));
+        return ((CFDRibbonControl)(handle.Target));
+    }
+
+    internal unsafe static CFDRibbonControl AccessContextRecordControl(
+        ContextRecord* record) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(record))));
+        return ((CFDRibbonControl)(handle.Target));
+    }
+
+    internal unsafe static ContextBlock* InitContextBlock(
+        ContextBlock* block, 
+        Autodesk.Windows.RibbonItem item) {
+        *((long*)(block)) = (long)GCHandle.ToIntPtr(GCHandle.Alloc(((object)(item))));
+        return block;
+    }
+
+    internal unsafe static void FreeContextBlock(
+        ContextBlock* block) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(block))));
+        handle.Free();
+        *((long*)(block)) = 0;
+    }
+
+    internal unsafe static Autodesk.Windows.RibbonItem GetContextBlockItem(
+        ContextBlock* block) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(block))));
+        return ((Autodesk.Windows.RibbonItem)(handle.Target));
+    }
+
+    internal unsafe static Autodesk.Windows.RibbonItem AccessContextBlockItem(
+        ContextBlock* block) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(block))));
+        return ((Autodesk.Windows.RibbonItem)(handle.Target));
+    }
+
+    internal unsafe static ContextBlock* SetContextBlockItem(
+        ContextBlock* block, 
+        Autodesk.Windows.RibbonItem item) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(block))));
+        handle.Target = item;
+        return block;
+    }
+
+    internal unsafe static StatusBarHost* ConstructStatusBarHost(
+        StatusBarHost* host, 
+        HWND__* hWndApplicationStatusBar) {
+        StatusBarImp* imp = ((StatusBarImp*)(@new((ulong)1)));
+        bool owned = false;
+        StatusBarImp* result;
+        try {
+            if ((imp != null)) {
+                result = ConstructStatusBarImp(imp, hWndApplicationStatusBar);
+            }
+            else {
+                result = null;
+            }
+            owned = true;
+        }
+        finally {
+            if (!owned) {
+                delete((void*)(imp));
+            }
+        }
+        *((long*)(host)) = (long)(result);
+        return host;
+    }
+
+    internal unsafe static void DestructStatusBarHost(
+        StatusBarHost* host) {
+        StatusBarImp* imp = (StatusBarImp*)((long*)(host))[(int)0];
+        if ((imp != null)) {
+            DestructStatusBarImp(imp);
+            delete((void*)(imp));
+        }
+        *((long*)(host)) = 0;
+    }
+
+    internal unsafe static StatusBarHost* GetStatusBarHost() {
+        return StatusBarHostInstance;
+    }
+
+    internal unsafe static StatusBarImp* ConstructStatusBarImp(
+        StatusBarImp* imp, 
+        HWND__* hWndApplicationStatusBar) {
+        return imp;
+    }
+
+    internal unsafe static void DestructStatusBarImp(
+        StatusBarImp* imp) {
+    }
+
+    internal unsafe static ToolTipHost* ConstructToolTipHost(
+        ToolTipHost* host) {
+        *((long*)(host)) = 0;
+        ToolTipImp* imp = ((ToolTipImp*)(@new((ulong)8)));
+        bool owned = false;
+        ToolTipImp* result;
+        try {
+            if ((imp != null)) {
+                result = ConstructToolTipImp(imp);
+            }
+            else {
+                result = null;
+            }
+            owned = true;
+        }
+        finally {
+            if (!owned) {
+                delete((void*)(imp));
+            }
+        }
+        *((long*)(host)) = (long)(result);
+        return host;
+    }
+
+    internal unsafe static void DestructToolTipHost(
+        ToolTipHost* host) {
+        ToolTipImp* imp = (ToolTipImp*)((long*)(host))[(int)0];
+        if ((imp != null)) {
+            DestructToolTipImp(imp);
+            delete((void*)(imp));
+        }
+        *((long*)(host)) = 0;
+    }
+
+    internal unsafe static void CreateToolTipHost() {
+        if ((ToolTipHostInstance == null)) {
+            ToolTipHost* host = ((ToolTipHost*)(@new((ulong)8)));
+            bool owned = false;
+            ToolTipHost* result;
+            try {
+                if ((host != null)) {
+                    *((long*)(host)) = 0;
+                    ToolTipImp* imp = ((ToolTipImp*)(@new((ulong)8)));
+                    bool impOwned = false;
+                    ToolTipImp* impResult;
+                    try {
+                        if ((imp != null)) {
+                            impResult = ConstructToolTipImp(imp);
+                        }
+                        else {
+                            impResult = null;
+                        }
+                        impOwned = true;
+                    }
+                    finally {
+                        if (!impOwned) {
+                            delete((void*)(imp));
+                        }
+                    }
+                    *((long*)(host)) = (long)(impResult);
+                    result = host;
+                }
+                else {
+                    result = null;
+                }
+                owned = true;
+            }
+            finally {
+                if (!owned) {
+                    delete((void*)(host));
+                }
+            }
+            ToolTipHostInstance = result;
+        }
+    }
+
+    internal unsafe static void DestroyToolTipHost() {
+        ToolTipHost* host = ToolTipHostInstance;
+        if ((host != null)) {
+            ToolTipImp* imp = (ToolTipImp*)((long*)(host))[(int)0];
+            if ((imp != null)) {
+                DestructToolTipImp(imp);
+                delete((void*)(imp));
+            }
+            *((long*)(host)) = 0;
+            delete((void*)(host));
+        }
+        ToolTipHostInstance = null;
+    }
+
+    internal unsafe static ToolTipHost* GetToolTipHost() {
+        return ToolTipHostInstance;
+    }
+
+    internal unsafe static void ShowToolTip(
+        ToolTipHost* host, 
+         char* pszXamlFile, 
+         char* pszKey) {
+        ShowToolTipImpl((ToolTipImp*)((long*)(host))[(int)0], pszXamlFile, pszKey);
+    }
+
+    internal unsafe static void CloseToolTip(
+        ToolTipHost* host, 
+        bool bImmediately) {
+        CloseToolTipImpl((ToolTipImp*)((long*)(host))[(int)0], bImmediately);
+    }
+
+    internal unsafe static void DestructToolTipImp(
+        ToolTipImp* imp) {
+        FreeInstanceBlock(((InstanceBlock*)(imp)));
+    }
+
+    internal unsafe static void ShowToolTipImpl(
+        ToolTipImp* imp, 
+         char* pszXamlFile, 
+         char* pszKey) {
+        string key = new string(pszKey);
+        string xamlFile = new string(pszXamlFile);
+        AccessInstanceBlockToolTip(((InstanceBlock*)(imp))).ContentSource = new Autodesk.Windows.UriKey(new System.Uri(xamlFile), key);
+        AccessInstanceBlockToolTip(((InstanceBlock*)(imp))).IsHelpEnabled = true;
+        AccessInstanceBlockToolTip(((InstanceBlock*)(imp))).Show();
+    }
+
+    internal unsafe static void CloseToolTipImpl(
+        ToolTipImp* imp, 
+        bool bImmediately) {
+        AccessInstanceBlockToolTip(((InstanceBlock*)(imp))).Close(bImmediately);
+    }
+
+    internal unsafe static InstanceBlock* InitInstanceBlock(
+        InstanceBlock* block) {
+        *((long*)(block)) = (long)GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return block;
+    }
+
+    internal unsafe static void FreeInstanceBlock(
+        InstanceBlock* block) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(block))));
+        handle.Free();
+        *((long*)(block)) = 0;
+    }
+
+    internal unsafe static InstanceBlock* SetInstanceBlockToolTip(
+        InstanceBlock* block, 
+        Autodesk.Internal.Windows.ToolTip toolTip) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(block))));
+        handle.Target = toolTip;
+        return block;
+    }
+
+    internal unsafe static Autodesk.Internal.Windows.ToolTip AccessInstanceBlockToolTip(
+        InstanceBlock* block) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(block))));
+        return ((Autodesk.Internal.Windows.ToolTip)(handle.Target));
+    }
+
+    internal unsafe static VaultHost* ConstructVaultHost(
+        VaultHost* host) {
+        *((long*)(host)) = 0;
+        vaultImp* imp = ((vaultImp*)(@new((ulong)64)));
+        bool owned = false;
+        vaultImp* result;
+        try {
+            if ((imp != null)) {
+                result = ConstructVaultImp(imp);
+            }
+            else {
+                result = null;
+            }
+            owned = true;
+        }
+        finally {
+            if (!owned) {
+                delete((void*)(imp));
+            }
+        }
+        *((long*)(host)) = (long)(result);
+        return host;
+    }
+
+    internal unsafe static void DestructVaultHost(
+        VaultHost* host) {
+        vaultImp* imp = (vaultImp*)((long*)(host))[(int)0];
+        if ((imp != null)) {
+            DestructVaultImp(imp);
+            delete((void*)(imp));
+        }
+        *((long*)(host)) = 0;
+    }
+
+    internal unsafe static void CreateVaultHost() {
+        if ((VaultHostInstance == null)) {
+            VaultHost* host = ((VaultHost*)(@new((ulong)8)));
+            bool owned = false;
+            VaultHost* result;
+            try {
+                if ((host != null)) {
+                    *((long*)(host)) = 0;
+                    vaultImp* imp = ((vaultImp*)(@new((ulong)64)));
+                    bool impOwned = false;
+                    vaultImp* impResult;
+                    try {
+                        if ((imp != null)) {
+                            impResult = ConstructVaultImp(imp);
+                        }
+                        else {
+                            impResult = null;
+                        }
+                        impOwned = true;
+                    }
+                    finally {
+                        if (!impOwned) {
+                            delete((void*)(imp));
+                        }
+                    }
+                    *((long*)(host)) = (long)(impResult);
+                    result = host;
+                }
+                else {
+                    result = null;
+                }
+                owned = true;
+            }
+            finally {
+                if (!owned) {
+                    delete((void*)(host));
+                }
+            }
+            VaultHostInstance = result;
+        }
+    }
+
+    internal unsafe static void DestroyVaultHost() {
+        VaultHost* host = VaultHostInstance;
+        if ((host != null)) {
+            vaultImp* imp = (vaultImp*)((long*)(host))[(int)0];
+            if ((imp != null)) {
+                DestructVaultImp(imp);
+                delete((void*)(imp));
+            }
+            *((long*)(host)) = 0;
+            delete((void*)(host));
+        }
+        VaultHostInstance = null;
+    }
+
+    internal unsafe static VaultHost* GetVaultHost() {
+        return VaultHostInstance;
+    }
+
+    internal unsafe static void VaultLogin(
+        VaultHost* host) {
+        VaultLoginImpl((vaultImp*)((long*)(host))[(int)0]);
+    }
+
+    internal unsafe static void VaultLogout(
+        VaultHost* host) {
+        VaultLogoutImpl((vaultImp*)((long*)(host))[(int)0]);
+    }
+
+    internal unsafe static bool IsVaultLoggedIn(
+        VaultHost* host) {
+        return  IsVaultLoggedInImpl((vaultImp*)((long*)(host))[(int)0]);
+    }
+
+    internal unsafe static bool IsVaultConnected(
+        VaultHost* host) {
+        return  IsVaultConnectedImpl((vaultImp*)((long*)(host))[(int)0]);
+    }
+
+    internal unsafe static bool VaultCheckIn(
+        VaultHost* host, 
+         char* localFile, 
+        long folderId, 
+        long attachmentFileId, 
+         char* comment) {
+        return  VaultCheckInImpl((vaultImp*)((long*)(host))[(int)0], localFile, folderId, attachmentFileId, comment);
+    }
+
+    internal unsafe static char* VaultDownload(
+        VaultHost* host, 
+         char* source, 
+         char** result, 
+         char* destination) {
+        return  VaultDownloadImpl((vaultImp*)((long*)(host))[(int)0], source, result, destination);
+    }
+
+    internal unsafe static bool VaultSelect(
+        VaultHost* host, 
+        int type, 
+        long* id, 
+         char** path) {
+        return  VaultSelectImpl((vaultImp*)((long*)(host))[(int)0], type, id, path);
+    }
+
+    internal unsafe static char* GetVaultPath(
+        VaultHost* host) {
+        return  GetVaultPathImpl((vaultImp*)((long*)(host))[(int)0]);
+    }
+
+    internal unsafe static HWND__* GetVaultParentWindow(
+        vaultImp* imp)
+{
+        System.IntPtr window = Autodesk.Windows.ComponentManager.InfoCenterToolBarHost.Handle;
+        return (HWND__*)((void*)(window));
+}
+
+    internal unsafe static void VaultAutoLogin(
+        vaultImp* imp) {
+        Autodesk.DataManagement.Client.Framework.Vault.Forms.Settings.LoginSettings settings = new Autodesk.DataManagement.Client.Framework.Vault.Forms.Settings.LoginSettings();
+        settings.AutoLoginMode = (Autodesk.DataManagement.Client.Framework.Vault.Forms.Settings.LoginSettings.AutoLoginModeValues)(3);
+        _ = Autodesk.DataManagement.Client.Framework.Forms.Library.ApplicationConfiguration;
+        SetThreadLocalSlotConnection(((ThreadLocalSlot*)(imp)), Autodesk.DataManagement.Client.Framework.Vault.Forms.Library.Login(settings));
+        if ((((object)GetThreadLocalSlotConnection(((ThreadLocalSlot*)(imp)))) != null)) {
+            Autodesk.DataManagement.Client.Framework.Forms.Library.ApplicationPreferences.Save();
+        }
+    }
+
+    internal unsafe static void VaultLoginImpl(
+        vaultImp* imp) {
+        Autodesk.DataManagement.Client.Framework.Vault.Forms.Settings.LoginSettings settings = new Autodesk.DataManagement.Client.Framework.Vault.Forms.Settings.LoginSettings();
+        _ = Autodesk.DataManagement.Client.Framework.Forms.Library.ApplicationConfiguration;
+        SetThreadLocalSlotConnection(((ThreadLocalSlot*)(imp)), Autodesk.DataManagement.Client.Framework.Vault.Forms.Library.Login(settings));
+        if ((((object)GetThreadLocalSlotConnection(((ThreadLocalSlot*)(imp)))) != null)) {
+            Autodesk.DataManagement.Client.Framework.Forms.Library.ApplicationPreferences.Save();
+        }
+    }
+
+    internal unsafe static void VaultLogoutImpl(
+        vaultImp* imp) {
+        Autodesk.DataManagement.Client.Framework.Vault.Library.ConnectionManager.LogOut(GetThreadLocalSlotConnection(((ThreadLocalSlot*)(imp))));
+        GetThreadLocalSlotConnection(((ThreadLocalSlot*)(imp)));
+    }
+
+    internal unsafe static bool IsVaultLoggedInImpl(
+        vaultImp* imp) {
+        if ((((object)GetThreadLocalSlotConnection(((ThreadLocalSlot*)(imp)))) != null)) {
+            return  AccessThreadLocalSlotConnection(((ThreadLocalSlot*)(imp))).IsConnected;
+        }
+        return false;
+    }
+
+    internal unsafe static bool IsVaultSupported(
+        vaultImp* imp) {
+        return true;
+    }
+
+    internal unsafe static bool IsVaultConnectedImpl(
+        vaultImp* imp) {
+        if ((((object)GetThreadLocalSlotConnection(((ThreadLocalSlot*)(imp)))) != null)) {
+            return  AccessThreadLocalSlotConnection(((ThreadLocalSlot*)(imp))).IsConnected;
+        }
+        return false;
+    }
+
+    internal unsafe static bool VaultCheckInImpl(
+        vaultImp* imp, 
+         char* localFile, 
+        long folderId, 
+        long attachmentFileId, 
+         char* comment) {
+        Autodesk.Connectivity.WebServices.FileAssocParam[] assocParams = null;
+        Autodesk.DataManagement.Client.Framework.Vault.Currency.Entities.FileIteration fileIteration = null;
+        Autodesk.Connectivity.WebServices.Folder folder = null;
+        if ((((object)GetThreadLocalSlotConnection(((ThreadLocalSlot*)(imp)))) == null)) {
+            return false;
+        }
+        if ((AccessThreadLocalSlotConnection(((ThreadLocalSlot*)(imp))).IsConnected == false)) {
+            return false;
+        }
+
+        // first, get Folder containing this file
+        try {
+            folder = AccessThreadLocalSlotConnection(((ThreadLocalSlot*)(imp))).WebServiceManager.DocumentService.GetFolderById(folderId);
+        }
+        catch (System.Web.Services.Protocols.SoapException) {
+            // If the saveAs file is being saved to root, looking up the old Folder's parent
+            // will cause an error, so we look up the root instead.
+            folder = AccessThreadLocalSlotConnection(((ThreadLocalSlot*)(imp))).WebServiceManager.DocumentService.GetFolderById(((long)(1)));
+        }
+        catch (System.Exception exc) {
+            System.Windows.Forms.MessageBox.Show("Vault upload failed. " + exc.Message);
+            return false;
+        }
+
+        string fileName = System.IO.Path.GetFileName(new string(localFile));
+        string checkinComment = new string(comment);
+        Autodesk.Connectivity.WebServices.File[] foundFiles = AccessThreadLocalSlotConnection(((ThreadLocalSlot*)(imp))).WebServiceManager.DocumentService.GetLatestFilesByFolderId(folder.Id, false);
+        bool fileExists = false;
+        long existingFileId = -1;
+        if ((foundFiles != null)) {
+            if ((foundFiles.Length > 0)) {
+                for (int index = 0; (index < foundFiles.Length); index = (index + 1))
+                {
+                    Autodesk.Connectivity.WebServices.File candidate = foundFiles[index];
+                    if ((candidate.Name == fileName)) {
+                        existingFileId = candidate.Id;
+                        fileExists = true;
+                    }
+                }
+            }
+        }
+        try {
+            Autodesk.Connectivity.WebServices.File attachedFile = AccessThreadLocalSlotConnection(((ThreadLocalSlot*)(imp))).WebServiceManager.DocumentService.GetFileById(attachmentFileId);
+            long attachedFolderId = attachedFile.FolderId;
+            assocParams = new Autodesk.Connectivity.WebServices.FileAssocParam[1];
+            assocParams[0] = new Autodesk.Connectivity.WebServices.FileAssocParam();
+            assocParams[0].CldFileId = attachedFile.Id;
+            assocParams[0].ExpectedVaultPath = AccessThreadLocalSlotConnection(((ThreadLocalSlot*)(imp))).WebServiceManager.DocumentService.GetFolderById(attachedFolderId).FullName;
+            assocParams[0].RefId = "null";
+            assocParams[0].Source = "null";
+            assocParams[0].Typ = (Autodesk.Connectivity.WebServices.AssociationType)(1);
+        }
+        catch (System.Web.Services.Protocols.SoapException) {
+            assocParams = null;
+        }
+        Autodesk.DataManagement.Client.Framework.Currency.FilePathAbsolute localPath = new Autodesk.DataManagement.Client.Framework.Currency.FilePathAbsolute(new string(localFile));
+        try {
+            if ((fileExists == true)) {
+                long[] iterationIds = new long[1];
+                iterationIds[0] = existingFileId;
+                AccessThreadLocalSlotConnection(((ThreadLocalSlot*)(imp))).FileManager.GetLatestFilesByIterationIds(iterationIds).TryGetValue(existingFileId, out fileIteration);
+                Autodesk.DataManagement.Client.Framework.Vault.Settings.AcquireFilesSettings acquireSettings = new Autodesk.DataManagement.Client.Framework.Vault.Settings.AcquireFilesSettings(GetThreadLocalSlotConnection(((ThreadLocalSlot*)(imp))), true);
+                acquireSettings.DefaultAcquisitionOption = Autodesk.DataManagement.Client.Framework.Vault.Settings.AcquireFilesSettings.AcquisitionOption.Checkout;
+                acquireSettings.AddEntityToAcquire(((Autodesk.DataManagement.Client.Framework.Vault.Currency.Entities.IEntity)(fileIteration)));
+                System.Collections.IEnumerator acquireResults = ((System.Collections.IEnumerable)(AccessThreadLocalSlotConnection(((ThreadLocalSlot*)(imp))).FileManager.AcquireFiles(acquireSettings).FileResults)).GetEnumerator();
+                acquireResults.MoveNext();
+                fileIteration = ((Autodesk.DataManagement.Client.Framework.Vault.Results.FileAcquisitionResult)(acquireResults.Current)).File;
+                fileIteration = AccessThreadLocalSlotConnection(((ThreadLocalSlot*)(imp))).FileManager.CheckinFile(fileIteration, checkinComment, false, assocParams, (Autodesk.Connectivity.WebServices.BOM)null, true, (string)null, fileIteration.FileClassification, fileIteration.IsHidden, localPath);
+            }
+            else {
+                Autodesk.DataManagement.Client.Framework.Vault.Currency.Entities.Folder parentFolder = new Autodesk.DataManagement.Client.Framework.Vault.Currency.Entities.Folder(GetThreadLocalSlotConnection(((ThreadLocalSlot*)(imp))), folder);
+                AccessThreadLocalSlotConnection(((ThreadLocalSlot*)(imp))).FileManager.AddFile(parentFolder, checkinComment, assocParams, (Autodesk.Connectivity.WebServices.BOM)null, ((Autodesk.Connectivity.WebServices.FileClassification)(0)), false, localPath);
+            }
+        }
+        catch (System.Exception exc) {
+            System.Windows.Forms.MessageBox.Show("Vault upload failed. " + exc.Message);
+            return false;
+        }
+        return true;
+    }
+
+    internal unsafe static bool IsVaultEnabled(
+        vaultImp* imp) {
+        return true;
+    }
+
+    internal unsafe static void DeleteVaultSettings(
+        vaultImp* imp) {
+        string path = (new string(GetAirlookManagerDataFolder(GetAirlookManager()))) + "//vault.dat";
+        if ((System.IO.File.Exists(path) == true)) {
+            System.IO.File.Delete(path);
+        }
+    }
+
+    internal unsafe static void ResetVault(
+        vaultImp* imp) {
+    }
+
+    internal unsafe static ThreadLocalSlot* InitThreadLocalSlot(
+        ThreadLocalSlot* slot) {
+        *((long*)(slot)) = (long)GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return slot;
+    }
+
+    internal unsafe static ThreadLocalSlot* InitThreadLocalSlot(
+        ThreadLocalSlot* slot, 
+        Autodesk.DataManagement.Client.Framework.Vault.Currency.Connections.Connection connection) {
+        *((long*)(slot)) = (long)GCHandle.ToIntPtr(GCHandle.Alloc(((object)(connection))));
+        return slot;
+    }
+
+    internal unsafe static void FreeThreadLocalSlot(
+        ThreadLocalSlot* slot) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(slot))));
+        handle.Free();
+        *((long*)(slot)) = 0;
+    }
+
+    internal unsafe static ThreadLocalSlot* SetThreadLocalSlotConnection(
+        ThreadLocalSlot* slot, 
+        Autodesk.DataManagement.Client.Framework.Vault.Currency.Connections.Connection connection) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(slot))));
+        handle.Target = connection;
+        return slot;
+    }
+
+    internal unsafe static ThreadLocalSlot* SetThreadLocalSlotConnection(
+        ThreadLocalSlot* slot, 
+        ThreadLocalSlot* source) {
+        Autodesk.DataManagement.Client.Framework.Vault.Currency.Connections.Connection value = GetThreadLocalSlotConnection(source);
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(slot))));
+        handle.Target = value;
+        return slot;
+    }
+
+    internal unsafe static Autodesk.DataManagement.Client.Framework.Vault.Currency.Connections.Connection GetThreadLocalSlotConnection(
+        ThreadLocalSlot* slot) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(slot))));
+        return ((Autodesk.DataManagement.Client.Framework.Vault.Currency.Connections.Connection)(handle.Target));
+    }
+
+    internal unsafe static Autodesk.DataManagement.Client.Framework.Vault.Currency.Connections.Connection AccessThreadLocalSlotConnection(
+        ThreadLocalSlot* slot) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(slot))));
+        return ((Autodesk.DataManagement.Client.Framework.Vault.Currency.Connections.Connection)(handle.Target));
+    }
+
+    internal unsafe static ThreadLocalBlock* InitThreadLocalBlock(
+        ThreadLocalBlock* block) {
+        *((long*)(block)) = (long)GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return block;
+    }
+
+    internal unsafe static void FreeThreadLocalBlock(
+        ThreadLocalBlock* block) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(block))));
+        handle.Free();
+        *((long*)(block)) = 0;
+    }
+
+    internal unsafe static ModuleBlock* InitModuleBlock(
+        ModuleBlock* block) {
+        *((long*)(block)) = (long)GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return block;
+    }
+
+    internal unsafe static void FreeModuleBlock(
+        ModuleBlock* block) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(block))));
+        handle.Free();
+        *((long*)(block)) = 0;
+    }
+
+    internal unsafe static ModuleBlock* SetModuleBlockEntities(
+        ModuleBlock* block, 
+        System.Collections.Generic.List<Autodesk.DataManagement.Client.Framework.Vault.Currency.Entities.IEntity> entities) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(block))));
+        handle.Target = entities;
+        return block;
+    }
+
+    internal unsafe static System.Collections.Generic.List<Autodesk.DataManagement.Client.Framework.Vault.Currency.Entities.IEntity> GetModuleBlockEntities(
+        ModuleBlock* block) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(block))));
+        return ((System.Collections.Generic.List<Autodesk.DataManagement.Client.Framework.Vault.Currency.Entities.IEntity>)(handle.Target));
+    }
+
+    internal unsafe static ProcessHandleBlock* InitProcessHandleBlock(
+        ProcessHandleBlock* block) {
+        *((long*)(block)) = (long)GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return block;
+    }
+
+    internal unsafe static void FreeProcessHandleBlock(
+        ProcessHandleBlock* block) {
+        GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(block))));
+        handle.Free();
+        *((long*)(block)) = 0;
+    }
+}
