@@ -48,6 +48,16 @@ public partial class RibbonCommandHandler : ICommand
 		return true;
 	}
 
+	// Runs the executed ribbon item's command in the host: posts it to the application window as WM_COMMAND.
+	public virtual unsafe void Execute(object e)
+	{
+		Autodesk.Windows.RibbonCommandItem item = e as Autodesk.Windows.RibbonCommandItem;
+		if (item != null && item.CommandParameter != null)
+		{
+			Module1.PostMessageW((HWND__*)((void*)Autodesk.Windows.ComponentManager.ApplicationWindow), 273, (ulong)System.Convert.ToInt64(item.CommandParameter), 0);
+		}
+	}
+
 	public void RaiseCanExecuteChanged()
 	{
 		raise_CanExecuteChanged(this, EventArgs.Empty);

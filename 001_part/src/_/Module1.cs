@@ -47,261 +47,262 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     [System.Security.SecurityCritical()]
     public static extern unsafe void* EncodePointer(void* Ptr);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "new", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void* @new(uint p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "delete", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void delete(void* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "DeleteArray", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void DeleteArray(void* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", EntryPoint = "__ExceptionPtrCopy", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void __ExceptionPtrCopy(void* p0, void* p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "DeleteCriticalSection", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("OLEAUT32.dll", EntryPoint = "SysStringByteLen", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe uint SysStringByteLen(char* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_CxxThrowException", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_waccess", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int _waccess(char* p0, int p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "wcsrchr", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe char* FindLastChar(char* p0,
                                             [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_wremove", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int _wremove(char* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("OLEAUT32.dll", EntryPoint = "SysAllocStringByteLen", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe char* SysAllocStringByteLen(sbyte* p0, uint p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("OLEAUT32.dll", EntryPoint = "VariantCopy", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int VariantCopy(tagVARIANT* p0, tagVARIANT* p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("USER32.dll", EntryPoint = "MessageBoxW", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int MessageBoxW(HWND__* p0, char* p1, char* p2, uint p3);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", EntryPoint = "OrphanAll", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void OrphanAll(std._Container_base0* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "DeleteFileW", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int DeleteFileW(char* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "__CxxQueryExceptionSize", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern int __CxxQueryExceptionSize();
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "__CxxDetectRethrow", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int __CxxDetectRethrow(void* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "fclose", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int fclose(_iobuf* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "wcscpy_s", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int wcscpy_s(char* p0, uint p1, char* p2);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "FindNextFileW", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int FindNextFileW(void* p0, _WIN32_FIND_DATAW* p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "RemoveDirectoryW", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int RemoveDirectoryW(char* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "fwrite", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe uint fwrite(void* p0, uint p1, uint p2, _iobuf* p3);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "FindClose", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int FindClose(void* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "__CxxUnregisterExceptionObject", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "__CxxExceptionFilter", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "fread", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe uint fread(void* p0, uint p1, uint p2, _iobuf* p3);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "fopen_s", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int fopen_s(_iobuf** p0, sbyte* p1, sbyte* p2);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "remove", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int remove(sbyte* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_wstat64i32", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int _wstat64i32(char* p0, _stat64i32* p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_wmkdir", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int _wmkdir(char* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "__CxxRegisterExceptionObject", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_wgetenv", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe char* _wgetenv(char* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "memmove", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void* memmove(void* p0, void* p1, uint p2);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "FindFirstFileW", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void* FindFirstFileW(char* p0, _WIN32_FIND_DATAW* p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCP100.dll", EntryPoint = "ThrowLengthError", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void ThrowLengthError(sbyte* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "ConstructException", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe std.exception* ConstructException(std.exception* p0, std.exception* p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "ConstructException", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe std.exception* ConstructException(std.exception* p0, sbyte** p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "DestructException", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void DestructException(std.exception* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_wfopen_s", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int _wfopen_s(_iobuf** p0, char* p1, char* p2);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_wfopen", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe _iobuf* _wfopen(char* p0, char* p1);
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "AllocateArray", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void* AllocateArray(uint p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_wcsupr_s", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int _wcsupr_s(char* p0, uint p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_wcslwr", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe char* _wcslwr(char* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("ADVAPI32.dll", EntryPoint = "RegCloseKey", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int RegCloseKey(HKEY__* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "wcscat_s", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int wcscat_s(char* p0, uint p1, char* p2);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("ADVAPI32.dll", EntryPoint = "RegOpenKeyExW", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int RegOpenKeyExW(HKEY__* p0, char* p1, uint p2, uint p3, HKEY__** p4);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "mbstowcs_s", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int mbstowcs_s(uint* p0, char* p1, uint p2, sbyte* p3, uint p4);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "wcstombs_s", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int wcstombs_s(uint* p0, sbyte* p1, uint p2, char* p3, uint p4);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "GetLastError", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern uint GetLastError();
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "FormatMessageW", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe uint FormatMessageW(uint p0, void* p1, uint p2, uint p3, char* p4, uint p5, sbyte** p6);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("ADVAPI32.dll", EntryPoint = "RegQueryValueExW", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int RegQueryValueExW(HKEY__* p0, char* p1, uint* p2, uint* p3, byte* p4, uint* p5);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_wfindfirst64i32", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
@@ -309,7 +310,7 @@ internal partial class Module1
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void* _getFiberPtrId();
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_amsg_exit", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
@@ -317,22 +318,22 @@ internal partial class Module1
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern void __security_init_cookie();
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "Sleep", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern void Sleep(uint p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_cexit", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern void _cexit();
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "__FrameUnwindFilter", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention =
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "terminate", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
@@ -3686,5 +3687,301 @@ internal partial class Module1
         methodHandle = module.ResolveMethodHandle(((int)(((void*)(methodToken)))));
         functionPointer = methodHandle.GetFunctionPointer();
         return ((delegate*<void*>)(functionPointer.ToPointer()));
+    }
+    internal static unsafe void aoy(std.jr* h, uint _Count) {
+        uint s;
+        uint t;
+        _tagDsPushInSignal** @as;
+        s = SignalVectorSize(h);
+        if (((s + _Count) > SignalVectorCapacity(h)))
+        {
+            t = SignalVectorGrowTo(h, (s + _Count));
+            @as = apx(t, null);
+            SignalVectorUmove(h, ((_tagDsPushInSignal**)(*((int*)h))), ((_tagDsPushInSignal**)(*((int*)(((int)h) + 4)))), @as);
+            if ((*((int*)h) != 0))
+            {
+                delete(((void*)(*((int*)h))));
+            }
+            *((int*)h) = ((int)(@as));
+            *((int*)(((int)h) + 4)) = (((int)(@as)) + ((int)((s * 4u))));
+            *((int*)(((int)h) + 8)) = (((int)(@as)) + ((int)((t * 4u))));
+        }
+    }
+    internal static unsafe _tagDsPushInSignal** apx(uint _Count, _tagDsPushInSignal** __unnamed001) {
+        return ((_tagDsPushInSignal**)(@new((_Count * 4u))));
+    }
+    internal static unsafe void asn(std.ko* h, uint _Count) {
+        uint s;
+        uint t;
+        CadTaggedEntity** @as;
+        s = EntityVectorSize(h);
+        if (((s + _Count) > EntityVectorCapacity(h)))
+        {
+            t = EntityVectorGrowTo(h, (s + _Count));
+            @as = atm(t, null);
+            EntityVectorUmove(h, ((CadTaggedEntity**)(*((int*)h))), ((CadTaggedEntity**)(*((int*)(((int)h) + 4)))), @as);
+            if ((*((int*)h) != 0))
+            {
+                delete(((void*)(*((int*)h))));
+            }
+            *((int*)h) = ((int)(@as));
+            *((int*)(((int)h) + 4)) = (((int)(@as)) + ((int)((s * 4u))));
+            *((int*)(((int)h) + 8)) = (((int)(@as)) + ((int)((t * 4u))));
+        }
+    }
+    internal static unsafe CadTaggedEntity** atm(uint _Count, CadTaggedEntity** __unnamed001) {
+        return ((CadTaggedEntity**)(@new((_Count * 4u))));
+    }
+    internal static unsafe void avc(std.kw* h, uint _Count) {
+        uint s;
+        uint t;
+        CadTagGroup** @as;
+        s = GroupVectorSize(h);
+        if (((s + _Count) > GroupVectorCapacity(h)))
+        {
+            t = GroupVectorGrowTo(h, (s + _Count));
+            @as = awc(t, null);
+            GroupVectorUmove(h, ((CadTagGroup**)(*((int*)h))), ((CadTagGroup**)(*((int*)(((int)h) + 4)))), @as);
+            if ((*((int*)h) != 0))
+            {
+                delete(((void*)(*((int*)h))));
+            }
+            *((int*)h) = ((int)(@as));
+            *((int*)(((int)h) + 4)) = (((int)(@as)) + ((int)((s * 4u))));
+            *((int*)(((int)h) + 8)) = (((int)(@as)) + ((int)((t * 4u))));
+        }
+    }
+    internal static unsafe CadTagGroup** awc(uint _Count, CadTagGroup** __unnamed001) {
+        return ((CadTagGroup**)(@new((_Count * 4u))));
+    }
+    internal static unsafe void aze(std.cd* h, uint _Count) {
+        uint s;
+        uint t;
+        Prop_Part_Base** @as;
+        s = PartVectorSize(h);
+        if (((s + _Count) > PartVectorCapacity(h)))
+        {
+            t = PartVectorGrowTo(h, (s + _Count));
+            @as = baf(t, null);
+            PartVectorUmove(h, ((Prop_Part_Base**)(*((int*)h))), ((Prop_Part_Base**)(*((int*)(((int)h) + 4)))), @as);
+            if ((*((int*)h) != 0))
+            {
+                delete(((void*)(*((int*)h))));
+            }
+            *((int*)h) = ((int)(@as));
+            *((int*)(((int)h) + 4)) = (((int)(@as)) + ((int)((s * 4u))));
+            *((int*)(((int)h) + 8)) = (((int)(@as)) + ((int)((t * 4u))));
+        }
+    }
+    internal static unsafe Prop_Part_Base** baf(uint _Count, Prop_Part_Base** __unnamed001) {
+        return ((Prop_Part_Base**)(@new((_Count * 4u))));
+    }
+    internal static unsafe void bct(std.ob* h, uint _Count) {
+        uint s;
+        uint t;
+        void** @as;
+        s = HandleVectorSize(h);
+        if (((s + _Count) > HandleVectorCapacity(h)))
+        {
+            t = HandleVectorGrowTo(h, (s + _Count));
+            @as = bee(t, null);
+            HandleVectorUmove(h, ((void**)(*((int*)h))), ((void**)(*((int*)(((int)h) + 4)))), @as);
+            if ((*((int*)h) != 0))
+            {
+                delete(((void*)(*((int*)h))));
+            }
+            *((int*)h) = ((int)(@as));
+            *((int*)(((int)h) + 4)) = (((int)(@as)) + ((int)((s * 4u))));
+            *((int*)(((int)h) + 8)) = (((int)(@as)) + ((int)((t * 4u))));
+        }
+    }
+    internal static unsafe void** bee(uint _Count, void** __unnamed001) {
+        return ((void**)(@new((_Count * 4u))));
+    }
+    internal static unsafe void akk(Prop_Model_Revit* h, Autodesk.Revit.DB.Document document, Unitsys_Props_Base* units) {
+        Autodesk.Revit.DB.UnitType[] s = new Autodesk.Revit.DB.UnitType[] { Autodesk.Revit.DB.UnitType.UT_Length, Autodesk.Revit.DB.UnitType.UT_Mass,
+            Autodesk.Revit.DB.UnitType.UT_HVAC_Temperature, Autodesk.Revit.DB.UnitType.UT_HVAC_Pressure };
+        Autodesk.Revit.DB.Units t = document.GetUnits();
+        *((int*)(((int)h) + 856)) = ((int)(document.DisplayUnitSystem));
+        for (int @as = 0; (@as < 4); @as = (@as + 1))
+        {
+            Autodesk.Revit.DB.DisplayUnitType by = t.GetFormatOptions(s[@as]).DisplayUnits;
+            string @do = by.ToString();
+            char* fp = ((char*)(((int)units) + 8 + (@as * 132)));
+            int hr = 0;
+            *((int*)(((int)units) + 4 + (@as * 132))) = ((int)(by));
+            for (; ((hr < @do.Length) && (hr < 63)); hr = (hr + 1))
+            {
+                *(fp + hr) = @do[hr];
+            }
+            *(fp + hr) = '\0';
+        }
+    }
+    internal static unsafe Prop_Model_Base* ayj(Prop_Model_Base* h, int id) {
+        int s;
+        s = 0;
+        do {
+            *((int*)(((int)h) + s)) = 0;
+            s = (s + 4);
+        } while ((s < 976));
+        *((int*)(((int)h) + 8)) = id;
+        PartVectorConstruct(((std.cd*)(((int)h) + 936)));
+        return h;
+    }
+    internal static unsafe void bbw(std.ny* materials) {
+        *((int*)(((int)materials) + 4)) = *((int*)materials);
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool bca(Topo_Body_Base* h) {
+        return (h != null);
+    }
+    internal static void akn(int hr) {
+        System.Runtime.InteropServices.Marshal.ThrowExceptionForHR(hr);
+    }
+    internal static void aml() {
+    }
+    internal static void axt() {
+    }
+    internal static void bbv() {
+    }
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static bool aix;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static bool aiy;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static bool aiz;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static bool aji;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static int aja;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static uint ajm;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static unsafe delegate*<void>* ajn;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static unsafe delegate*<void>* ajo;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static uint __native_dllmain_reason = uint.MaxValue;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static uint __native_vcclrit_reason = uint.MaxValue;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static __enative_startup_state __native_startup_state;
+    [System.Security.SecurityCritical()]
+    internal static unsafe int _atexit_m(delegate*<void> func) {
+        fixed (uint* s = &ajm)
+        fixed (delegate*<void>** t = &ajo)
+        fixed (delegate*<void>** @as = &ajn)
+        {
+            return _atexit_helper(func, s, t, @as);
+        }
+    }
+    [System.Security.SecurityCritical()]
+    internal static unsafe void _exit_list_helper(uint __exit_list_size, delegate*<void>** __ponexitend_e, delegate*<void>** __ponexitbegin_e) {
+        delegate*<void>* h;
+        delegate*<void>* s;
+        delegate*<void> t;
+        if ((__exit_list_size == 0u))
+        {
+            return;
+        }
+        s = ((delegate*<void>*)(DecodePointer(*((void**)(__ponexitbegin_e)))));
+        h = ((delegate*<void>*)(DecodePointer(*((void**)(__ponexitend_e)))));
+        if ((s != null) && (h != null))
+        {
+            while ((((uint)(h)) > ((uint)(s))))
+            {
+                h = ((delegate*<void>*)(((int)(h)) - 4));
+                t = ((delegate*<void>)(((void*)(*((int*)(h))))));
+                *((int*)(h)) = 0;
+                if ((t != null))
+                {
+                    t();
+                }
+            }
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(((void*)(s))));
+        }
+        *((void**)(__ponexitbegin_e)) = EncodePointer(null);
+        *((void**)(__ponexitend_e)) = *((void**)(__ponexitbegin_e));
+    }
+    [System.Security.SecurityCritical()]
+    internal static unsafe void _app_exit_callback() {
+        fixed (delegate*<void>** s = &__onexitend_app_domain)
+        fixed (delegate*<void>** t = &__onexitbegin_app_domain)
+        {
+            _exit_list_helper(__exit_list_size_app_domain, s, t);
+        }
+    }
+    [System.Security.SecurityCritical()]
+    internal static unsafe void _exit_callback() {
+        fixed (delegate*<void>** s = &ajo)
+        fixed (delegate*<void>** t = &ajn)
+        {
+            _exit_list_helper(ajm, s, t);
+        }
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool bex() {
+        return true;
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool bey() {
+        return false;
+    }
+    [System.Security.SecurityCritical()]
+    internal static unsafe void bfb() {
+        if (NeedsNativeInitialization())
+        {
+            DefaultDomainCallback(null);
+        }
+    }
+    [System.Security.SecurityCritical()]
+    internal static unsafe void bfs() {
+        if (aix || aiz)
+        {
+            UninitializeDefaultDomain(null);
+        }
+    }
+    [System.Security.SecurityCritical()]
+    internal static unsafe void bfp(b.LanguageSupport* h) {
+        if (System.AppDomain.CurrentDomain.IsDefaultAppDomain())
+        {
+            InitializeDefaultAppDomain(h);
+            if (bex() && !aix)
+            {
+                GcRootSetTarget(((pd*)(h)), "The C++ module failed to load during process initialization.\n");
+                _initatexit_m();
+                RegisterReleaseFactories();
+                RegisterTagGroupCleanup();
+                RegisterPartCleanup();
+                aix = true;
+            }
+        }
+        GcRootSetTarget(((pd*)(h)), "The C++ module failed to load during appdomain initialization.\n");
+        initializationState = b.Progress.State.Started;
+        _initatexit_app_domain();
+        aiy = true;
+        initializationState = b.Progress.State.Completed;
+        domainInitialized = 1;
+        InitializeUninitializer(h);
+    }
+    [System.Security.SecurityCritical()]
+    internal static unsafe void bgf(object value) {
+        lockHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(value)).ToPointer();
+    }
+    [System.Security.SecurityCritical()]
+    internal static unsafe object bgg() {
+        if ((lockHandle == null))
+        {
+            return null;
+        }
+        return System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(lockHandle)).Target;
+    }
+    [System.Security.SecurityCritical()]
+    internal static unsafe void bgh() {
+        if ((lockHandle != null))
+        {
+            System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(lockHandle)).Free();
+            lockHandle = null;
+        }
     }
 }

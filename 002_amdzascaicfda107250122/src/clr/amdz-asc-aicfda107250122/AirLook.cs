@@ -3,47 +3,39 @@ using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
 {
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint="new64", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
      System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
      System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe extern static void* @new(ulong p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
-     System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
-     System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe extern static void delete(void* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+    [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint="wcscpy_s64", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
      System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
      System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe extern static int wcscpy_s(char* p0, ulong p1, char* p2);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+    [System.Runtime.InteropServices.DllImport("ADVAPI32.dll", EntryPoint="RegCreateKeyExW", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
      System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
      System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe extern static int RegCreateKeyExW(HKEY__* p0, char* p1, uint p2, char* p3, uint p4, uint p5, _SECURITY_ATTRIBUTES* p6, HKEY__** p7, uint* p8);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
-     System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
-     System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe extern static int RegOpenKeyExW(HKEY__* p0, char* p1, uint p2, uint p3, HKEY__** p4);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+    [System.Runtime.InteropServices.DllImport("USER32.dll", EntryPoint="ReleaseDC", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
      System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
      System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe extern static int ReleaseDC(HWND__* p0, HDC__* p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+    [System.Runtime.InteropServices.DllImport("GDI32.dll", EntryPoint="GetDeviceCaps", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
      System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
      System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe extern static int GetDeviceCaps(HDC__* p0, int p1);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+    [System.Runtime.InteropServices.DllImport("USER32.dll", EntryPoint="GetDesktopWindow", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
      System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
      System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe extern static HWND__* GetDesktopWindow();
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+    [System.Runtime.InteropServices.DllImport("USER32.dll", EntryPoint="GetDC", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
      System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
      System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe extern static HDC__* GetDC(HWND__* p0);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+    [System.Runtime.InteropServices.DllImport("USER32.dll", EntryPoint="MoveWindow", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
      System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
      System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe extern static int MoveWindow(HWND__* p0, int p1, int p2, int p3, int p4, int p5);
-    [System.Runtime.InteropServices.DllImport("", EntryPoint="", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+    [System.Runtime.InteropServices.DllImport("USER32.dll", EntryPoint="GetClientRect", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
      System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
      System.Security.SuppressUnmanagedCodeSecurity]
     internal unsafe extern static int GetClientRect(HWND__* p0, tagRECT* p1);
@@ -59,7 +51,7 @@ internal unsafe partial class Module1
             bool owned = false;
             AirlookManager* result;
             try {
-                result = manager;
+                result = ConstructAirlookManager(manager);
                 owned = true;
             }
             finally {
@@ -100,6 +92,10 @@ internal unsafe partial class Module1
 
     internal unsafe static AirlookManager* ConstructAirlookManager(
         AirlookManager* manager) {
+        for (int field = 0; (field < 10); field = (field + 1)) {
+            *((char*)(((long)(manager)) + (field * 2048))) = '\0';
+        }
+        *((long*)(((long)(manager)) + 20480)) = 0;
         return manager;
     }
 
@@ -771,7 +767,7 @@ internal unsafe partial class Module1
         string line;
         System.IO.StreamReader reader;
         string state = null;
-        string path = (new string(GetAirlookManagerDataFolder(GetAirlookManager()))) + "\\" + GetScopeBlockText(((ScopeBlock*)(imp)));
+        string path = (new string(GetAirlookManagerPath(GetAirlookManager()))) + System.IO.Path.DirectorySeparatorChar + GetScopeBlockText(((ScopeBlock*)(imp)));
         if ((System.IO.File.Exists(path) == true)) {
             reader = new System.IO.StreamReader(path);
             line = reader.ReadLine();
@@ -791,7 +787,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void SaveQuickAccessStateImpl(
         QuickAccessToolBarImp* imp) {
-        string path = (new string(GetAirlookManagerDataFolder(GetAirlookManager()))) + "\\" + GetScopeBlockText(((ScopeBlock*)(imp)));
+        string path = (new string(GetAirlookManagerPath(GetAirlookManager()))) + System.IO.Path.DirectorySeparatorChar + GetScopeBlockText(((ScopeBlock*)(imp)));
         System.IO.StreamWriter writer;
         string state = Autodesk.Windows.ComponentManager.SaveState();
         writer = new System.IO.StreamWriter(path);
@@ -1644,7 +1640,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void DeleteVaultSettings(
         vaultImp* imp) {
-        string path = (new string(GetAirlookManagerDataFolder(GetAirlookManager()))) + "//vault.dat";
+        string path = (new string(GetAirlookManagerPath(GetAirlookManager()))) + "//vault.dat";
         if ((System.IO.File.Exists(path) == true)) {
             System.IO.File.Delete(path);
         }
@@ -1754,5 +1750,482 @@ internal unsafe partial class Module1
         GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(*((long*)(block))));
         handle.Free();
         *((long*)(block)) = 0;
+    }
+
+    [System.Runtime.InteropServices.DllImport("USER32.dll", EntryPoint="PostMessageW", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+     System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
+     System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe extern static int PostMessageW(HWND__* p0, uint p1, ulong p2, long p3);
+    [System.Runtime.InteropServices.DllImport("USER32.dll", EntryPoint="SetParent", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+     System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
+     System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe extern static HWND__* SetParent(HWND__* p0, HWND__* p1);
+    [System.Runtime.InteropServices.DllImport("USER32.dll", EntryPoint="GetParent", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
+     System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
+     System.Security.SuppressUnmanagedCodeSecurity]
+    internal unsafe extern static HWND__* GetParent(HWND__* p0);
+
+    internal unsafe static AirlookManager* AirlookManagerInstance;
+    internal unsafe static ApplicationMenuHost* ApplicationMenuHostInstance;
+    internal unsafe static InfoCenterHost* InfoCenterHostInstance;
+    internal unsafe static QuickAccessToolBarHost* QuickAccessToolBarHostInstance;
+    internal unsafe static StatusBarHost* StatusBarHostInstance;
+    internal unsafe static ToolTipHost* ToolTipHostInstance;
+    internal unsafe static VaultHost* VaultHostInstance;
+    internal static int DpiX = 96;
+    internal static int DpiY = 96;
+
+    // The manager's product fields: ten 1024-wchar fields, the path (GetAirlookManagerPath) first.
+    internal unsafe static char* avm(
+        AirlookManager* manager) {
+        return ((char*)(((long)(manager)) + 2048));
+    }
+
+    internal unsafe static char* avo(
+        AirlookManager* manager) {
+        return ((char*)(((long)(manager)) + 4096));
+    }
+
+    internal unsafe static char* avq(
+        AirlookManager* manager) {
+        return ((char*)(((long)(manager)) + 6144));
+    }
+
+    internal unsafe static char* avs(
+        AirlookManager* manager) {
+        return ((char*)(((long)(manager)) + 8192));
+    }
+
+    internal unsafe static char* avu(
+        AirlookManager* manager) {
+        return ((char*)(((long)(manager)) + 10240));
+    }
+
+    internal unsafe static char* avw(
+        AirlookManager* manager) {
+        return ((char*)(((long)(manager)) + 12288));
+    }
+
+    internal unsafe static char* avy(
+        AirlookManager* manager) {
+        return ((char*)(((long)(manager)) + 14336));
+    }
+
+    internal unsafe static char* awa(
+        AirlookManager* manager) {
+        return ((char*)(((long)(manager)) + 16384));
+    }
+
+    internal unsafe static StringToWchar* SetStringToWchar(
+        StringToWchar* value, 
+        string text) {
+        if ((((long*)(value))[(int)0] != 0)) {
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(((long*)(value))[(int)0]));
+        }
+        ((long*)(value))[(int)0] = ((text != null) ? (long)System.Runtime.InteropServices.Marshal.StringToHGlobalUni(text) : 0);
+        return value;
+    }
+
+    internal unsafe static InfoCenterImp* ConstructInfoCenterImp(
+        InfoCenterImp* imp, 
+        HWND__* hParent) {
+        Autodesk.Internal.InfoCenter.InfoToolbar toolbar = Autodesk.Windows.ComponentManager.InfoCenterToolBar;
+        toolbar.InfoToolbarButtonClicked += new System.EventHandler<Autodesk.Internal.InfoCenter.InfoToolbarItemClickedEventArgs>(ButtonClickedEvent);
+        toolbar.RequestExchangeButtonUrl += new System.EventHandler<Autodesk.Internal.InfoCenter.RequestExchangeButtonUrlEventArgs>(OnRequestAuthorizedURL);
+        toolbar.CommunicationCenterConnector = new CommCtrConnector();
+        SetParent(GetInfoCenterWindowImpl(imp), hParent);
+        return imp;
+    }
+
+    internal static void ButtonClickedEvent(
+        object sender, 
+        Autodesk.Internal.InfoCenter.InfoToolbarItemClickedEventArgs args) {
+        new RibbonCommandHandler().Execute(args.Item);
+    }
+
+    internal unsafe static QuickAccessToolBarImp* ConstructQuickAccessToolBarImp(
+        QuickAccessToolBarImp* imp) {
+        InitScopeBlock(((ScopeBlock*)(imp)));
+        SetScopeBlockText(((ScopeBlock*)(imp)), "QuickAccessToolBar.xml");
+        return imp;
+    }
+
+    internal unsafe static ToolTipImp* ConstructToolTipImp(
+        ToolTipImp* imp) {
+        InitInstanceBlock(((InstanceBlock*)(imp)));
+        SetInstanceBlockToolTip(((InstanceBlock*)(imp)), new Autodesk.Internal.Windows.ToolTip());
+        return imp;
+    }
+
+    internal unsafe static void CreateStatusBarHost(
+        HWND__* hWndApplicationStatusBar) {
+        if ((StatusBarHostInstance == null)) {
+            StatusBarHost* host = ((StatusBarHost*)(@new((ulong)8)));
+            bool owned = false;
+            StatusBarHost* result;
+            try {
+                if ((host != null)) {
+                    result = ConstructStatusBarHost(host, hWndApplicationStatusBar);
+                }
+                else {
+                    result = null;
+                }
+                owned = true;
+            }
+            finally {
+                if (!owned) {
+                    delete((void*)(host));
+                }
+            }
+            StatusBarHostInstance = result;
+        }
+    }
+
+    internal unsafe static void DestroyStatusBarHost() {
+        StatusBarHost* host = StatusBarHostInstance;
+        if ((host != null)) {
+            DestructStatusBarHost(host);
+            delete((void*)(host));
+        }
+        StatusBarHostInstance = null;
+    }
+
+    // A RibbonItemHost holds the ContextBlock of a ribbon, application menu or QAT item at 0.
+    internal unsafe static RibbonItemHost* ConstructRibbonItemHost(
+        RibbonItemHost* host, 
+        RibbonBarHost* ribbonBar, 
+         char* pszId) {
+        string id = new string(pszId);
+        Autodesk.Windows.RibbonItem item = null;
+        if (((ribbonBar != null) && (((long*)(ribbonBar))[(int)0] != 0))) {
+            item = FindRibbonBarItem((RibbonBarImp*)((long*)(ribbonBar))[(int)0], id);
+        }
+        if ((item == null)) {
+            item = FindApplicationMenuItem(null, Autodesk.Windows.ComponentManager.ApplicationMenu.MenuContent.Items, id);
+        }
+        if ((item == null)) {
+            item = FindQuickAccessItem(null, id);
+        }
+        InitContextBlock(((ContextBlock*)(host)), item);
+        return host;
+    }
+
+    internal unsafe static void DestructRibbonItemHost(
+        RibbonItemHost* host) {
+        FreeContextBlock(((ContextBlock*)(host)));
+    }
+
+    internal unsafe static ContextBlock* GetRibbonItemBlock(
+        RibbonItemHost* host) {
+        return ((ContextBlock*)(host));
+    }
+
+    internal unsafe static Autodesk.Windows.RibbonItem GetRibbonItemFromBlock(
+        ContextBlock* block) {
+        return AccessContextBlockItem(block);
+    }
+
+    internal unsafe static Autodesk.Windows.RibbonItem FindRibbonBarItem(
+        RibbonBarImp* imp, 
+        string id) {
+        return GetRibbonBarControl(imp).FindItem(id);
+    }
+
+    // The ribbon bar's imp: the HwndSource that hosts the control (ScopeRecord) at 0, the
+    // CFDRibbonControl (ContextRecord) at 8, the active tab's name (StringToWchar) at 16.
+    internal unsafe static RibbonBarHost* ConstructRibbonBarHost(
+        RibbonBarHost* host) {
+        *((long*)(host)) = 0;
+        RibbonBarImp* imp = ((RibbonBarImp*)(@new((ulong)24)));
+        bool owned = false;
+        RibbonBarImp* result;
+        try {
+            if ((imp != null)) {
+                result = ConstructRibbonBarImp(imp);
+            }
+            else {
+                result = null;
+            }
+            owned = true;
+        }
+        finally {
+            if (!owned) {
+                delete((void*)(imp));
+            }
+        }
+        *((long*)(host)) = (long)(result);
+        return host;
+    }
+
+    internal unsafe static RibbonBarImp* ConstructRibbonBarImp(
+        RibbonBarImp* imp) {
+        InitScopeRecord(((ScopeRecord*)(imp)));
+        InitContextRecord(((ContextRecord*)(((long)(imp)) + 8)));
+        ((long*)(imp))[(int)2] = 0;
+        SetContextRecordControl(((ContextRecord*)(((long)(imp)) + 8)), new CFDRibbonControl());
+        return imp;
+    }
+
+    internal unsafe static void DestructRibbonBarImp(
+        RibbonBarImp* imp) {
+        DetachRibbonBarImpl(imp);
+        SetStringToWchar(((StringToWchar*)(((long)(imp)) + 16)), null);
+        FreeContextRecord(((ContextRecord*)(((long)(imp)) + 8)));
+        FreeScopeRecord(((ScopeRecord*)(imp)));
+    }
+
+    internal unsafe static CFDRibbonControl GetRibbonBarControl(
+        RibbonBarImp* imp) {
+        return AccessContextRecordControl(((ContextRecord*)(((long)(imp)) + 8)));
+    }
+
+    internal unsafe static bool LoadRibbonBarImpl(
+        RibbonBarImp* imp, 
+         char* pszFile) {
+        if ((System.IO.File.Exists(new string(pszFile)) == false)) {
+            return false;
+        }
+        System.Xml.XmlTextReader reader = new System.Xml.XmlTextReader(new string(pszFile));
+        reader.XmlResolver = null;
+        Autodesk.Windows.RibbonControl ribbon = ((Autodesk.Windows.RibbonControl)(System.Windows.Markup.XamlReader.Load((System.Xml.XmlReader)reader)));
+        reader.Close();
+        CFDRibbonControl control = GetRibbonBarControl(imp);
+        System.Collections.Generic.List<Autodesk.Windows.RibbonTab> tabs = new System.Collections.Generic.List<Autodesk.Windows.RibbonTab>(ribbon.Tabs);
+        ribbon.Tabs.Clear();
+        for (int index = 0; (index < tabs.Count); index = (index + 1))
+        {
+            control.Tabs.Add(tabs[index]);
+        }
+        if (((control.ActiveTab == null) && (control.Tabs.Count > 0))) {
+            control.ActiveTab = control.Tabs[0];
+        }
+        return true;
+    }
+
+    internal unsafe static void RefreshRibbonBarImpl(
+        RibbonBarImp* imp) {
+        GetRibbonBarControl(imp).UpdateLayout();
+    }
+
+    internal unsafe static void AttachRibbonBarImpl(
+        RibbonBarImp* imp, 
+        HWND__* hWnd) {
+        DetachRibbonBarImpl(imp);
+        System.Windows.Interop.HwndSourceParameters parameters = new System.Windows.Interop.HwndSourceParameters("AirLookRibbonBar");
+        parameters.ParentWindow = new System.IntPtr(((void*)(hWnd)));
+        // WS_CHILD | WS_VISIBLE
+        parameters.WindowStyle = 1342177280;
+        System.Windows.Interop.HwndSource source = new System.Windows.Interop.HwndSource(parameters);
+        source.RootVisual = GetRibbonBarControl(imp);
+        SetScopeRecordSource(((ScopeRecord*)(imp)), source);
+        ResizeRibbonBarImpl(imp);
+    }
+
+    internal unsafe static void DetachRibbonBarImpl(
+        RibbonBarImp* imp) {
+        System.Windows.Interop.HwndSource source = GetScopeRecordSource(((ScopeRecord*)(imp)));
+        if ((source != null)) {
+            source.RootVisual = null;
+            source.Dispose();
+            SetScopeRecordSource(((ScopeRecord*)(imp)), null);
+        }
+    }
+
+    internal unsafe static void ResizeRibbonBarImpl(
+        RibbonBarImp* imp) {
+        System.Windows.Interop.HwndSource source = AccessScopeRecordSource(((ScopeRecord*)(imp)));
+        if ((source == null)) {
+            return;
+        }
+        HWND__* window = (HWND__*)((void*)(source.Handle));
+        tagRECT* rect = ((tagRECT*)(@new((ulong)16)));
+        GetClientRect(GetParent(window), rect);
+        int width = (((int*)(rect))[(int)2] - ((int*)(rect))[(int)0]);
+        int height = (((int*)(rect))[(int)3] - ((int*)(rect))[(int)1]);
+        delete((void*)(rect));
+        MoveWindow(window, 0, 0, width, height, 1);
+        GetRibbonBarControl(imp).HostWindowResized(new System.Windows.Size(((width * 96.0) / DpiX), ((height * 96.0) / DpiY)));
+    }
+
+    internal unsafe static void ActivateRibbonTabImpl(
+        RibbonBarImp* imp, 
+         char* tabName) {
+        Autodesk.Windows.RibbonTab tab = GetRibbonBarControl(imp).FindTab(new string(tabName));
+        if ((tab != null)) {
+            GetRibbonBarControl(imp).ActiveTab = tab;
+        }
+    }
+
+    internal unsafe static char* GetActiveRibbonTabImpl(
+        RibbonBarImp* imp) {
+        Autodesk.Windows.RibbonTab tab = GetRibbonBarControl(imp).ActiveTab;
+        StringToWchar* name = SetStringToWchar(((StringToWchar*)(((long)(imp)) + 16)), ((tab != null) ? tab.Id : null));
+        return GetWideString(name);
+    }
+
+    internal unsafe static void SetRibbonTabTextImpl(
+        RibbonBarImp* imp, 
+         char* tabName, 
+         char* text) {
+        Autodesk.Windows.RibbonTab tab = GetRibbonBarControl(imp).FindTab(new string(tabName));
+        if ((tab != null)) {
+            tab.Title = new string(text);
+        }
+    }
+
+    internal unsafe static void RemoveRibbonTabImpl(
+        RibbonBarImp* imp, 
+         char* tabName) {
+        Autodesk.Windows.RibbonTab tab = GetRibbonBarControl(imp).FindTab(new string(tabName));
+        if ((tab != null)) {
+            GetRibbonBarControl(imp).Tabs.Remove(tab);
+        }
+    }
+
+    // The bar's state: 0 shown, 1 minimized.
+    internal unsafe static void SetRibbonBarStateImpl(
+        RibbonBarImp* imp, 
+        int state) {
+        GetRibbonBarControl(imp).IsCollapsed = (state != 0);
+    }
+
+    internal unsafe static int GetRibbonBarStateImpl(
+        RibbonBarImp* imp) {
+        return (GetRibbonBarControl(imp).IsCollapsed ? 1 : 0);
+    }
+
+    internal unsafe static void MinimizeRibbonBarImpl(
+        RibbonBarImp* imp) {
+        GetRibbonBarControl(imp).IsCollapsed = true;
+    }
+
+    internal unsafe static void RestoreRibbonBarImpl(
+        RibbonBarImp* imp) {
+        GetRibbonBarControl(imp).IsCollapsed = false;
+    }
+
+    internal unsafe static void ResetRibbonBarImpl(
+        RibbonBarImp* imp) {
+        CFDRibbonControl control = GetRibbonBarControl(imp);
+        control.IsCollapsed = false;
+        if ((control.Tabs.Count > 0)) {
+            control.ActiveTab = control.Tabs[0];
+        }
+    }
+
+    internal unsafe static void EnableRibbonBarImpl(
+        RibbonBarImp* imp, 
+        bool bEnabled) {
+        GetRibbonBarControl(imp).IsEnabled = bEnabled;
+    }
+
+    internal unsafe static bool IsRibbonBarEnabledImpl(
+        RibbonBarImp* imp) {
+        return GetRibbonBarControl(imp).IsEnabled;
+    }
+
+    // The vault's imp: the connection (ThreadLocalSlot) at 0, a ThreadLocalBlock at 8, the selected
+    // entities (ModuleBlock) at 16, a ProcessHandleBlock at 24, then the selected vault path, the
+    // downloaded file's local path and the download's error message (StringToWchar) at 32, 40, 48.
+    internal unsafe static vaultImp* ConstructVaultImp(
+        vaultImp* imp) {
+        InitThreadLocalSlot(((ThreadLocalSlot*)(imp)));
+        InitThreadLocalBlock(((ThreadLocalBlock*)(((long)(imp)) + 8)));
+        InitModuleBlock(((ModuleBlock*)(((long)(imp)) + 16)));
+        InitProcessHandleBlock(((ProcessHandleBlock*)(((long)(imp)) + 24)));
+        ((long*)(imp))[(int)4] = 0;
+        ((long*)(imp))[(int)5] = 0;
+        ((long*)(imp))[(int)6] = 0;
+        return imp;
+    }
+
+    internal unsafe static void DestructVaultImp(
+        vaultImp* imp) {
+        SetStringToWchar(((StringToWchar*)(((long)(imp)) + 48)), null);
+        SetStringToWchar(((StringToWchar*)(((long)(imp)) + 40)), null);
+        SetStringToWchar(((StringToWchar*)(((long)(imp)) + 32)), null);
+        FreeProcessHandleBlock(((ProcessHandleBlock*)(((long)(imp)) + 24)));
+        FreeModuleBlock(((ModuleBlock*)(((long)(imp)) + 16)));
+        FreeThreadLocalBlock(((ThreadLocalBlock*)(((long)(imp)) + 8)));
+        FreeThreadLocalSlot(((ThreadLocalSlot*)(imp)));
+    }
+
+    // Downloads the vault file `source` into the folder `destination`: returns the local file's path,
+    // or null with the reason in *result.
+    internal unsafe static char* VaultDownloadImpl(
+        vaultImp* imp, 
+         char* source, 
+         char** result, 
+         char* destination) {
+        StringToWchar* localPath = SetStringToWchar(((StringToWchar*)(((long)(imp)) + 40)), null);
+        StringToWchar* message = SetStringToWchar(((StringToWchar*)(((long)(imp)) + 48)), null);
+        Autodesk.DataManagement.Client.Framework.Vault.Currency.Connections.Connection connection = GetThreadLocalSlotConnection(((ThreadLocalSlot*)(imp)));
+        if ((((object)connection) == null) || (connection.IsConnected == false)) {
+            SetStringToWchar(message, "Not logged in to Vault.");
+        }
+        else {
+            try {
+                string[] paths = new string[1];
+                paths[0] = new string(source);
+                Autodesk.Connectivity.WebServices.File file = connection.WebServiceManager.DocumentService.FindLatestFilesByPaths(paths)[0];
+                if ((file.Id < 0)) {
+                    SetStringToWchar(message, "File not found in Vault: " + paths[0]);
+                }
+                else {
+                    Autodesk.DataManagement.Client.Framework.Vault.Settings.AcquireFilesSettings settings = new Autodesk.DataManagement.Client.Framework.Vault.Settings.AcquireFilesSettings(connection, false);
+                    settings.LocalPath = new Autodesk.DataManagement.Client.Framework.Currency.FolderPathAbsolute(new string(destination));
+                    settings.AddEntityToAcquire(((Autodesk.DataManagement.Client.Framework.Vault.Currency.Entities.IEntity)(new Autodesk.DataManagement.Client.Framework.Vault.Currency.Entities.FileIteration(connection, file))));
+                    System.Collections.IEnumerator acquireResults = ((System.Collections.IEnumerable)(connection.FileManager.AcquireFiles(settings).FileResults)).GetEnumerator();
+                    acquireResults.MoveNext();
+                    SetStringToWchar(localPath, ((Autodesk.DataManagement.Client.Framework.Vault.Results.FileAcquisitionResult)(acquireResults.Current)).LocalPath.FullPath);
+                }
+            }
+            catch (System.Exception exc) {
+                SetStringToWchar(message, "Vault download failed. " + exc.Message);
+            }
+        }
+        if ((result != null)) {
+            *result = GetWideString(message);
+        }
+        return GetWideString(localPath);
+    }
+
+    // Lets the user select a vault folder (type 0) or file (type 1): its id and vault path.
+    internal unsafe static bool VaultSelectImpl(
+        vaultImp* imp, 
+        int type, 
+        long* id, 
+         char** path) {
+        Autodesk.DataManagement.Client.Framework.Vault.Currency.Connections.Connection connection = GetThreadLocalSlotConnection(((ThreadLocalSlot*)(imp)));
+        if ((((object)connection) == null) || (connection.IsConnected == false)) {
+            return false;
+        }
+        Autodesk.DataManagement.Client.Framework.Vault.Forms.Settings.SelectEntitySettings settings = new Autodesk.DataManagement.Client.Framework.Vault.Forms.Settings.SelectEntitySettings();
+        settings.ActionableEntityClassIds.Add(((type == 0) ? "FLDR" : "FILE"));
+        Autodesk.DataManagement.Client.Framework.Vault.Forms.SelectEntityResults results = Autodesk.DataManagement.Client.Framework.Vault.Forms.Library.SelectEntity(connection, settings);
+        if ((results == null)) {
+            return false;
+        }
+        System.Collections.Generic.List<Autodesk.DataManagement.Client.Framework.Vault.Currency.Entities.IEntity> entities = new System.Collections.Generic.List<Autodesk.DataManagement.Client.Framework.Vault.Currency.Entities.IEntity>(results.SelectedEntities);
+        SetModuleBlockEntities(((ModuleBlock*)(((long)(imp)) + 16)), entities);
+        if ((entities.Count == 0)) {
+            return false;
+        }
+        Autodesk.DataManagement.Client.Framework.Vault.Currency.Entities.IEntity entity = entities[0];
+        Autodesk.DataManagement.Client.Framework.Vault.Currency.Entities.Folder folder = (entity as Autodesk.DataManagement.Client.Framework.Vault.Currency.Entities.Folder);
+        string fullName = ((folder != null) ? folder.FullName : (((Autodesk.DataManagement.Client.Framework.Vault.Currency.Entities.FileIteration)(entity)).Parent.FullName + "/" + entity.EntityName));
+        SetStringToWchar(((StringToWchar*)(((long)(imp)) + 32)), fullName);
+        if ((id != null)) {
+            *id = entity.EntityIterationId;
+        }
+        if ((path != null)) {
+            *path = GetVaultPathImpl(imp);
+        }
+        return true;
+    }
+
+    internal unsafe static char* GetVaultPathImpl(
+        vaultImp* imp) {
+        return GetWideString(((StringToWchar*)(((long)(imp)) + 32)));
     }
 }
