@@ -729,7 +729,7 @@ internal partial class Module1
                 aoy(h, 1u);
             }
             hr = ((_tagDsPushInSignal**)((@if * 4) + *((int*)h)));
-            t = *((_tagDsPushInSignal***)(((int)h) + 4));
+            t = ((_tagDsPushInSignal**)(*((int*)(((int)h) + 4))));
             fp = t;
             bool @in = false;
             try {
@@ -751,7 +751,7 @@ internal partial class Module1
             {
                 aoy(h, 1u);
             }
-            s = *((void**)(((int)h) + 4));
+            s = ((void*)(*((int*)(((int)h) + 4))));
             @do = ((_tagDsPushInSignal**)(s));
             bool @is = false;
             try {
@@ -1259,7 +1259,7 @@ internal partial class Module1
                 asn(h, 1u);
             }
             hr = ((CadTaggedEntity**)((@if * 4) + *((int*)h)));
-            t = *((CadTaggedEntity***)(((int)h) + 4));
+            t = ((CadTaggedEntity**)(*((int*)(((int)h) + 4))));
             fp = t;
             bool @in = false;
             try {
@@ -1281,7 +1281,7 @@ internal partial class Module1
             {
                 asn(h, 1u);
             }
-            s = *((void**)(((int)h) + 4));
+            s = ((void*)(*((int*)(((int)h) + 4))));
             @do = ((CadTaggedEntity**)(s));
             bool @is = false;
             try {
@@ -1689,7 +1689,7 @@ internal partial class Module1
                 avc(h, 1u);
             }
             hr = ((CadTagGroup**)((@if * 4) + *((int*)h)));
-            t = *((CadTagGroup***)(((int)h) + 4));
+            t = ((CadTagGroup**)(*((int*)(((int)h) + 4))));
             fp = t;
             bool @in = false;
             try {
@@ -1711,7 +1711,7 @@ internal partial class Module1
             {
                 avc(h, 1u);
             }
-            s = *((void**)(((int)h) + 4));
+            s = ((void*)(*((int*)(((int)h) + 4))));
             @do = ((CadTagGroup**)(s));
             bool @is = false;
             try {
@@ -2345,7 +2345,7 @@ internal partial class Module1
                 aze(h, 1u);
             }
             hr = ((Prop_Part_Base**)((@if * 4) + *((int*)h)));
-            t = *((Prop_Part_Base***)(((int)h) + 4));
+            t = ((Prop_Part_Base**)(*((int*)(((int)h) + 4))));
             fp = t;
             bool @in = false;
             try {
@@ -2367,7 +2367,7 @@ internal partial class Module1
             {
                 aze(h, 1u);
             }
-            s = *((void**)(((int)h) + 4));
+            s = ((void*)(*((int*)(((int)h) + 4))));
             @do = ((Prop_Part_Base**)(s));
             bool @is = false;
             try {
@@ -2884,7 +2884,7 @@ internal partial class Module1
                 bct(h, 1u);
             }
             hr = ((void**)((@if * 4) + *((int*)h)));
-            t = *((void***)(((int)h) + 4));
+            t = ((void**)(*((int*)(((int)h) + 4))));
             fp = t;
             bool @in = false;
             try {
@@ -2906,7 +2906,7 @@ internal partial class Module1
             {
                 bct(h, 1u);
             }
-            s = *((void***)(((int)h) + 4));
+            s = ((void**)(*((int*)(((int)h) + 4))));
             @do = s;
             bool @is = false;
             try {

@@ -1925,6 +1925,8 @@ internal unsafe partial class Module1
         return AccessContextBlockItem(block);
     }
 
+    // Not inlined: the ribbon bar needs WPF, the application menu and the QAT do not.
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal unsafe static Autodesk.Windows.RibbonItem FindRibbonBarItem(
         RibbonBarImp* imp, 
         string id) {
