@@ -45,8 +45,6 @@ namespace Autodesk.Windows
                 {
                     if (command.CommandParameter is int number)
                         element.SetAttributeValue("CommandId", number);
-                    else if (command.CommandParameter is string text)
-                        element.SetAttributeValue("CommandText", text);
                 }
                 toolbar.Add(element);
             }
@@ -75,8 +73,6 @@ namespace Autodesk.Windows
                     var button = new RibbonButton();
                     if (element.Attribute("CommandId") != null)
                         button.CommandParameter = (int)element.Attribute("CommandId");
-                    else if (element.Attribute("CommandText") != null)
-                        button.CommandParameter = (string)element.Attribute("CommandText");
                     item = button;
                 }
                 item.Id = (string)element.Attribute("Id");
@@ -109,7 +105,6 @@ namespace Autodesk.Windows
         public string Text { get; set; }
         public string Description { get; set; }
         public bool IsVisible { get; set; } = true;
-        public bool IsEnabled { get; set; } = true;
         public bool ShowImage { get; set; }
         public bool ShowText { get; set; }
 
@@ -119,8 +114,6 @@ namespace Autodesk.Windows
             get => (System.Windows.Media.ImageSource)image;
             set => image = value;
         }
-
-        public override string ToString() => Id ?? Text ?? base.ToString();
     }
 
     public class RibbonCommandItem : RibbonItem
