@@ -3620,7 +3620,7 @@ internal partial class Module1
                             }
                             *((int*)(__pexit_list_size)) = ((int)(t + fp));
                         } catch (System.OutOfMemoryException) {
-                            System.IntPtr newSize = new System.IntPtr(((*((int*)(__pexit_list_size)) * 4) + 8));
+                            System.IntPtr newSize = new System.IntPtr(((*((int*)(__pexit_list_size)) * 4) + 16));
                             System.IntPtr oldBlock = new System.IntPtr(((void*)(s)));
                             System.IntPtr newBlock = System.Runtime.InteropServices.Marshal.ReAllocHGlobal(oldBlock, newSize);
                             h = ((delegate*<void>*)((((int)(newBlock.ToPointer())) - ((int)(s))) + ((int)(h))));
