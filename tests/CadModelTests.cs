@@ -1,4 +1,4 @@
-// 001: the CAD-model property code (props, model, config, tags) and the vectors it rests on.
+// The CAD-model property code (props, model, config, tags) and the vectors it rests on.
 using System.IO;
 using Xunit;
 using static Module1;

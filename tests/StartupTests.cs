@@ -1,4 +1,4 @@
-// 001: the C++/CLI start-up code that runs on 64 bits: the module lock and the loader-state checks.
+// The C++/CLI start-up code that runs on 64 bits: the module lock and the loader-state checks.
 using System.Threading;
 using Xunit;
 using static Module1;

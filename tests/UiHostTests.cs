@@ -1,4 +1,4 @@
-// 002: the UI host (shell, application menu, InfoCenter, tooltips, QAT, ribbon commands) on the
+// The UI host (shell, application menu, InfoCenter, tooltips, QAT, ribbon commands) on the
 // AdWindows stand-in, which keeps its state in statics: each test sets up what it reads.
 using System;
 using System.IO;

@@ -1,4 +1,4 @@
-// 002: Vault log-in, check-in, download and select, on the vault stand-in kept in a temporary folder.
+// Vault log-in, check-in, download and select, on the vault stand-in kept in a temporary folder.
 using System;
 using System.IO;
 using Autodesk.DataManagement.Client.Framework.Vault.Currency.Connections;
