@@ -268,7 +268,7 @@ internal static unsafe class Program
         Console.WriteLine("model id: " + value);
         Console.WriteLine("light: " + Vector(model, ATT_MODEL_ID.ATT_MODEL_LIGHT_DIR) + ", up: " + Vector(model, ATT_MODEL_ID.ATT_MODEL_UP_VECTOR)
             + ", scale: " + Vector(model, ATT_MODEL_ID.ATT_MODEL_SCALE) + ", extent: " + Vector(model, ATT_MODEL_ID.ATT_MODEL_EXTENT));
-        a.bl* matrix = (a.bl*)Block(64);
+        CppImplementationDetails.Matrix4x4* matrix = (CppImplementationDetails.Matrix4x4*)Block(64);
         Console.WriteLine("view matrix: " + GetModelAttribute(model, ATT_MODEL_ID.ATT_MODEL_VIEW_MTX, matrix) + " " + matrix->m[0] + " " + matrix->m[15]);
         GetModelAttribute(model, ATT_MODEL_ID.ATT_MODEL_EXT_APP, &value);
         Console.WriteLine("ext app: " + value + ", parts: " + PartVectorSize(GetPartList(model)));
@@ -326,7 +326,7 @@ internal static unsafe class Program
         GetLaunchCommand(configs, text);
         Console.WriteLine("launch command: " + new string(text));
         wcscpy_s((char*)((byte*)configs + 2052), 512u, W(docDir.TrimEnd('/', '\\').Substring(docDir.TrimEnd('/', '\\').LastIndexOfAny(new[] { '/', '\\' }) + 1)));
-        SignalVectorConstruct((std.jr*)((byte*)configs + 3076));
+        SignalVectorConstruct((std.SignalVector*)((byte*)configs + 3076));
         for (int i = 0; i < 3; i++)
         {
             var signal = (_tagDsPushInSignal**)Block(4);
@@ -334,9 +334,9 @@ internal static unsafe class Program
             wcscpy_s((char*)((byte*)*signal + 1030), 512u, W(docDir));
             wcscpy_s((char*)((byte*)*signal + 2054), 512u, W(tempDir));
             NormalizeConfigPaths(configs, *signal);
-            SignalVectorPushBack((std.jr*)((byte*)configs + 3076), signal);
+            SignalVectorPushBack((std.SignalVector*)((byte*)configs + 3076), signal);
         }
-        _tagDsPushInSignal* first = (_tagDsPushInSignal*)*(int*)SignalVectorAt((std.jr*)((byte*)configs + 3076), 0);
+        _tagDsPushInSignal* first = (_tagDsPushInSignal*)*(int*)SignalVectorAt((std.SignalVector*)((byte*)configs + 3076), 0);
         GetDocFolder(first, text);
         Console.Write("doc folder: " + new string(text));
         GetTempFolder(first, text);

@@ -30,7 +30,7 @@ internal struct _s__ThrowInfo { }
 internal struct _WIN32_FIND_DATAW { }
 internal struct _wfinddata64i32_t { }
 internal struct _stat64i32 { }
-internal struct pd { }
+internal struct GcRoot { }
 
 internal enum ATT_MODEL_ID
 {
@@ -55,36 +55,36 @@ namespace std
     internal struct _Scalar_ptr_iterator_tag { }
     internal struct _Exception_ptr { }
     internal struct exception { }
-    internal struct ak { }
-    internal struct cd { }
-    internal struct jp { }
-    internal struct jr { }
-    internal struct js { }
-    internal struct jt { }
-    internal struct jv { }
-    internal struct kn { }
-    internal struct ko { }
-    internal struct kp { }
-    internal struct kq { }
-    internal struct ks { }
-    internal struct kv { }
-    internal struct kw { }
-    internal struct kx { }
-    internal struct ky { }
-    internal struct la { }
-    internal struct ly { }
-    internal struct mh { }
-    internal struct mj { }
-    internal struct mk { }
-    internal struct ny { }
-    internal struct nz { }
-    internal struct oa { }
-    internal struct ob { }
-    internal struct oc { }
-    internal struct od { }
-    internal struct of { }
-    internal struct og { }
-    internal struct oh { }
+    internal struct _Nonscalar_ptr_iterator_tag { }
+    internal struct SignalVector { }
+    internal struct SignalIterator { }
+    internal struct SignalConstIterator { }
+    internal struct SignalAllocator { }
+    internal struct SignalVectorVal { }
+    internal struct EntityVector { }
+    internal struct EntityIterator { }
+    internal struct EntityConstIterator { }
+    internal struct EntityAllocator { }
+    internal struct EntityVectorVal { }
+    internal struct GroupVector { }
+    internal struct GroupIterator { }
+    internal struct GroupConstIterator { }
+    internal struct GroupAllocator { }
+    internal struct GroupVectorVal { }
+    internal struct PartVector { }
+    internal struct PartIterator { }
+    internal struct PartConstIterator { }
+    internal struct PartAllocator { }
+    internal struct PartVectorVal { }
+    internal struct HandleVector { }
+    internal struct HandleIterator { }
+    internal struct HandleConstIterator { }
+    internal struct HandleAllocator { }
+    internal struct HandleVectorVal { }
+    internal struct MaterialVector { }
+    internal struct MaterialIterator { }
+    internal struct MaterialConstIterator { }
+    internal struct MaterialAllocator { }
 }
 
 namespace ATL
@@ -98,10 +98,10 @@ namespace ATL
     internal struct CAtlReleaseManagedClassFactories { }
 }
 
-namespace a
+namespace CppImplementationDetails
 {
-    internal struct bf { }   // module info
-    internal struct ce { }   // module table
-    internal unsafe struct bl { internal fixed float m[16]; }   // 4x4 matrix
-    internal unsafe struct lb { internal fixed char name[125]; }   // tag name
+    internal struct ModuleInfo { }
+    internal struct ModuleTable { }
+    internal unsafe struct Matrix4x4 { internal fixed float m[16]; }
+    internal unsafe struct TagName { internal fixed char name[125]; }
 }

@@ -1,23 +1,23 @@
 internal partial class Module1
 {
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static a.bf moduleInfo;
+    internal static CppImplementationDetails.ModuleInfo moduleInfo;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static a.ce moduleTable;
+    internal static CppImplementationDetails.ModuleTable moduleTable;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static int uninitializing;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State initializationState;
+    internal static CrtImplementationDetails.Progress.State initializationState;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static bool isEntered;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State loadState;
+    internal static CrtImplementationDetails.Progress.State loadState;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static int domainInitialized;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State attachState;
+    internal static CrtImplementationDetails.Progress.State attachState;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State detachState;
+    internal static CrtImplementationDetails.Progress.State detachState;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static uint __exit_list_size_app_domain;
     [System.Runtime.CompilerServices.FixedAddressValueType]
@@ -350,14 +350,14 @@ internal partial class Module1
         }
     }
     [System.Runtime.CompilerServices.SpecialName()]
-    internal static unsafe std.ak* TagAssign(std.ak* h, std.ak* s) {
+    internal static unsafe std._Nonscalar_ptr_iterator_tag* TagAssign(std._Nonscalar_ptr_iterator_tag* h, std._Nonscalar_ptr_iterator_tag* s) {
         return h;
     }
     internal static float sqrtf(float _X) {
         return ((float)(System.Math.Sqrt(_X)));
     }
-    internal static unsafe std.cd* GetPartList(Prop_Model_Base* h) {
-        return ((std.cd*)(((int)h) + 936));
+    internal static unsafe std.PartVector* GetPartList(Prop_Model_Base* h) {
+        return ((std.PartVector*)(((int)h) + 936));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool InitializeRevitModel(Prop_Model_Revit* h, Autodesk.Revit.UI.UIApplication rvtApp) {
@@ -674,13 +674,13 @@ internal partial class Module1
         }
         return (t != 0);
     }
-    internal static unsafe std.jr* SignalVectorConstruct(std.jr* h) {
+    internal static unsafe std.SignalVector* SignalVectorConstruct(std.SignalVector* h) {
         *((int*)h) = 0;
         *((int*)(((int)h) + 4)) = 0;
         *((int*)(((int)h) + 8)) = 0;
         return h;
     }
-    internal static unsafe void SignalVectorDestruct(std.jr* h) {
+    internal static unsafe void SignalVectorDestruct(std.SignalVector* h) {
         if ((*((int*)h) != 0))
         {
             OrphanAll(((std._Container_base0*)(h)));
@@ -690,21 +690,21 @@ internal partial class Module1
         *((int*)(((int)h) + 4)) = 0;
         *((int*)(((int)h) + 8)) = 0;
     }
-    internal static unsafe std.js* SignalVectorBegin(std.jr* h, std.js* s) {
+    internal static unsafe std.SignalIterator* SignalVectorBegin(std.SignalVector* h, std.SignalIterator* s) {
         *((int*)s) = *((int*)h);
         return s;
     }
-    internal static unsafe std.js* SignalVectorEnd(std.jr* h, std.js* s) {
+    internal static unsafe std.SignalIterator* SignalVectorEnd(std.SignalVector* h, std.SignalIterator* s) {
         *((int*)s) = *((int*)(((int)h) + 4));
         return s;
     }
-    internal static unsafe uint SignalVectorSize(std.jr* h) {
+    internal static unsafe uint SignalVectorSize(std.SignalVector* h) {
         return ((uint)((*((int*)(((int)h) + 4)) - *((int*)h)) >> 2));
     }
-    internal static unsafe _tagDsPushInSignal** SignalVectorAt(std.jr* h, uint _Pos) {
+    internal static unsafe _tagDsPushInSignal** SignalVectorAt(std.SignalVector* h, uint _Pos) {
         return ((_tagDsPushInSignal**)((((int)(_Pos)) * 4) + *((int*)h)));
     }
-    internal static unsafe void SignalVectorPushBack(std.jr* h, _tagDsPushInSignal** _Val) {
+    internal static unsafe void SignalVectorPushBack(std.SignalVector* h, _tagDsPushInSignal** _Val) {
         void* s;
         _tagDsPushInSignal** t;
         uint @as;
@@ -769,21 +769,21 @@ internal partial class Module1
             *((int*)(((int)h) + 4)) = (*((int*)(((int)h) + 4)) + 4);
         }
     }
-    internal static unsafe std.js* SignalIteratorConstruct(std.js* h) {
+    internal static unsafe std.SignalIterator* SignalIteratorConstruct(std.SignalIterator* h) {
         *((int*)h) = 0;
         return h;
     }
-    internal static unsafe _tagDsPushInSignal** SignalIteratorValue(std.js* h) {
+    internal static unsafe _tagDsPushInSignal** SignalIteratorValue(std.SignalIterator* h) {
         return ((_tagDsPushInSignal**)(*((int*)h)));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool SignalConstIteratorNotEqual(std.jp* h, std.jp* _Right) {
+    internal static unsafe bool SignalConstIteratorNotEqual(std.SignalConstIterator* h, std.SignalConstIterator* _Right) {
         return (*((int*)h) != *((int*)_Right));
     }
-    internal static unsafe void SignalVectorOrphanRange(std.jr* h, _tagDsPushInSignal** _First, _tagDsPushInSignal** _Last) {
+    internal static unsafe void SignalVectorOrphanRange(std.SignalVector* h, _tagDsPushInSignal** _First, _tagDsPushInSignal** _Last) {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool SignalVectorInside(std.jr* h, _tagDsPushInSignal** _Ptr) {
+    internal static unsafe bool SignalVectorInside(std.SignalVector* h, _tagDsPushInSignal** _Ptr) {
         int s;
         if ((((uint)(_Ptr)) >= ((uint)(*((int*)(((int)h) + 4))))) || (((uint)(*((int*)h))) > ((uint)(_Ptr))))
         {
@@ -794,7 +794,7 @@ internal partial class Module1
         }
         return (s != 0);
     }
-    internal static unsafe void SignalVectorTidy(std.jr* h) {
+    internal static unsafe void SignalVectorTidy(std.SignalVector* h) {
         if ((*((int*)h) != 0))
         {
             OrphanAll(((std._Container_base0*)(h)));
@@ -804,49 +804,49 @@ internal partial class Module1
         *((int*)(((int)h) + 4)) = 0;
         *((int*)(((int)h) + 8)) = 0;
     }
-    internal static unsafe void SignalVectorDestroy(std.jr* h, _tagDsPushInSignal** s, _tagDsPushInSignal** t) {
+    internal static unsafe void SignalVectorDestroy(std.SignalVector* h, _tagDsPushInSignal** s, _tagDsPushInSignal** t) {
     }
-    internal static unsafe std.jv* SignalVectorValConstruct(std.jv* h, std.jt* _Al) {
+    internal static unsafe std.SignalVectorVal* SignalVectorValConstruct(std.SignalVectorVal* h, std.SignalAllocator* _Al) {
         *((int*)h) = 0;
         *((int*)(((int)h) + 4)) = 0;
         *((int*)(((int)h) + 8)) = 0;
         return h;
     }
-    internal static unsafe void SignalVectorValDestruct(std.jv* h) {
+    internal static unsafe void SignalVectorValDestruct(std.SignalVectorVal* h) {
     }
-    internal static unsafe std.jt* SignalAllocatorConstruct(std.jt* h) {
+    internal static unsafe std.SignalAllocator* SignalAllocatorConstruct(std.SignalAllocator* h) {
         return h;
     }
     [System.Runtime.CompilerServices.SpecialName()]
-    internal static unsafe std.jt* SignalAllocatorConstruct(std.jt* h, std.jt* s) {
+    internal static unsafe std.SignalAllocator* SignalAllocatorConstruct(std.SignalAllocator* h, std.SignalAllocator* s) {
         return h;
     }
-    internal static unsafe std.js* SignalIteratorConstruct(std.js* h, _tagDsPushInSignal** _Parg, std._Container_base0* _Pvector) {
+    internal static unsafe std.SignalIterator* SignalIteratorConstruct(std.SignalIterator* h, _tagDsPushInSignal** _Parg, std._Container_base0* _Pvector) {
         *((int*)h) = ((int)(_Parg));
         return h;
     }
-    internal static unsafe std.js* SignalIteratorIncrement(std.js* h) {
+    internal static unsafe std.SignalIterator* SignalIteratorIncrement(std.SignalIterator* h) {
         *((int*)h) = (*((int*)h) + 4);
         return h;
     }
-    internal static unsafe std.jp* SignalConstIteratorConstruct(std.jp* h) {
+    internal static unsafe std.SignalConstIterator* SignalConstIteratorConstruct(std.SignalConstIterator* h) {
         *((int*)h) = 0;
         return h;
     }
-    internal static unsafe _tagDsPushInSignal** SignalConstIteratorValue(std.jp* h) {
+    internal static unsafe _tagDsPushInSignal** SignalConstIteratorValue(std.SignalConstIterator* h) {
         return ((_tagDsPushInSignal**)(*((int*)h)));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool SignalConstIteratorEqual(std.jp* h, std.jp* _Right) {
+    internal static unsafe bool SignalConstIteratorEqual(std.SignalConstIterator* h, std.SignalConstIterator* _Right) {
         return (*((int*)h) == *((int*)_Right));
     }
-    internal static unsafe uint SignalVectorCapacity(std.jr* h) {
+    internal static unsafe uint SignalVectorCapacity(std.SignalVector* h) {
         return ((uint)((*((int*)(((int)h) + 8)) - *((int*)h)) >> 2));
     }
-    internal static unsafe uint SignalVectorMaxSize(std.jr* h) {
+    internal static unsafe uint SignalVectorMaxSize(std.SignalVector* h) {
         return 1073741823u;
     }
-    internal static unsafe uint SignalVectorGrowTo(std.jr* h, uint _Count) {
+    internal static unsafe uint SignalVectorGrowTo(std.SignalVector* h, uint _Count) {
         uint s;
         uint t;
         uint @as;
@@ -867,29 +867,29 @@ internal partial class Module1
         }
         return by;
     }
-    internal static unsafe void SignalAllocatorDeallocate(std.jt* h, _tagDsPushInSignal** _Ptr, uint __unnamed001) {
+    internal static unsafe void SignalAllocatorDeallocate(std.SignalAllocator* h, _tagDsPushInSignal** _Ptr, uint __unnamed001) {
         delete(((void*)(_Ptr)));
     }
-    internal static unsafe std.jp* SignalConstIteratorConstruct(std.jp* h, _tagDsPushInSignal** _Parg, std._Container_base0* _Pvector) {
+    internal static unsafe std.SignalConstIterator* SignalConstIteratorConstruct(std.SignalConstIterator* h, _tagDsPushInSignal** _Parg, std._Container_base0* _Pvector) {
         *((int*)h) = ((int)(_Parg));
         return h;
     }
-    internal static unsafe std.jp* SignalConstIteratorIncrement(std.jp* h) {
+    internal static unsafe std.SignalConstIterator* SignalConstIteratorIncrement(std.SignalConstIterator* h) {
         *((int*)h) = (*((int*)h) + 4);
         return h;
     }
-    internal static unsafe void SignalConstIteratorCompat(std.jp* h, std.jp* s) {
+    internal static unsafe void SignalConstIteratorCompat(std.SignalConstIterator* h, std.SignalConstIterator* s) {
     }
-    internal static unsafe _tagDsPushInSignal** SignalAllocatorAllocate(std.jt* h, uint _Count) {
+    internal static unsafe _tagDsPushInSignal** SignalAllocatorAllocate(std.SignalAllocator* h, uint _Count) {
         return apx(_Count, null);
     }
-    internal static unsafe uint SignalAllocatorMaxSize(std.jt* h) {
+    internal static unsafe uint SignalAllocatorMaxSize(std.SignalAllocator* h) {
         return 1073741823u;
     }
     internal static unsafe _tagDsPushInSignal** SignalMoveValue(_tagDsPushInSignal** _Val) {
         return _Val;
     }
-    internal static unsafe void SignalConstruct(std.jt* _Alval, _tagDsPushInSignal** _Pdest, _tagDsPushInSignal** _Src) {
+    internal static unsafe void SignalConstruct(std.SignalAllocator* _Alval, _tagDsPushInSignal** _Pdest, _tagDsPushInSignal** _Src) {
         _tagDsPushInSignal** s;
         s = _Pdest;
         bool t;
@@ -907,7 +907,7 @@ internal partial class Module1
             }
         }
     }
-    internal static unsafe void SignalConstructMove(std.jt* _Alval, _tagDsPushInSignal** _Pdest, _tagDsPushInSignal** _Src) {
+    internal static unsafe void SignalConstructMove(std.SignalAllocator* _Alval, _tagDsPushInSignal** _Pdest, _tagDsPushInSignal** _Src) {
         _tagDsPushInSignal** h;
         void* s;
         s = ((void*)(_Pdest));
@@ -933,14 +933,14 @@ internal partial class Module1
         memmove(((void*)(_Dest)), ((void*)(_First)), h);
         return ((_tagDsPushInSignal**)(((int)(h)) + ((int)(_Dest))));
     }
-    internal static unsafe void SignalDestroyRange(_tagDsPushInSignal** _First, _tagDsPushInSignal** _Last, std.jt* _Al) {
+    internal static unsafe void SignalDestroyRange(_tagDsPushInSignal** _First, _tagDsPushInSignal** _Last, std.SignalAllocator* _Al) {
     }
-    internal static unsafe _tagDsPushInSignal** SignalVectorUmove(std.jr* h, _tagDsPushInSignal** _First, _tagDsPushInSignal** _Last, _tagDsPushInSignal** _Ptr) {
+    internal static unsafe _tagDsPushInSignal** SignalVectorUmove(std.SignalVector* h, _tagDsPushInSignal** _First, _tagDsPushInSignal** _Last, _tagDsPushInSignal** _Ptr) {
         uint s;
         s = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
         return ((_tagDsPushInSignal**)(((int)(memmove(((void*)(_Ptr)), ((void*)(_First)), s))) + ((int)(s))));
     }
-    internal static unsafe void SignalAllocatorConstructAt(std.jt* h, _tagDsPushInSignal** _Ptr, _tagDsPushInSignal** _Val) {
+    internal static unsafe void SignalAllocatorConstructAt(std.SignalAllocator* h, _tagDsPushInSignal** _Ptr, _tagDsPushInSignal** _Val) {
         _tagDsPushInSignal** s;
         void* t;
         t = ((void*)(_Ptr));
@@ -963,7 +963,7 @@ internal partial class Module1
     internal static unsafe _tagDsPushInSignal** SignalForward(_tagDsPushInSignal** _Arg) {
         return _Arg;
     }
-    internal static unsafe void SignalAllocatorConstructCopy(std.jt* h, _tagDsPushInSignal** _Ptr, _tagDsPushInSignal** _Val) {
+    internal static unsafe void SignalAllocatorConstructCopy(std.SignalAllocator* h, _tagDsPushInSignal** _Ptr, _tagDsPushInSignal** _Val) {
         _tagDsPushInSignal** s;
         s = _Ptr;
         bool t;
@@ -994,9 +994,9 @@ internal partial class Module1
         memmove(((void*)(_Dest)), ((void*)(_First)), h);
         return ((_tagDsPushInSignal**)(((int)(h)) + ((int)(_Dest))));
     }
-    internal static unsafe void SignalDestroyRange(_tagDsPushInSignal** _First, _tagDsPushInSignal** _Last, std.jt* _Al, std._Scalar_ptr_iterator_tag __unnamed003) {
+    internal static unsafe void SignalDestroyRange(_tagDsPushInSignal** _First, _tagDsPushInSignal** _Last, std.SignalAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003) {
     }
-    internal static unsafe _tagDsPushInSignal** SignalUninitializedMove(_tagDsPushInSignal** _First, _tagDsPushInSignal** _Last, _tagDsPushInSignal** _Dest, std.jt* _Al) {
+    internal static unsafe _tagDsPushInSignal** SignalUninitializedMove(_tagDsPushInSignal** _First, _tagDsPushInSignal** _Last, _tagDsPushInSignal** _Dest, std.SignalAllocator* _Al) {
         uint h;
         h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
         return ((_tagDsPushInSignal**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), h))) + ((int)(h))));
@@ -1024,7 +1024,7 @@ internal partial class Module1
     internal static unsafe _tagDsPushInSignal** SignalValueType(_tagDsPushInSignal** h) {
         return null;
     }
-    internal static unsafe _tagDsPushInSignal** SignalUninitializedMoveTagged(_tagDsPushInSignal** _First, _tagDsPushInSignal** _Last, _tagDsPushInSignal** _Dest, std.jt* __unnamed003, _tagDsPushInSignal** __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005) {
+    internal static unsafe _tagDsPushInSignal** SignalUninitializedMoveTagged(_tagDsPushInSignal** _First, _tagDsPushInSignal** _Last, _tagDsPushInSignal** _Dest, std.SignalAllocator* __unnamed003, _tagDsPushInSignal** __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005) {
         uint h;
         h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
         return ((_tagDsPushInSignal**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), h))) + ((int)(h))));
@@ -1120,8 +1120,8 @@ internal partial class Module1
     internal static unsafe CadTaggedEntity._tagIO* GetEntityIo(CadTaggedEntity* h) {
         return ((CadTaggedEntity._tagIO*)(((int)h) + 8));
     }
-    internal static unsafe std.ko* GetTaggedEntities(CadTagGroup* h) {
-        return ((std.ko*)(((int)h) + 1160));
+    internal static unsafe std.EntityVector* GetTaggedEntities(CadTagGroup* h) {
+        return ((std.EntityVector*)(((int)h) + 1160));
     }
     internal static unsafe CadTagGroup._tagIO* TagGroupIoConstruct(CadTagGroup._tagIO* h) {
         *((short*)(((int)h) + 4)) = 0;
@@ -1204,13 +1204,13 @@ internal partial class Module1
         } while ((by != 0));
         return true;
     }
-    internal static unsafe std.ko* EntityVectorConstruct(std.ko* h) {
+    internal static unsafe std.EntityVector* EntityVectorConstruct(std.EntityVector* h) {
         *((int*)h) = 0;
         *((int*)(((int)h) + 4)) = 0;
         *((int*)(((int)h) + 8)) = 0;
         return h;
     }
-    internal static unsafe void EntityVectorDestruct(std.ko* h) {
+    internal static unsafe void EntityVectorDestruct(std.EntityVector* h) {
         if ((*((int*)h) != 0))
         {
             OrphanAll(((std._Container_base0*)(h)));
@@ -1220,21 +1220,21 @@ internal partial class Module1
         *((int*)(((int)h) + 4)) = 0;
         *((int*)(((int)h) + 8)) = 0;
     }
-    internal static unsafe std.kp* EntityVectorBegin(std.ko* h, std.kp* s) {
+    internal static unsafe std.EntityIterator* EntityVectorBegin(std.EntityVector* h, std.EntityIterator* s) {
         *((int*)s) = *((int*)h);
         return s;
     }
-    internal static unsafe std.kp* EntityVectorEnd(std.ko* h, std.kp* s) {
+    internal static unsafe std.EntityIterator* EntityVectorEnd(std.EntityVector* h, std.EntityIterator* s) {
         *((int*)s) = *((int*)(((int)h) + 4));
         return s;
     }
-    internal static unsafe uint EntityVectorSize(std.ko* h) {
+    internal static unsafe uint EntityVectorSize(std.EntityVector* h) {
         return ((uint)((*((int*)(((int)h) + 4)) - *((int*)h)) >> 2));
     }
-    internal static unsafe CadTaggedEntity** EntityVectorAt(std.ko* h, uint _Pos) {
+    internal static unsafe CadTaggedEntity** EntityVectorAt(std.EntityVector* h, uint _Pos) {
         return ((CadTaggedEntity**)((((int)(_Pos)) * 4) + *((int*)h)));
     }
-    internal static unsafe void EntityVectorPushBack(std.ko* h, CadTaggedEntity** _Val) {
+    internal static unsafe void EntityVectorPushBack(std.EntityVector* h, CadTaggedEntity** _Val) {
         void* s;
         CadTaggedEntity** t;
         uint @as;
@@ -1299,21 +1299,21 @@ internal partial class Module1
             *((int*)(((int)h) + 4)) = (*((int*)(((int)h) + 4)) + 4);
         }
     }
-    internal static unsafe std.kp* EntityIteratorConstruct(std.kp* h) {
+    internal static unsafe std.EntityIterator* EntityIteratorConstruct(std.EntityIterator* h) {
         *((int*)h) = 0;
         return h;
     }
-    internal static unsafe CadTaggedEntity** EntityIteratorValue(std.kp* h) {
+    internal static unsafe CadTaggedEntity** EntityIteratorValue(std.EntityIterator* h) {
         return ((CadTaggedEntity**)(*((int*)h)));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool EntityConstIteratorNotEqual(std.kn* h, std.kn* _Right) {
+    internal static unsafe bool EntityConstIteratorNotEqual(std.EntityConstIterator* h, std.EntityConstIterator* _Right) {
         return (*((int*)h) != *((int*)_Right));
     }
-    internal static unsafe void EntityVectorOrphanRange(std.ko* h, CadTaggedEntity** _First, CadTaggedEntity** _Last) {
+    internal static unsafe void EntityVectorOrphanRange(std.EntityVector* h, CadTaggedEntity** _First, CadTaggedEntity** _Last) {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool EntityVectorInside(std.ko* h, CadTaggedEntity** _Ptr) {
+    internal static unsafe bool EntityVectorInside(std.EntityVector* h, CadTaggedEntity** _Ptr) {
         int s;
         if ((((uint)(_Ptr)) >= ((uint)(*((int*)(((int)h) + 4))))) || (((uint)(*((int*)h))) > ((uint)(_Ptr))))
         {
@@ -1324,7 +1324,7 @@ internal partial class Module1
         }
         return (s != 0);
     }
-    internal static unsafe void EntityVectorTidy(std.ko* h) {
+    internal static unsafe void EntityVectorTidy(std.EntityVector* h) {
         if ((*((int*)h) != 0))
         {
             OrphanAll(((std._Container_base0*)(h)));
@@ -1334,49 +1334,49 @@ internal partial class Module1
         *((int*)(((int)h) + 4)) = 0;
         *((int*)(((int)h) + 8)) = 0;
     }
-    internal static unsafe void EntityVectorDestroy(std.ko* h, CadTaggedEntity** s, CadTaggedEntity** t) {
+    internal static unsafe void EntityVectorDestroy(std.EntityVector* h, CadTaggedEntity** s, CadTaggedEntity** t) {
     }
-    internal static unsafe std.ks* EntityVectorValConstruct(std.ks* h, std.kq* _Al) {
+    internal static unsafe std.EntityVectorVal* EntityVectorValConstruct(std.EntityVectorVal* h, std.EntityAllocator* _Al) {
         *((int*)h) = 0;
         *((int*)(((int)h) + 4)) = 0;
         *((int*)(((int)h) + 8)) = 0;
         return h;
     }
-    internal static unsafe void EntityVectorValDestruct(std.ks* h) {
+    internal static unsafe void EntityVectorValDestruct(std.EntityVectorVal* h) {
     }
-    internal static unsafe std.kq* EntityAllocatorConstruct(std.kq* h) {
+    internal static unsafe std.EntityAllocator* EntityAllocatorConstruct(std.EntityAllocator* h) {
         return h;
     }
     [System.Runtime.CompilerServices.SpecialName()]
-    internal static unsafe std.kq* EntityAllocatorConstruct(std.kq* h, std.kq* s) {
+    internal static unsafe std.EntityAllocator* EntityAllocatorConstruct(std.EntityAllocator* h, std.EntityAllocator* s) {
         return h;
     }
-    internal static unsafe std.kp* EntityIteratorConstruct(std.kp* h, CadTaggedEntity** _Parg, std._Container_base0* _Pvector) {
+    internal static unsafe std.EntityIterator* EntityIteratorConstruct(std.EntityIterator* h, CadTaggedEntity** _Parg, std._Container_base0* _Pvector) {
         *((int*)h) = ((int)(_Parg));
         return h;
     }
-    internal static unsafe std.kp* EntityIteratorIncrement(std.kp* h) {
+    internal static unsafe std.EntityIterator* EntityIteratorIncrement(std.EntityIterator* h) {
         *((int*)h) = (*((int*)h) + 4);
         return h;
     }
-    internal static unsafe std.kn* EntityConstIteratorConstruct(std.kn* h) {
+    internal static unsafe std.EntityConstIterator* EntityConstIteratorConstruct(std.EntityConstIterator* h) {
         *((int*)h) = 0;
         return h;
     }
-    internal static unsafe CadTaggedEntity** EntityConstIteratorValue(std.kn* h) {
+    internal static unsafe CadTaggedEntity** EntityConstIteratorValue(std.EntityConstIterator* h) {
         return ((CadTaggedEntity**)(*((int*)h)));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool EntityConstIteratorEqual(std.kn* h, std.kn* _Right) {
+    internal static unsafe bool EntityConstIteratorEqual(std.EntityConstIterator* h, std.EntityConstIterator* _Right) {
         return (*((int*)h) == *((int*)_Right));
     }
-    internal static unsafe uint EntityVectorCapacity(std.ko* h) {
+    internal static unsafe uint EntityVectorCapacity(std.EntityVector* h) {
         return ((uint)((*((int*)(((int)h) + 8)) - *((int*)h)) >> 2));
     }
-    internal static unsafe uint EntityVectorMaxSize(std.ko* h) {
+    internal static unsafe uint EntityVectorMaxSize(std.EntityVector* h) {
         return 1073741823u;
     }
-    internal static unsafe uint EntityVectorGrowTo(std.ko* h, uint _Count) {
+    internal static unsafe uint EntityVectorGrowTo(std.EntityVector* h, uint _Count) {
         uint s;
         uint t;
         uint @as;
@@ -1397,29 +1397,29 @@ internal partial class Module1
         }
         return by;
     }
-    internal static unsafe void EntityAllocatorDeallocate(std.kq* h, CadTaggedEntity** _Ptr, uint __unnamed001) {
+    internal static unsafe void EntityAllocatorDeallocate(std.EntityAllocator* h, CadTaggedEntity** _Ptr, uint __unnamed001) {
         delete(((void*)(_Ptr)));
     }
-    internal static unsafe std.kn* EntityConstIteratorConstruct(std.kn* h, CadTaggedEntity** _Parg, std._Container_base0* _Pvector) {
+    internal static unsafe std.EntityConstIterator* EntityConstIteratorConstruct(std.EntityConstIterator* h, CadTaggedEntity** _Parg, std._Container_base0* _Pvector) {
         *((int*)h) = ((int)(_Parg));
         return h;
     }
-    internal static unsafe std.kn* EntityConstIteratorIncrement(std.kn* h) {
+    internal static unsafe std.EntityConstIterator* EntityConstIteratorIncrement(std.EntityConstIterator* h) {
         *((int*)h) = (*((int*)h) + 4);
         return h;
     }
-    internal static unsafe void EntityConstIteratorCompat(std.kn* h, std.kn* s) {
+    internal static unsafe void EntityConstIteratorCompat(std.EntityConstIterator* h, std.EntityConstIterator* s) {
     }
-    internal static unsafe CadTaggedEntity** EntityAllocatorAllocate(std.kq* h, uint _Count) {
+    internal static unsafe CadTaggedEntity** EntityAllocatorAllocate(std.EntityAllocator* h, uint _Count) {
         return atm(_Count, null);
     }
-    internal static unsafe uint EntityAllocatorMaxSize(std.kq* h) {
+    internal static unsafe uint EntityAllocatorMaxSize(std.EntityAllocator* h) {
         return 1073741823u;
     }
     internal static unsafe CadTaggedEntity** EntityMoveValue(CadTaggedEntity** _Val) {
         return _Val;
     }
-    internal static unsafe void EntityConstruct(std.kq* _Alval, CadTaggedEntity** _Pdest, CadTaggedEntity** _Src) {
+    internal static unsafe void EntityConstruct(std.EntityAllocator* _Alval, CadTaggedEntity** _Pdest, CadTaggedEntity** _Src) {
         CadTaggedEntity** h;
         h = _Pdest;
         bool s;
@@ -1437,7 +1437,7 @@ internal partial class Module1
             }
         }
     }
-    internal static unsafe void EntityConstructMove(std.kq* _Alval, CadTaggedEntity** _Pdest, CadTaggedEntity** _Src) {
+    internal static unsafe void EntityConstructMove(std.EntityAllocator* _Alval, CadTaggedEntity** _Pdest, CadTaggedEntity** _Src) {
         CadTaggedEntity** h;
         void* s;
         s = ((void*)(_Pdest));
@@ -1463,14 +1463,14 @@ internal partial class Module1
         memmove(((void*)(_Dest)), ((void*)(_First)), h);
         return ((CadTaggedEntity**)(((int)(h)) + ((int)(_Dest))));
     }
-    internal static unsafe void EntityDestroyRange(CadTaggedEntity** _First, CadTaggedEntity** _Last, std.kq* _Al) {
+    internal static unsafe void EntityDestroyRange(CadTaggedEntity** _First, CadTaggedEntity** _Last, std.EntityAllocator* _Al) {
     }
-    internal static unsafe CadTaggedEntity** EntityVectorUmove(std.ko* h, CadTaggedEntity** _First, CadTaggedEntity** _Last, CadTaggedEntity** _Ptr) {
+    internal static unsafe CadTaggedEntity** EntityVectorUmove(std.EntityVector* h, CadTaggedEntity** _First, CadTaggedEntity** _Last, CadTaggedEntity** _Ptr) {
         uint s;
         s = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
         return ((CadTaggedEntity**)(((int)(memmove(((void*)(_Ptr)), ((void*)(_First)), s))) + ((int)(s))));
     }
-    internal static unsafe void EntityAllocatorConstructAt(std.kq* h, CadTaggedEntity** _Ptr, CadTaggedEntity** _Val) {
+    internal static unsafe void EntityAllocatorConstructAt(std.EntityAllocator* h, CadTaggedEntity** _Ptr, CadTaggedEntity** _Val) {
         CadTaggedEntity** s;
         void* t;
         t = ((void*)(_Ptr));
@@ -1493,7 +1493,7 @@ internal partial class Module1
     internal static unsafe CadTaggedEntity** EntityForward(CadTaggedEntity** _Arg) {
         return _Arg;
     }
-    internal static unsafe void EntityAllocatorConstructCopy(std.kq* h, CadTaggedEntity** _Ptr, CadTaggedEntity** _Val) {
+    internal static unsafe void EntityAllocatorConstructCopy(std.EntityAllocator* h, CadTaggedEntity** _Ptr, CadTaggedEntity** _Val) {
         CadTaggedEntity** s;
         s = _Ptr;
         bool t;
@@ -1524,9 +1524,9 @@ internal partial class Module1
         memmove(((void*)(_Dest)), ((void*)(_First)), h);
         return ((CadTaggedEntity**)(((int)(h)) + ((int)(_Dest))));
     }
-    internal static unsafe void EntityDestroyRange(CadTaggedEntity** _First, CadTaggedEntity** _Last, std.kq* _Al, std._Scalar_ptr_iterator_tag __unnamed003) {
+    internal static unsafe void EntityDestroyRange(CadTaggedEntity** _First, CadTaggedEntity** _Last, std.EntityAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003) {
     }
-    internal static unsafe CadTaggedEntity** EntityUninitializedMove(CadTaggedEntity** _First, CadTaggedEntity** _Last, CadTaggedEntity** _Dest, std.kq* _Al) {
+    internal static unsafe CadTaggedEntity** EntityUninitializedMove(CadTaggedEntity** _First, CadTaggedEntity** _Last, CadTaggedEntity** _Dest, std.EntityAllocator* _Al) {
         uint h;
         h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
         return ((CadTaggedEntity**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), h))) + ((int)(h))));
@@ -1554,7 +1554,7 @@ internal partial class Module1
     internal static unsafe CadTaggedEntity** EntityValueType(CadTaggedEntity** h) {
         return null;
     }
-    internal static unsafe CadTaggedEntity** EntityUninitializedMoveTagged(CadTaggedEntity** _First, CadTaggedEntity** _Last, CadTaggedEntity** _Dest, std.kq* __unnamed003, CadTaggedEntity** __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005) {
+    internal static unsafe CadTaggedEntity** EntityUninitializedMoveTagged(CadTaggedEntity** _First, CadTaggedEntity** _Last, CadTaggedEntity** _Dest, std.EntityAllocator* __unnamed003, CadTaggedEntity** __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005) {
         uint h;
         h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
         return ((CadTaggedEntity**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), h))) + ((int)(h))));
@@ -1562,8 +1562,8 @@ internal partial class Module1
     internal static unsafe char* GetTagGroupName(CadTagGroup* h) {
         return ((char*)(((int)h) + 136));
     }
-    internal static unsafe std.kw* GetTagGroups(Cad_TagGroupManager* h) {
-        return ((std.kw*)(((int)h) + 4));
+    internal static unsafe std.GroupVector* GetTagGroups(Cad_TagGroupManager* h) {
+        return ((std.GroupVector*)(((int)h) + 4));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool HasTagGroups(Cad_TagGroupManager* h) {
@@ -1634,13 +1634,13 @@ internal partial class Module1
         }
         return true;
     }
-    internal static unsafe std.kw* GroupVectorConstruct(std.kw* h) {
+    internal static unsafe std.GroupVector* GroupVectorConstruct(std.GroupVector* h) {
         *((int*)h) = 0;
         *((int*)(((int)h) + 4)) = 0;
         *((int*)(((int)h) + 8)) = 0;
         return h;
     }
-    internal static unsafe void GroupVectorDestruct(std.kw* h) {
+    internal static unsafe void GroupVectorDestruct(std.GroupVector* h) {
         if ((*((int*)h) != 0))
         {
             OrphanAll(((std._Container_base0*)(h)));
@@ -1650,21 +1650,21 @@ internal partial class Module1
         *((int*)(((int)h) + 4)) = 0;
         *((int*)(((int)h) + 8)) = 0;
     }
-    internal static unsafe std.kx* GroupVectorBegin(std.kw* h, std.kx* s) {
+    internal static unsafe std.GroupIterator* GroupVectorBegin(std.GroupVector* h, std.GroupIterator* s) {
         *((int*)s) = *((int*)h);
         return s;
     }
-    internal static unsafe std.kx* GroupVectorEnd(std.kw* h, std.kx* s) {
+    internal static unsafe std.GroupIterator* GroupVectorEnd(std.GroupVector* h, std.GroupIterator* s) {
         *((int*)s) = *((int*)(((int)h) + 4));
         return s;
     }
-    internal static unsafe uint GroupVectorSize(std.kw* h) {
+    internal static unsafe uint GroupVectorSize(std.GroupVector* h) {
         return ((uint)((*((int*)(((int)h) + 4)) - *((int*)h)) >> 2));
     }
-    internal static unsafe CadTagGroup** GroupVectorAt(std.kw* h, uint _Pos) {
+    internal static unsafe CadTagGroup** GroupVectorAt(std.GroupVector* h, uint _Pos) {
         return ((CadTagGroup**)((((int)(_Pos)) * 4) + *((int*)h)));
     }
-    internal static unsafe void GroupVectorPushBack(std.kw* h, CadTagGroup** _Val) {
+    internal static unsafe void GroupVectorPushBack(std.GroupVector* h, CadTagGroup** _Val) {
         void* s;
         CadTagGroup** t;
         uint @as;
@@ -1729,21 +1729,21 @@ internal partial class Module1
             *((int*)(((int)h) + 4)) = (*((int*)(((int)h) + 4)) + 4);
         }
     }
-    internal static unsafe std.kx* GroupIteratorConstruct(std.kx* h) {
+    internal static unsafe std.GroupIterator* GroupIteratorConstruct(std.GroupIterator* h) {
         *((int*)h) = 0;
         return h;
     }
-    internal static unsafe CadTagGroup** GroupIteratorValue(std.kx* h) {
+    internal static unsafe CadTagGroup** GroupIteratorValue(std.GroupIterator* h) {
         return ((CadTagGroup**)(*((int*)h)));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool GroupConstIteratorNotEqual(std.kv* h, std.kv* _Right) {
+    internal static unsafe bool GroupConstIteratorNotEqual(std.GroupConstIterator* h, std.GroupConstIterator* _Right) {
         return (*((int*)h) != *((int*)_Right));
     }
-    internal static unsafe void GroupVectorOrphanRange(std.kw* h, CadTagGroup** _First, CadTagGroup** _Last) {
+    internal static unsafe void GroupVectorOrphanRange(std.GroupVector* h, CadTagGroup** _First, CadTagGroup** _Last) {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool GroupVectorInside(std.kw* h, CadTagGroup** _Ptr) {
+    internal static unsafe bool GroupVectorInside(std.GroupVector* h, CadTagGroup** _Ptr) {
         int s;
         if ((((uint)(_Ptr)) >= ((uint)(*((int*)(((int)h) + 4))))) || (((uint)(*((int*)h))) > ((uint)(_Ptr))))
         {
@@ -1754,7 +1754,7 @@ internal partial class Module1
         }
         return (s != 0);
     }
-    internal static unsafe void GroupVectorTidy(std.kw* h) {
+    internal static unsafe void GroupVectorTidy(std.GroupVector* h) {
         if ((*((int*)h) != 0))
         {
             OrphanAll(((std._Container_base0*)(h)));
@@ -1764,49 +1764,49 @@ internal partial class Module1
         *((int*)(((int)h) + 4)) = 0;
         *((int*)(((int)h) + 8)) = 0;
     }
-    internal static unsafe void GroupVectorDestroy(std.kw* h, CadTagGroup** s, CadTagGroup** t) {
+    internal static unsafe void GroupVectorDestroy(std.GroupVector* h, CadTagGroup** s, CadTagGroup** t) {
     }
-    internal static unsafe std.la* GroupVectorValConstruct(std.la* h, std.ky* _Al) {
+    internal static unsafe std.GroupVectorVal* GroupVectorValConstruct(std.GroupVectorVal* h, std.GroupAllocator* _Al) {
         *((int*)h) = 0;
         *((int*)(((int)h) + 4)) = 0;
         *((int*)(((int)h) + 8)) = 0;
         return h;
     }
-    internal static unsafe void GroupVectorValDestruct(std.la* h) {
+    internal static unsafe void GroupVectorValDestruct(std.GroupVectorVal* h) {
     }
-    internal static unsafe std.ky* GroupAllocatorConstruct(std.ky* h) {
+    internal static unsafe std.GroupAllocator* GroupAllocatorConstruct(std.GroupAllocator* h) {
         return h;
     }
     [System.Runtime.CompilerServices.SpecialName()]
-    internal static unsafe std.ky* GroupAllocatorConstruct(std.ky* h, std.ky* s) {
+    internal static unsafe std.GroupAllocator* GroupAllocatorConstruct(std.GroupAllocator* h, std.GroupAllocator* s) {
         return h;
     }
-    internal static unsafe std.kx* GroupIteratorConstruct(std.kx* h, CadTagGroup** _Parg, std._Container_base0* _Pvector) {
+    internal static unsafe std.GroupIterator* GroupIteratorConstruct(std.GroupIterator* h, CadTagGroup** _Parg, std._Container_base0* _Pvector) {
         *((int*)h) = ((int)(_Parg));
         return h;
     }
-    internal static unsafe std.kx* GroupIteratorIncrement(std.kx* h) {
+    internal static unsafe std.GroupIterator* GroupIteratorIncrement(std.GroupIterator* h) {
         *((int*)h) = (*((int*)h) + 4);
         return h;
     }
-    internal static unsafe std.kv* GroupConstIteratorConstruct(std.kv* h) {
+    internal static unsafe std.GroupConstIterator* GroupConstIteratorConstruct(std.GroupConstIterator* h) {
         *((int*)h) = 0;
         return h;
     }
-    internal static unsafe CadTagGroup** GroupConstIteratorValue(std.kv* h) {
+    internal static unsafe CadTagGroup** GroupConstIteratorValue(std.GroupConstIterator* h) {
         return ((CadTagGroup**)(*((int*)h)));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool GroupConstIteratorEqual(std.kv* h, std.kv* _Right) {
+    internal static unsafe bool GroupConstIteratorEqual(std.GroupConstIterator* h, std.GroupConstIterator* _Right) {
         return (*((int*)h) == *((int*)_Right));
     }
-    internal static unsafe uint GroupVectorCapacity(std.kw* h) {
+    internal static unsafe uint GroupVectorCapacity(std.GroupVector* h) {
         return ((uint)((*((int*)(((int)h) + 8)) - *((int*)h)) >> 2));
     }
-    internal static unsafe uint GroupVectorMaxSize(std.kw* h) {
+    internal static unsafe uint GroupVectorMaxSize(std.GroupVector* h) {
         return 1073741823u;
     }
-    internal static unsafe uint GroupVectorGrowTo(std.kw* h, uint _Count) {
+    internal static unsafe uint GroupVectorGrowTo(std.GroupVector* h, uint _Count) {
         uint s;
         uint t;
         uint @as;
@@ -1827,32 +1827,32 @@ internal partial class Module1
         }
         return by;
     }
-    internal static unsafe void GroupAllocatorDeallocate(std.ky* h, CadTagGroup** _Ptr, uint __unnamed001) {
+    internal static unsafe void GroupAllocatorDeallocate(std.GroupAllocator* h, CadTagGroup** _Ptr, uint __unnamed001) {
         delete(((void*)(_Ptr)));
     }
-    internal static unsafe std.kv* GroupConstIteratorConstruct(std.kv* h, CadTagGroup** _Parg, std._Container_base0* _Pvector) {
+    internal static unsafe std.GroupConstIterator* GroupConstIteratorConstruct(std.GroupConstIterator* h, CadTagGroup** _Parg, std._Container_base0* _Pvector) {
         *((int*)h) = ((int)(_Parg));
         return h;
     }
-    internal static unsafe std.kv* GroupConstIteratorIncrement(std.kv* h) {
+    internal static unsafe std.GroupConstIterator* GroupConstIteratorIncrement(std.GroupConstIterator* h) {
         *((int*)h) = (*((int*)h) + 4);
         return h;
     }
-    internal static unsafe void GroupConstIteratorCompat(std.kv* h, std.kv* s) {
+    internal static unsafe void GroupConstIteratorCompat(std.GroupConstIterator* h, std.GroupConstIterator* s) {
     }
-    internal static unsafe CadTagGroup** GroupAllocatorAllocate(std.ky* h, uint _Count) {
+    internal static unsafe CadTagGroup** GroupAllocatorAllocate(std.GroupAllocator* h, uint _Count) {
         return awc(_Count, null);
     }
-    internal static unsafe uint GroupAllocatorMaxSize(std.ky* h) {
+    internal static unsafe uint GroupAllocatorMaxSize(std.GroupAllocator* h) {
         return 1073741823u;
     }
-    internal static unsafe int CopyTagName(a.lb* _Dest, char* _Source) {
+    internal static unsafe int CopyTagName(CppImplementationDetails.TagName* _Dest, char* _Source) {
         return wcscpy_s(((char*)(_Dest)), 125, _Source);
     }
     internal static unsafe CadTagGroup** GroupMoveValue(CadTagGroup** _Val) {
         return _Val;
     }
-    internal static unsafe void GroupConstruct(std.ky* _Alval, CadTagGroup** _Pdest, CadTagGroup** _Src) {
+    internal static unsafe void GroupConstruct(std.GroupAllocator* _Alval, CadTagGroup** _Pdest, CadTagGroup** _Src) {
         CadTagGroup** h;
         h = _Pdest;
         bool s;
@@ -1870,7 +1870,7 @@ internal partial class Module1
             }
         }
     }
-    internal static unsafe void GroupConstructMove(std.ky* _Alval, CadTagGroup** _Pdest, CadTagGroup** _Src) {
+    internal static unsafe void GroupConstructMove(std.GroupAllocator* _Alval, CadTagGroup** _Pdest, CadTagGroup** _Src) {
         CadTagGroup** h;
         void* s;
         s = ((void*)(_Pdest));
@@ -1896,14 +1896,14 @@ internal partial class Module1
         memmove(((void*)(_Dest)), ((void*)(_First)), h);
         return ((CadTagGroup**)(((int)(h)) + ((int)(_Dest))));
     }
-    internal static unsafe void GroupDestroyRange(CadTagGroup** _First, CadTagGroup** _Last, std.ky* _Al) {
+    internal static unsafe void GroupDestroyRange(CadTagGroup** _First, CadTagGroup** _Last, std.GroupAllocator* _Al) {
     }
-    internal static unsafe CadTagGroup** GroupVectorUmove(std.kw* h, CadTagGroup** _First, CadTagGroup** _Last, CadTagGroup** _Ptr) {
+    internal static unsafe CadTagGroup** GroupVectorUmove(std.GroupVector* h, CadTagGroup** _First, CadTagGroup** _Last, CadTagGroup** _Ptr) {
         uint s;
         s = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
         return ((CadTagGroup**)(((int)(memmove(((void*)(_Ptr)), ((void*)(_First)), s))) + ((int)(s))));
     }
-    internal static unsafe void GroupAllocatorConstructAt(std.ky* h, CadTagGroup** _Ptr, CadTagGroup** _Val) {
+    internal static unsafe void GroupAllocatorConstructAt(std.GroupAllocator* h, CadTagGroup** _Ptr, CadTagGroup** _Val) {
         CadTagGroup** s;
         void* t;
         t = ((void*)(_Ptr));
@@ -1926,7 +1926,7 @@ internal partial class Module1
     internal static unsafe CadTagGroup** GroupForward(CadTagGroup** _Arg) {
         return _Arg;
     }
-    internal static unsafe void GroupAllocatorConstructCopy(std.ky* h, CadTagGroup** _Ptr, CadTagGroup** _Val) {
+    internal static unsafe void GroupAllocatorConstructCopy(std.GroupAllocator* h, CadTagGroup** _Ptr, CadTagGroup** _Val) {
         CadTagGroup** s;
         s = _Ptr;
         bool t;
@@ -1957,9 +1957,9 @@ internal partial class Module1
         memmove(((void*)(_Dest)), ((void*)(_First)), h);
         return ((CadTagGroup**)(((int)(h)) + ((int)(_Dest))));
     }
-    internal static unsafe void GroupDestroyRange(CadTagGroup** _First, CadTagGroup** _Last, std.ky* _Al, std._Scalar_ptr_iterator_tag __unnamed003) {
+    internal static unsafe void GroupDestroyRange(CadTagGroup** _First, CadTagGroup** _Last, std.GroupAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003) {
     }
-    internal static unsafe CadTagGroup** GroupUninitializedMove(CadTagGroup** _First, CadTagGroup** _Last, CadTagGroup** _Dest, std.ky* _Al) {
+    internal static unsafe CadTagGroup** GroupUninitializedMove(CadTagGroup** _First, CadTagGroup** _Last, CadTagGroup** _Dest, std.GroupAllocator* _Al) {
         uint h;
         h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
         return ((CadTagGroup**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), h))) + ((int)(h))));
@@ -1987,7 +1987,7 @@ internal partial class Module1
     internal static unsafe CadTagGroup** GroupValueType(CadTagGroup** h) {
         return null;
     }
-    internal static unsafe CadTagGroup** GroupUninitializedMoveTagged(CadTagGroup** _First, CadTagGroup** _Last, CadTagGroup** _Dest, std.ky* __unnamed003, CadTagGroup** __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005) {
+    internal static unsafe CadTagGroup** GroupUninitializedMoveTagged(CadTagGroup** _First, CadTagGroup** _Last, CadTagGroup** _Dest, std.GroupAllocator* __unnamed003, CadTagGroup** __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005) {
         uint h;
         h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
         return ((CadTagGroup**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), h))) + ((int)(h))));
@@ -1995,7 +1995,7 @@ internal partial class Module1
     internal static unsafe void RegisterTagGroupCleanup() {
         _atexit_m(&axt);
     }
-    internal static unsafe void GetViewMatrix(Scene_Props_WF* h, a.bl* viewMtx) {
+    internal static unsafe void GetViewMatrix(Scene_Props_WF* h, CppImplementationDetails.Matrix4x4* viewMtx) {
         *((float*)viewMtx) = ((float)(*((double*)(((int)h) + 56))));
         *((float*)(((int)viewMtx) + 4)) = ((float)(*((double*)(((int)h) + 64))));
         *((float*)(((int)viewMtx) + 8)) = ((float)(*((double*)(((int)h) + 72))));
@@ -2213,7 +2213,7 @@ internal partial class Module1
         return (s != 0);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool GetModelAttribute(Prop_Model_Base* h, ATT_MODEL_ID attID, a.bl* mtx) {
+    internal static unsafe bool GetModelAttribute(Prop_Model_Base* h, ATT_MODEL_ID attID, CppImplementationDetails.Matrix4x4* mtx) {
         if ((attID != ATT_MODEL_ID.ATT_MODEL_VIEW_MTX))
         {
             return false;
@@ -2298,13 +2298,13 @@ internal partial class Module1
         } while ((t != 0));
         return true;
     }
-    internal static unsafe std.cd* PartVectorConstruct(std.cd* h) {
+    internal static unsafe std.PartVector* PartVectorConstruct(std.PartVector* h) {
         *((int*)h) = 0;
         *((int*)(((int)h) + 4)) = 0;
         *((int*)(((int)h) + 8)) = 0;
         return h;
     }
-    internal static unsafe void PartVectorDestruct(std.cd* h) {
+    internal static unsafe void PartVectorDestruct(std.PartVector* h) {
         if ((*((int*)h) != 0))
         {
             OrphanAll(((std._Container_base0*)(h)));
@@ -2314,13 +2314,13 @@ internal partial class Module1
         *((int*)(((int)h) + 4)) = 0;
         *((int*)(((int)h) + 8)) = 0;
     }
-    internal static unsafe uint PartVectorSize(std.cd* h) {
+    internal static unsafe uint PartVectorSize(std.PartVector* h) {
         return ((uint)((*((int*)(((int)h) + 4)) - *((int*)h)) >> 2));
     }
-    internal static unsafe Prop_Part_Base** PartVectorAt(std.cd* h, uint _Pos) {
+    internal static unsafe Prop_Part_Base** PartVectorAt(std.PartVector* h, uint _Pos) {
         return ((Prop_Part_Base**)((((int)(_Pos)) * 4) + *((int*)h)));
     }
-    internal static unsafe void PartVectorPushBack(std.cd* h, Prop_Part_Base** _Val) {
+    internal static unsafe void PartVectorPushBack(std.PartVector* h, Prop_Part_Base** _Val) {
         void* s;
         Prop_Part_Base** t;
         uint @as;
@@ -2385,16 +2385,16 @@ internal partial class Module1
             *((int*)(((int)h) + 4)) = (*((int*)(((int)h) + 4)) + 4);
         }
     }
-    internal static unsafe std.mj* PartVectorBegin(std.cd* h, std.mj* s) {
+    internal static unsafe std.PartIterator* PartVectorBegin(std.PartVector* h, std.PartIterator* s) {
         *((int*)s) = *((int*)h);
         return s;
     }
-    internal static unsafe std.mj* PartVectorEnd(std.cd* h, std.mj* s) {
+    internal static unsafe std.PartIterator* PartVectorEnd(std.PartVector* h, std.PartIterator* s) {
         *((int*)s) = *((int*)(((int)h) + 4));
         return s;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool PartVectorInside(std.cd* h, Prop_Part_Base** _Ptr) {
+    internal static unsafe bool PartVectorInside(std.PartVector* h, Prop_Part_Base** _Ptr) {
         int s;
         if ((((uint)(_Ptr)) >= ((uint)(*((int*)(((int)h) + 4))))) || (((uint)(*((int*)h))) > ((uint)(_Ptr))))
         {
@@ -2405,7 +2405,7 @@ internal partial class Module1
         }
         return (s != 0);
     }
-    internal static unsafe void PartVectorTidy(std.cd* h) {
+    internal static unsafe void PartVectorTidy(std.PartVector* h) {
         if ((*((int*)h) != 0))
         {
             OrphanAll(((std._Container_base0*)(h)));
@@ -2415,32 +2415,32 @@ internal partial class Module1
         *((int*)(((int)h) + 4)) = 0;
         *((int*)(((int)h) + 8)) = 0;
     }
-    internal static unsafe void PartVectorDestroy(std.cd* h, Prop_Part_Base** s, Prop_Part_Base** t) {
+    internal static unsafe void PartVectorDestroy(std.PartVector* h, Prop_Part_Base** s, Prop_Part_Base** t) {
     }
-    internal static unsafe std.mk* PartVectorValConstruct(std.mk* h, std.mh* _Al) {
+    internal static unsafe std.PartVectorVal* PartVectorValConstruct(std.PartVectorVal* h, std.PartAllocator* _Al) {
         *((int*)h) = 0;
         *((int*)(((int)h) + 4)) = 0;
         *((int*)(((int)h) + 8)) = 0;
         return h;
     }
-    internal static unsafe void PartVectorValDestruct(std.mk* h) {
+    internal static unsafe void PartVectorValDestruct(std.PartVectorVal* h) {
     }
-    internal static unsafe std.mh* PartAllocatorConstruct(std.mh* h) {
+    internal static unsafe std.PartAllocator* PartAllocatorConstruct(std.PartAllocator* h) {
         return h;
     }
     [System.Runtime.CompilerServices.SpecialName()]
-    internal static unsafe std.mh* PartAllocatorConstruct(std.mh* h, std.mh* s) {
+    internal static unsafe std.PartAllocator* PartAllocatorConstruct(std.PartAllocator* h, std.PartAllocator* s) {
         return h;
     }
-    internal static unsafe uint PartVectorCapacity(std.cd* h) {
+    internal static unsafe uint PartVectorCapacity(std.PartVector* h) {
         return ((uint)((*((int*)(((int)h) + 8)) - *((int*)h)) >> 2));
     }
-    internal static unsafe uint PartVectorMaxSize(std.cd* h) {
+    internal static unsafe uint PartVectorMaxSize(std.PartVector* h) {
         return 1073741823u;
     }
-    internal static unsafe void PartVectorOrphanRange(std.cd* h, Prop_Part_Base** _First, Prop_Part_Base** _Last) {
+    internal static unsafe void PartVectorOrphanRange(std.PartVector* h, Prop_Part_Base** _First, Prop_Part_Base** _Last) {
     }
-    internal static unsafe uint PartVectorGrowTo(std.cd* h, uint _Count) {
+    internal static unsafe uint PartVectorGrowTo(std.PartVector* h, uint _Count) {
         uint s;
         uint t;
         uint @as;
@@ -2461,37 +2461,37 @@ internal partial class Module1
         }
         return by;
     }
-    internal static unsafe void PartAllocatorDeallocate(std.mh* h, Prop_Part_Base** _Ptr, uint __unnamed001) {
+    internal static unsafe void PartAllocatorDeallocate(std.PartAllocator* h, Prop_Part_Base** _Ptr, uint __unnamed001) {
         delete(((void*)(_Ptr)));
     }
-    internal static unsafe std.mj* PartIteratorConstruct(std.mj* h, Prop_Part_Base** _Parg, std._Container_base0* _Pvector) {
+    internal static unsafe std.PartIterator* PartIteratorConstruct(std.PartIterator* h, Prop_Part_Base** _Parg, std._Container_base0* _Pvector) {
         *((int*)h) = ((int)(_Parg));
         return h;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool PartConstIteratorNotEqual(std.ly* h, std.ly* _Right) {
+    internal static unsafe bool PartConstIteratorNotEqual(std.PartConstIterator* h, std.PartConstIterator* _Right) {
         return (*((int*)h) != *((int*)_Right));
     }
-    internal static unsafe Prop_Part_Base** PartAllocatorAllocate(std.mh* h, uint _Count) {
+    internal static unsafe Prop_Part_Base** PartAllocatorAllocate(std.PartAllocator* h, uint _Count) {
         return baf(_Count, null);
     }
-    internal static unsafe uint PartAllocatorMaxSize(std.mh* h) {
+    internal static unsafe uint PartAllocatorMaxSize(std.PartAllocator* h) {
         return 1073741823u;
     }
-    internal static unsafe std.ly* PartConstIteratorConstruct(std.ly* h, Prop_Part_Base** _Parg, std._Container_base0* _Pvector) {
+    internal static unsafe std.PartConstIterator* PartConstIteratorConstruct(std.PartConstIterator* h, Prop_Part_Base** _Parg, std._Container_base0* _Pvector) {
         *((int*)h) = ((int)(_Parg));
         return h;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool PartConstIteratorEqual(std.ly* h, std.ly* _Right) {
+    internal static unsafe bool PartConstIteratorEqual(std.PartConstIterator* h, std.PartConstIterator* _Right) {
         return (*((int*)h) == *((int*)_Right));
     }
-    internal static unsafe void PartConstIteratorCompat(std.ly* h, std.ly* s) {
+    internal static unsafe void PartConstIteratorCompat(std.PartConstIterator* h, std.PartConstIterator* s) {
     }
     internal static unsafe Prop_Part_Base** PartMoveValue(Prop_Part_Base** _Val) {
         return _Val;
     }
-    internal static unsafe void PartConstruct(std.mh* _Alval, Prop_Part_Base** _Pdest, Prop_Part_Base** _Src) {
+    internal static unsafe void PartConstruct(std.PartAllocator* _Alval, Prop_Part_Base** _Pdest, Prop_Part_Base** _Src) {
         Prop_Part_Base** h;
         h = _Pdest;
         bool s;
@@ -2509,7 +2509,7 @@ internal partial class Module1
             }
         }
     }
-    internal static unsafe void PartConstructMove(std.mh* _Alval, Prop_Part_Base** _Pdest, Prop_Part_Base** _Src) {
+    internal static unsafe void PartConstructMove(std.PartAllocator* _Alval, Prop_Part_Base** _Pdest, Prop_Part_Base** _Src) {
         Prop_Part_Base** h;
         void* s;
         s = ((void*)(_Pdest));
@@ -2535,14 +2535,14 @@ internal partial class Module1
         memmove(((void*)(_Dest)), ((void*)(_First)), h);
         return ((Prop_Part_Base**)(((int)(h)) + ((int)(_Dest))));
     }
-    internal static unsafe Prop_Part_Base** PartVectorUmove(std.cd* h, Prop_Part_Base** _First, Prop_Part_Base** _Last, Prop_Part_Base** _Ptr) {
+    internal static unsafe Prop_Part_Base** PartVectorUmove(std.PartVector* h, Prop_Part_Base** _First, Prop_Part_Base** _Last, Prop_Part_Base** _Ptr) {
         uint s;
         s = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
         return ((Prop_Part_Base**)(((int)(memmove(((void*)(_Ptr)), ((void*)(_First)), s))) + ((int)(s))));
     }
-    internal static unsafe void PartDestroyRange(Prop_Part_Base** _First, Prop_Part_Base** _Last, std.mh* _Al) {
+    internal static unsafe void PartDestroyRange(Prop_Part_Base** _First, Prop_Part_Base** _Last, std.PartAllocator* _Al) {
     }
-    internal static unsafe void PartAllocatorConstructAt(std.mh* h, Prop_Part_Base** _Ptr, Prop_Part_Base** _Val) {
+    internal static unsafe void PartAllocatorConstructAt(std.PartAllocator* h, Prop_Part_Base** _Ptr, Prop_Part_Base** _Val) {
         Prop_Part_Base** s;
         void* t;
         t = ((void*)(_Ptr));
@@ -2565,7 +2565,7 @@ internal partial class Module1
     internal static unsafe Prop_Part_Base** PartForward(Prop_Part_Base** _Arg) {
         return _Arg;
     }
-    internal static unsafe void PartAllocatorConstructCopy(std.mh* h, Prop_Part_Base** _Ptr, Prop_Part_Base** _Val) {
+    internal static unsafe void PartAllocatorConstructCopy(std.PartAllocator* h, Prop_Part_Base** _Ptr, Prop_Part_Base** _Val) {
         Prop_Part_Base** s;
         s = _Ptr;
         bool t;
@@ -2596,12 +2596,12 @@ internal partial class Module1
         memmove(((void*)(_Dest)), ((void*)(_First)), h);
         return ((Prop_Part_Base**)(((int)(h)) + ((int)(_Dest))));
     }
-    internal static unsafe Prop_Part_Base** PartUninitializedMove(Prop_Part_Base** _First, Prop_Part_Base** _Last, Prop_Part_Base** _Dest, std.mh* _Al) {
+    internal static unsafe Prop_Part_Base** PartUninitializedMove(Prop_Part_Base** _First, Prop_Part_Base** _Last, Prop_Part_Base** _Dest, std.PartAllocator* _Al) {
         uint h;
         h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
         return ((Prop_Part_Base**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), h))) + ((int)(h))));
     }
-    internal static unsafe void PartDestroyRange(Prop_Part_Base** _First, Prop_Part_Base** _Last, std.mh* _Al, std._Scalar_ptr_iterator_tag __unnamed003) {
+    internal static unsafe void PartDestroyRange(Prop_Part_Base** _First, Prop_Part_Base** _Last, std.PartAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003) {
     }
     internal static unsafe void PartConstructInPlace(Prop_Part_Base** _Ptr, Prop_Part_Base** _Val) {
         Prop_Part_Base** h;
@@ -2626,7 +2626,7 @@ internal partial class Module1
     internal static unsafe Prop_Part_Base** PartValueType(Prop_Part_Base** h) {
         return null;
     }
-    internal static unsafe Prop_Part_Base** PartUninitializedMoveTagged(Prop_Part_Base** _First, Prop_Part_Base** _Last, Prop_Part_Base** _Dest, std.mh* __unnamed003, Prop_Part_Base** __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005) {
+    internal static unsafe Prop_Part_Base** PartUninitializedMoveTagged(Prop_Part_Base** _First, Prop_Part_Base** _Last, Prop_Part_Base** _Dest, std.PartAllocator* __unnamed003, Prop_Part_Base** __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005) {
         uint h;
         h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
         return ((Prop_Part_Base**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), h))) + ((int)(h))));
@@ -2725,7 +2725,7 @@ internal partial class Module1
     internal static unsafe bool AttachBody(Prop_Part_Base* h, Topo_Body_Base* s) {
         return true;
     }
-    internal static unsafe void CollectMaterials(Prop_Part_Base* h, std.ny* materials) {
+    internal static unsafe void CollectMaterials(Prop_Part_Base* h, std.MaterialVector* materials) {
         bbw(materials);
     }
     internal static unsafe void SetPartName(Prop_Part_Base* h, char* partName) {
@@ -2853,13 +2853,13 @@ internal partial class Module1
     internal static unsafe bool ValidateBody(Topo_Body_Base* h) {
         return bca(h);
     }
-    internal static unsafe std.ob* HandleVectorConstruct(std.ob* h) {
+    internal static unsafe std.HandleVector* HandleVectorConstruct(std.HandleVector* h) {
         *((int*)h) = 0;
         *((int*)(((int)h) + 4)) = 0;
         *((int*)(((int)h) + 8)) = 0;
         return h;
     }
-    internal static unsafe void HandleVectorPushBack(std.ob* h, void** _Val) {
+    internal static unsafe void HandleVectorPushBack(std.HandleVector* h, void** _Val) {
         void** s;
         void** t;
         uint @as;
@@ -2924,7 +2924,7 @@ internal partial class Module1
             *((int*)(((int)h) + 4)) = (*((int*)(((int)h) + 4)) + 4);
         }
     }
-    internal static unsafe void HandleVectorDestruct(std.ob* h) {
+    internal static unsafe void HandleVectorDestruct(std.HandleVector* h) {
         if ((*((int*)h) != 0))
         {
             OrphanAll(((std._Container_base0*)(h)));
@@ -2934,41 +2934,41 @@ internal partial class Module1
         *((int*)(((int)h) + 4)) = 0;
         *((int*)(((int)h) + 8)) = 0;
     }
-    internal static unsafe std.oc* HandleVectorBegin(std.ob* h, std.oc* s) {
+    internal static unsafe std.HandleIterator* HandleVectorBegin(std.HandleVector* h, std.HandleIterator* s) {
         *((int*)s) = *((int*)h);
         return s;
     }
-    internal static unsafe std.oc* HandleVectorEnd(std.ob* h, std.oc* s) {
+    internal static unsafe std.HandleIterator* HandleVectorEnd(std.HandleVector* h, std.HandleIterator* s) {
         *((int*)s) = *((int*)(((int)h) + 4));
         return s;
     }
-    internal static unsafe uint HandleVectorSize(std.ob* h) {
+    internal static unsafe uint HandleVectorSize(std.HandleVector* h) {
         return ((uint)((*((int*)(((int)h) + 4)) - *((int*)h)) >> 2));
     }
-    internal static unsafe void** HandleVectorAt(std.ob* h, uint _Pos) {
+    internal static unsafe void** HandleVectorAt(std.HandleVector* h, uint _Pos) {
         return ((void**)((((int)(_Pos)) * 4) + *((int*)h)));
     }
-    internal static unsafe uint MaterialVectorSize(std.ny* h) {
+    internal static unsafe uint MaterialVectorSize(std.MaterialVector* h) {
         return ((uint)((*((int*)(((int)h) + 4)) - *((int*)h)) >> 2));
     }
-    internal static unsafe Part_Material_Base** MaterialVectorAt(std.ny* h, uint _Pos) {
+    internal static unsafe Part_Material_Base** MaterialVectorAt(std.MaterialVector* h, uint _Pos) {
         return ((Part_Material_Base**)((((int)(_Pos)) * 4) + *((int*)h)));
     }
-    internal static unsafe std.oc* HandleIteratorConstruct(std.oc* h) {
+    internal static unsafe std.HandleIterator* HandleIteratorConstruct(std.HandleIterator* h) {
         *((int*)h) = 0;
         return h;
     }
-    internal static unsafe void** HandleIteratorValue(std.oc* h) {
+    internal static unsafe void** HandleIteratorValue(std.HandleIterator* h) {
         return ((void**)(*((int*)h)));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool HandleConstIteratorNotEqual(std.nz* h, std.nz* _Right) {
+    internal static unsafe bool HandleConstIteratorNotEqual(std.HandleConstIterator* h, std.HandleConstIterator* _Right) {
         return (*((int*)h) != *((int*)_Right));
     }
-    internal static unsafe void HandleVectorOrphanRange(std.ob* h, void** _First, void** _Last) {
+    internal static unsafe void HandleVectorOrphanRange(std.HandleVector* h, void** _First, void** _Last) {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool HandleVectorInside(std.ob* h, void** _Ptr) {
+    internal static unsafe bool HandleVectorInside(std.HandleVector* h, void** _Ptr) {
         int s;
         if ((((uint)(_Ptr)) >= ((uint)(*((int*)(((int)h) + 4))))) || (((uint)(*((int*)h))) > ((uint)(_Ptr))))
         {
@@ -2979,7 +2979,7 @@ internal partial class Module1
         }
         return (s != 0);
     }
-    internal static unsafe void HandleVectorTidy(std.ob* h) {
+    internal static unsafe void HandleVectorTidy(std.HandleVector* h) {
         if ((*((int*)h) != 0))
         {
             OrphanAll(((std._Container_base0*)(h)));
@@ -2989,57 +2989,57 @@ internal partial class Module1
         *((int*)(((int)h) + 4)) = 0;
         *((int*)(((int)h) + 8)) = 0;
     }
-    internal static unsafe void HandleVectorDestroy(std.ob* h, void** s, void** t) {
+    internal static unsafe void HandleVectorDestroy(std.HandleVector* h, void** s, void** t) {
     }
-    internal static unsafe std.of* HandleVectorValConstruct(std.of* h, std.od* _Al) {
+    internal static unsafe std.HandleVectorVal* HandleVectorValConstruct(std.HandleVectorVal* h, std.HandleAllocator* _Al) {
         *((int*)h) = 0;
         *((int*)(((int)h) + 4)) = 0;
         *((int*)(((int)h) + 8)) = 0;
         return h;
     }
-    internal static unsafe void HandleVectorValDestruct(std.of* h) {
+    internal static unsafe void HandleVectorValDestruct(std.HandleVectorVal* h) {
     }
-    internal static unsafe std.od* HandleAllocatorConstruct(std.od* h) {
+    internal static unsafe std.HandleAllocator* HandleAllocatorConstruct(std.HandleAllocator* h) {
         return h;
     }
     [System.Runtime.CompilerServices.SpecialName()]
-    internal static unsafe std.od* HandleAllocatorConstruct(std.od* h, std.od* s) {
+    internal static unsafe std.HandleAllocator* HandleAllocatorConstruct(std.HandleAllocator* h, std.HandleAllocator* s) {
         return h;
     }
-    internal static unsafe std.og* MaterialVectorBegin(std.ny* h, std.og* s) {
+    internal static unsafe std.MaterialIterator* MaterialVectorBegin(std.MaterialVector* h, std.MaterialIterator* s) {
         *((int*)s) = *((int*)h);
         return s;
     }
-    internal static unsafe std.og* MaterialVectorEnd(std.ny* h, std.og* s) {
+    internal static unsafe std.MaterialIterator* MaterialVectorEnd(std.MaterialVector* h, std.MaterialIterator* s) {
         *((int*)s) = *((int*)(((int)h) + 4));
         return s;
     }
-    internal static unsafe std.oc* HandleIteratorConstruct(std.oc* h, void** _Parg, std._Container_base0* _Pvector) {
+    internal static unsafe std.HandleIterator* HandleIteratorConstruct(std.HandleIterator* h, void** _Parg, std._Container_base0* _Pvector) {
         *((int*)h) = ((int)(_Parg));
         return h;
     }
-    internal static unsafe std.oc* HandleIteratorIncrement(std.oc* h) {
+    internal static unsafe std.HandleIterator* HandleIteratorIncrement(std.HandleIterator* h) {
         *((int*)h) = (*((int*)h) + 4);
         return h;
     }
-    internal static unsafe std.nz* HandleConstIteratorConstruct(std.nz* h) {
+    internal static unsafe std.HandleConstIterator* HandleConstIteratorConstruct(std.HandleConstIterator* h) {
         *((int*)h) = 0;
         return h;
     }
-    internal static unsafe void** HandleConstIteratorValue(std.nz* h) {
+    internal static unsafe void** HandleConstIteratorValue(std.HandleConstIterator* h) {
         return ((void**)(*((int*)h)));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool HandleConstIteratorEqual(std.nz* h, std.nz* _Right) {
+    internal static unsafe bool HandleConstIteratorEqual(std.HandleConstIterator* h, std.HandleConstIterator* _Right) {
         return (*((int*)h) == *((int*)_Right));
     }
-    internal static unsafe uint HandleVectorCapacity(std.ob* h) {
+    internal static unsafe uint HandleVectorCapacity(std.HandleVector* h) {
         return ((uint)((*((int*)(((int)h) + 8)) - *((int*)h)) >> 2));
     }
-    internal static unsafe uint HandleVectorMaxSize(std.ob* h) {
+    internal static unsafe uint HandleVectorMaxSize(std.HandleVector* h) {
         return 1073741823u;
     }
-    internal static unsafe uint HandleVectorGrowTo(std.ob* h, uint _Count) {
+    internal static unsafe uint HandleVectorGrowTo(std.HandleVector* h, uint _Count) {
         uint s;
         uint t;
         uint @as;
@@ -3060,44 +3060,44 @@ internal partial class Module1
         }
         return by;
     }
-    internal static unsafe void HandleAllocatorDeallocate(std.od* h, void** _Ptr, uint __unnamed001) {
+    internal static unsafe void HandleAllocatorDeallocate(std.HandleAllocator* h, void** _Ptr, uint __unnamed001) {
         delete(((void*)(_Ptr)));
     }
-    internal static unsafe void MaterialVectorOrphanRange(std.ny* h, Part_Material_Base** _First, Part_Material_Base** _Last) {
+    internal static unsafe void MaterialVectorOrphanRange(std.MaterialVector* h, Part_Material_Base** _First, Part_Material_Base** _Last) {
     }
-    internal static unsafe std.nz* HandleConstIteratorConstruct(std.nz* h, void** _Parg, std._Container_base0* _Pvector) {
+    internal static unsafe std.HandleConstIterator* HandleConstIteratorConstruct(std.HandleConstIterator* h, void** _Parg, std._Container_base0* _Pvector) {
         *((int*)h) = ((int)(_Parg));
         return h;
     }
-    internal static unsafe std.nz* HandleConstIteratorIncrement(std.nz* h) {
+    internal static unsafe std.HandleConstIterator* HandleConstIteratorIncrement(std.HandleConstIterator* h) {
         *((int*)h) = (*((int*)h) + 4);
         return h;
     }
-    internal static unsafe void HandleConstIteratorCompat(std.nz* h, std.nz* s) {
+    internal static unsafe void HandleConstIteratorCompat(std.HandleConstIterator* h, std.HandleConstIterator* s) {
     }
-    internal static unsafe std.og* MaterialIteratorConstruct(std.og* h, Part_Material_Base** _Parg, std._Container_base0* _Pvector) {
+    internal static unsafe std.MaterialIterator* MaterialIteratorConstruct(std.MaterialIterator* h, Part_Material_Base** _Parg, std._Container_base0* _Pvector) {
         *((int*)h) = ((int)(_Parg));
         return h;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool MaterialConstIteratorNotEqual(std.oa* h, std.oa* _Right) {
+    internal static unsafe bool MaterialConstIteratorNotEqual(std.MaterialConstIterator* h, std.MaterialConstIterator* _Right) {
         return (*((int*)h) != *((int*)_Right));
     }
-    internal static unsafe void** HandleAllocatorAllocate(std.od* h, uint _Count) {
+    internal static unsafe void** HandleAllocatorAllocate(std.HandleAllocator* h, uint _Count) {
         return bee(_Count, null);
     }
-    internal static unsafe uint HandleAllocatorMaxSize(std.od* h) {
+    internal static unsafe uint HandleAllocatorMaxSize(std.HandleAllocator* h) {
         return 1073741823u;
     }
-    internal static unsafe std.oa* MaterialConstIteratorConstruct(std.oa* h, Part_Material_Base** _Parg, std._Container_base0* _Pvector) {
+    internal static unsafe std.MaterialConstIterator* MaterialConstIteratorConstruct(std.MaterialConstIterator* h, Part_Material_Base** _Parg, std._Container_base0* _Pvector) {
         *((int*)h) = ((int)(_Parg));
         return h;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool MaterialConstIteratorEqual(std.oa* h, std.oa* _Right) {
+    internal static unsafe bool MaterialConstIteratorEqual(std.MaterialConstIterator* h, std.MaterialConstIterator* _Right) {
         return (*((int*)h) == *((int*)_Right));
     }
-    internal static unsafe void MaterialConstIteratorCompat(std.oa* h, std.oa* s) {
+    internal static unsafe void MaterialConstIteratorCompat(std.MaterialConstIterator* h, std.MaterialConstIterator* s) {
     }
     internal static unsafe void** HandleMoveValue(void** _Val) {
         return _Val;
@@ -3105,7 +3105,7 @@ internal partial class Module1
     internal static unsafe void** HandleForward(void** _Arg) {
         return _Arg;
     }
-    internal static unsafe void HandleConstruct(std.od* _Alval, void** _Pdest, void** _Src) {
+    internal static unsafe void HandleConstruct(std.HandleAllocator* _Alval, void** _Pdest, void** _Src) {
         void** s;
         s = _Pdest;
         bool t;
@@ -3129,7 +3129,7 @@ internal partial class Module1
         memmove(((void*)(_Dest)), ((void*)(_First)), h);
         return ((void**)(((int)(h)) + ((int)(_Dest))));
     }
-    internal static unsafe void HandleDestroyRange(void** _First, void** _Last, std.od* _Al) {
+    internal static unsafe void HandleDestroyRange(void** _First, void** _Last, std.HandleAllocator* _Al) {
     }
     internal static unsafe Part_Material_Base** MaterialMove(Part_Material_Base** _First, Part_Material_Base** _Last, Part_Material_Base** _Dest) {
         uint h;
@@ -3137,14 +3137,14 @@ internal partial class Module1
         memmove(((void*)(_Dest)), ((void*)(_First)), h);
         return ((Part_Material_Base**)(((int)(h)) + ((int)(_Dest))));
     }
-    internal static unsafe void** HandleVectorUmove(std.ob* h, void** _First, void** _Last, void** _Ptr) {
+    internal static unsafe void** HandleVectorUmove(std.HandleVector* h, void** _First, void** _Last, void** _Ptr) {
         uint s;
         s = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
         return ((void**)(((int)(memmove(((void*)(_Ptr)), ((void*)(_First)), s))) + ((int)(s))));
     }
-    internal static unsafe void MaterialDestroyRange(Part_Material_Base** _First, Part_Material_Base** _Last, std.oh* _Al) {
+    internal static unsafe void MaterialDestroyRange(Part_Material_Base** _First, Part_Material_Base** _Last, std.MaterialAllocator* _Al) {
     }
-    internal static unsafe void HandleAllocatorConstructCopy(std.od* h, void** _Ptr, void** _Val) {
+    internal static unsafe void HandleAllocatorConstructCopy(std.HandleAllocator* h, void** _Ptr, void** _Val) {
         void** s;
         s = _Ptr;
         bool t;
@@ -3172,7 +3172,7 @@ internal partial class Module1
         memmove(((void*)(_Dest)), ((void*)(_First)), h);
         return ((void**)(((int)(h)) + ((int)(_Dest))));
     }
-    internal static unsafe void HandleDestroyRange(void** _First, void** _Last, std.od* _Al, std._Scalar_ptr_iterator_tag __unnamed003) {
+    internal static unsafe void HandleDestroyRange(void** _First, void** _Last, std.HandleAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003) {
     }
     internal static unsafe std._Scalar_ptr_iterator_tag MaterialPtrCategory(Part_Material_Base** h, Part_Material_Base** s) {
         std._Scalar_ptr_iterator_tag t = default(std._Scalar_ptr_iterator_tag);
@@ -3184,17 +3184,17 @@ internal partial class Module1
         memmove(((void*)(_Dest)), ((void*)(_First)), h);
         return ((Part_Material_Base**)(((int)(h)) + ((int)(_Dest))));
     }
-    internal static unsafe void** HandleUninitializedMove(void** _First, void** _Last, void** _Dest, std.od* _Al) {
+    internal static unsafe void** HandleUninitializedMove(void** _First, void** _Last, void** _Dest, std.HandleAllocator* _Al) {
         uint h;
         h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
         return ((void**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), h))) + ((int)(h))));
     }
-    internal static unsafe void MaterialDestroyRange(Part_Material_Base** _First, Part_Material_Base** _Last, std.oh* _Al, std._Scalar_ptr_iterator_tag __unnamed003) {
+    internal static unsafe void MaterialDestroyRange(Part_Material_Base** _First, Part_Material_Base** _Last, std.MaterialAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003) {
     }
     internal static unsafe void** HandleValueType(void** h) {
         return null;
     }
-    internal static unsafe void** HandleUninitializedMoveTagged(void** _First, void** _Last, void** _Dest, std.od* __unnamed003, void** __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005) {
+    internal static unsafe void** HandleUninitializedMoveTagged(void** _First, void** _Last, void** _Dest, std.HandleAllocator* __unnamed003, void** __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005) {
         uint h;
         h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
         return ((void**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), h))) + ((int)(h))));
@@ -3272,16 +3272,16 @@ internal partial class Module1
         return (h != 0);
     }
     internal static void ThrowNestedModuleLoadException(System.Exception innerException, System.Exception nestedException) {
-        throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+        throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
     }
     internal static void ThrowModuleLoadException(string errorMessage) {
-        throw new b.ModuleLoadException(errorMessage);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
     }
     internal static void ThrowModuleLoadException(string errorMessage, System.Exception innerException) {
-        throw new b.ModuleLoadException(errorMessage, innerException);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
     }
     internal static void RegisterModuleUninitializer(System.EventHandler handler) {
-        b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+        CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
     [System.Security.SecuritySafeCritical()]
     internal static unsafe System.Guid ToGuid(_GUID* guid) {
@@ -3333,16 +3333,16 @@ internal partial class Module1
         initializationState = 0;
     }
     [System.Security.SecurityCritical()]
-    internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* h) {
-        GcRootSetTarget(((pd*)(h)), "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+    internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* h) {
+        GcRootSetTarget(((GcRoot*)(h)), "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         bfb();
     }
     [System.Security.SecurityCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
-    internal static unsafe void InitializeUninitializer(b.LanguageSupport* h) {
-        GcRootSetTarget(((pd*)(h)), "The C++ module failed to load during registration for the unload events.\n");
+    internal static unsafe void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* h) {
+        GcRootSetTarget(((GcRoot*)(h)), "The C++ module failed to load during registration for the unload events.\n");
         System.EventHandler handler = new System.EventHandler(DomainUnload);
-        b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+        CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
     [System.Security.SecurityCritical()]
     internal static void UninitializeAppDomain() {
@@ -3380,7 +3380,7 @@ internal partial class Module1
                  System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Diagnostics.DebuggerStepThrough()]
     [System.Security.SecurityCritical()]
-    internal static unsafe void Cleanup(b.LanguageSupport* h, System.Exception innerException) {
+    internal static unsafe void Cleanup(CrtImplementationDetails.LanguageSupport* h, System.Exception innerException) {
         try {
             bool allShutdownCollected = System.Threading.Interlocked.Decrement(ref aja) == 0;
             UninitializeAppDomain();
@@ -3395,23 +3395,23 @@ internal partial class Module1
         }
     }
     [System.Security.SecurityCritical()]
-    internal static unsafe b.LanguageSupport* LanguageSupportConstruct(b.LanguageSupport* h) {
-        GcRootConstruct(((pd*)(h)));
+    internal static unsafe CrtImplementationDetails.LanguageSupport* LanguageSupportConstruct(CrtImplementationDetails.LanguageSupport* h) {
+        GcRootConstruct(((GcRoot*)(h)));
         return h;
     }
     [System.Security.SecurityCritical()]
-    internal static unsafe void LanguageSupportDestruct(b.LanguageSupport* h) {
-        GcRootDestruct(((pd*)(h)));
+    internal static unsafe void LanguageSupportDestruct(CrtImplementationDetails.LanguageSupport* h) {
+        GcRootDestruct(((GcRoot*)(h)));
     }
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState,
                  System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Diagnostics.DebuggerStepThrough()]
     [System.Security.SecurityCritical()]
-    internal static unsafe void LanguageSupportInitialize(b.LanguageSupport* h) {
+    internal static unsafe void LanguageSupportInitialize(CrtImplementationDetails.LanguageSupport* h) {
         bool flag = false;
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         try {
-            GcRootSetTarget(((pd*)(h)), "The C++ module failed to load.\n");
+            GcRootSetTarget(((GcRoot*)(h)), "The C++ module failed to load.\n");
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             try {
             } finally {
@@ -3424,18 +3424,18 @@ internal partial class Module1
             {
                 Cleanup(h, exception);
             }
-            throw new b.ModuleLoadException(GcRootGetTarget(((pd*)(h))), exception);
+            throw new CrtImplementationDetails.ModuleLoadException(GcRootGetTarget(((GcRoot*)(h))), exception);
         } catch {
             if (flag)
             {
                 Cleanup(h, null);
             }
-            throw new b.ModuleLoadException(GcRootGetTarget(((pd*)(h))), ((System.Exception)(null)));
+            throw new CrtImplementationDetails.ModuleLoadException(GcRootGetTarget(((GcRoot*)(h))), ((System.Exception)(null)));
         }
     }
     [System.Security.SecuritySafeCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
-    internal static unsafe pd* GcRootConstruct(pd* h) {
+    internal static unsafe GcRoot* GcRootConstruct(GcRoot* h) {
         System.IntPtr allocatedHandle;
         allocatedHandle = ((System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc(null)));
         *((int*)(h)) = ((int)(allocatedHandle.ToPointer()));
@@ -3443,7 +3443,7 @@ internal partial class Module1
     }
     [System.Diagnostics.DebuggerStepThrough()]
     [System.Security.SecurityCritical()]
-    internal static unsafe void GcRootDestruct(pd* h) {
+    internal static unsafe void GcRootDestruct(GcRoot* h) {
         System.IntPtr nativeHandle;
         System.Runtime.InteropServices.GCHandle handle;
         nativeHandle = new System.IntPtr(*((int*)(h)));
@@ -3453,7 +3453,7 @@ internal partial class Module1
     }
     [System.Security.SecurityCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
-    internal static unsafe pd* GcRootSetTarget(pd* h, string error) {
+    internal static unsafe GcRoot* GcRootSetTarget(GcRoot* h, string error) {
         System.IntPtr nativeHandle;
         System.Runtime.InteropServices.GCHandle handle;
         nativeHandle = new System.IntPtr(*((int*)(h)));
@@ -3462,7 +3462,7 @@ internal partial class Module1
         return h;
     }
     [System.Security.SecuritySafeCritical()]
-    internal static unsafe string GcRootGetTarget(pd* h) {
+    internal static unsafe string GcRootGetTarget(GcRoot* h) {
         System.IntPtr nativeHandle;
         System.Runtime.InteropServices.GCHandle handle;
         nativeHandle = new System.IntPtr(*((int*)(h)));
@@ -3676,7 +3676,7 @@ internal partial class Module1
     }
     [System.Diagnostics.DebuggerStepThrough()]
     internal static System.ModuleHandle GetThisModuleHandle() {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
     [System.Security.SecurityCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
@@ -3688,7 +3688,7 @@ internal partial class Module1
         functionPointer = methodHandle.GetFunctionPointer();
         return ((delegate*<void*>)(functionPointer.ToPointer()));
     }
-    internal static unsafe void aoy(std.jr* h, uint _Count) {
+    internal static unsafe void aoy(std.SignalVector* h, uint _Count) {
         uint s;
         uint t;
         _tagDsPushInSignal** @as;
@@ -3710,7 +3710,7 @@ internal partial class Module1
     internal static unsafe _tagDsPushInSignal** apx(uint _Count, _tagDsPushInSignal** __unnamed001) {
         return ((_tagDsPushInSignal**)(@new((_Count * 4u))));
     }
-    internal static unsafe void asn(std.ko* h, uint _Count) {
+    internal static unsafe void asn(std.EntityVector* h, uint _Count) {
         uint s;
         uint t;
         CadTaggedEntity** @as;
@@ -3732,7 +3732,7 @@ internal partial class Module1
     internal static unsafe CadTaggedEntity** atm(uint _Count, CadTaggedEntity** __unnamed001) {
         return ((CadTaggedEntity**)(@new((_Count * 4u))));
     }
-    internal static unsafe void avc(std.kw* h, uint _Count) {
+    internal static unsafe void avc(std.GroupVector* h, uint _Count) {
         uint s;
         uint t;
         CadTagGroup** @as;
@@ -3754,7 +3754,7 @@ internal partial class Module1
     internal static unsafe CadTagGroup** awc(uint _Count, CadTagGroup** __unnamed001) {
         return ((CadTagGroup**)(@new((_Count * 4u))));
     }
-    internal static unsafe void aze(std.cd* h, uint _Count) {
+    internal static unsafe void aze(std.PartVector* h, uint _Count) {
         uint s;
         uint t;
         Prop_Part_Base** @as;
@@ -3776,7 +3776,7 @@ internal partial class Module1
     internal static unsafe Prop_Part_Base** baf(uint _Count, Prop_Part_Base** __unnamed001) {
         return ((Prop_Part_Base**)(@new((_Count * 4u))));
     }
-    internal static unsafe void bct(std.ob* h, uint _Count) {
+    internal static unsafe void bct(std.HandleVector* h, uint _Count) {
         uint s;
         uint t;
         void** @as;
@@ -3825,10 +3825,10 @@ internal partial class Module1
             s = (s + 4);
         } while ((s < 976));
         *((int*)(((int)h) + 8)) = id;
-        PartVectorConstruct(((std.cd*)(((int)h) + 936)));
+        PartVectorConstruct(((std.PartVector*)(((int)h) + 936)));
         return h;
     }
-    internal static unsafe void bbw(std.ny* materials) {
+    internal static unsafe void bbw(std.MaterialVector* materials) {
         *((int*)(((int)materials) + 4)) = *((int*)materials);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -3942,13 +3942,13 @@ internal partial class Module1
         }
     }
     [System.Security.SecurityCritical()]
-    internal static unsafe void bfp(b.LanguageSupport* h) {
+    internal static unsafe void bfp(CrtImplementationDetails.LanguageSupport* h) {
         if (System.AppDomain.CurrentDomain.IsDefaultAppDomain())
         {
             InitializeDefaultAppDomain(h);
             if (bex() && !aix)
             {
-                GcRootSetTarget(((pd*)(h)), "The C++ module failed to load during process initialization.\n");
+                GcRootSetTarget(((GcRoot*)(h)), "The C++ module failed to load during process initialization.\n");
                 _initatexit_m();
                 RegisterReleaseFactories();
                 RegisterTagGroupCleanup();
@@ -3956,11 +3956,11 @@ internal partial class Module1
                 aix = true;
             }
         }
-        GcRootSetTarget(((pd*)(h)), "The C++ module failed to load during appdomain initialization.\n");
-        initializationState = b.Progress.State.Started;
+        GcRootSetTarget(((GcRoot*)(h)), "The C++ module failed to load during appdomain initialization.\n");
+        initializationState = CrtImplementationDetails.Progress.State.Started;
         _initatexit_app_domain();
         aiy = true;
-        initializationState = b.Progress.State.Completed;
+        initializationState = CrtImplementationDetails.Progress.State.Completed;
         domainInitialized = 1;
         InitializeUninitializer(h);
     }

@@ -121,8 +121,8 @@ public unsafe class CadModelTests
             Assert.True(GetModelAttribute(model, id, &value));
             Assert.False(GetModelAttribute(model, id, v));
         }
-        Assert.True(GetModelAttribute(model, ATT_MODEL_ID.ATT_MODEL_VIEW_MTX, (a.bl*)Block(64)));
-        Assert.False(GetModelAttribute(model, ATT_MODEL_ID.ATT_MODEL_SCALE, (a.bl*)Block(64)));
+        Assert.True(GetModelAttribute(model, ATT_MODEL_ID.ATT_MODEL_VIEW_MTX, (CppImplementationDetails.Matrix4x4*)Block(64)));
+        Assert.False(GetModelAttribute(model, ATT_MODEL_ID.ATT_MODEL_SCALE, (CppImplementationDetails.Matrix4x4*)Block(64)));
         Assert.True(GetModelAttribute(model, ATT_MODEL_ID.ATT_MODEL_EXT_APP, text));
         Assert.False(GetModelAttribute(model, ATT_MODEL_ID.ATT_MODEL_ID, text));
         Assert.False(GetModelAttribute(model, ATT_MODEL_ID.ATT_MODEL_EXT_APP, (char*)null));
@@ -148,7 +148,7 @@ public unsafe class CadModelTests
     public void PartVectorGrowsPastItsCapacityKeepingEveryElement()
     {
         Prop_Model_Base* model = CreateModelProps(PropertyManager(1, null));
-        std.cd* parts = GetPartList(model);
+        std.PartVector* parts = GetPartList(model);
         var slot = (Prop_Part_Base**)Block(4);
         for (int i = 0; i < 9; i++)
         {
@@ -192,8 +192,8 @@ public unsafe class CadModelTests
         Assert.True(GetTempFolder(*signal, text));
         Assert.Equal(@"C:\Temp", new string(text));
         Assert.False(GetDocFolder(null, text));
-        SignalVectorPushBack((std.jr*)((byte*)configs + 3076), signal);
-        SignalVectorPushBack((std.jr*)((byte*)configs + 3076), signal);
+        SignalVectorPushBack((std.SignalVector*)((byte*)configs + 3076), signal);
+        SignalVectorPushBack((std.SignalVector*)((byte*)configs + 3076), signal);
         Assert.Equal(2, GetConfigCount(configs));
     }
 
@@ -265,8 +265,8 @@ public unsafe class CadModelTests
     [Fact]
     public void EntityAndSignalVectorsGrowPastTheirCapacity()
     {
-        var entities = EntityVectorConstruct((std.ko*)Block(12));
-        var signals = SignalVectorConstruct((std.jr*)Block(12));
+        var entities = EntityVectorConstruct((std.EntityVector*)Block(12));
+        var signals = SignalVectorConstruct((std.SignalVector*)Block(12));
         var slot = (int*)Block(4);
         for (int i = 1; i <= 20; i++)
         {

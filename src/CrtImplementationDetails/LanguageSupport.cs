@@ -1,8 +1,8 @@
 // The C++/CLI start-up types that the module's start-up code (Module1: LanguageSupport*, the lock,
 // the atexit lists) names.
-namespace b
+namespace CrtImplementationDetails
 {
-    // Native block: holds the gcroot (pd) of the current error message at 0.
+    // Native block: holds the gcroot (GcRoot) of the current error message at 0.
     internal struct LanguageSupport { }
 
     internal class ThisModule { }
