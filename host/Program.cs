@@ -114,10 +114,10 @@ internal static unsafe class Program
     private static void InfoCenter(string[] product)
     {
         AirlookManager* manager = Manager("/tmp");
-        wcscpy_s(avo(manager), 1024u, W(product[0]));
-        wcscpy_s(avs(manager), 1024u, W(product[1]));
-        wcscpy_s(avq(manager), 1024u, W(product[2]));
-        wcscpy_s(avu(manager), 1024u, W(product[3]));
+        wcscpy_s(GetAirlookManagerProductName(manager), 1024u, W(product[0]));
+        wcscpy_s(GetAirlookManagerSerialNumber(manager), 1024u, W(product[1]));
+        wcscpy_s(GetAirlookManagerLocale(manager), 1024u, W(product[2]));
+        wcscpy_s(GetAirlookManagerRelease(manager), 1024u, W(product[3]));
         SetApplicationWindow(manager, (HWND__*)0x500);
         CreateInfoCenterHost((HWND__*)0x600);
         InfoCenterHost* host = GetInfoCenterHost();

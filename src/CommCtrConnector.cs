@@ -9,7 +9,7 @@ public class CommCtrConnector : ICommunicationCenterConnector
     {
         get
         {
-            return new string(Module1.avw(Module1.GetAirlookManager()));
+            return new string(Module1.GetAirlookManagerProductRootKey(Module1.GetAirlookManager()));
         }
     }
     
@@ -17,7 +17,7 @@ public class CommCtrConnector : ICommunicationCenterConnector
     {
         get
         {
-            return new string(Module1.avw(Module1.GetAirlookManager()));
+            return new string(Module1.GetAirlookManagerProductRootKey(Module1.GetAirlookManager()));
         }
     }
     
@@ -25,7 +25,7 @@ public class CommCtrConnector : ICommunicationCenterConnector
     {
         get
         {
-            return new string(Module1.avw(Module1.GetAirlookManager()));
+            return new string(Module1.GetAirlookManagerProductRootKey(Module1.GetAirlookManager()));
         }
     }
     
@@ -44,10 +44,10 @@ public class CommCtrConnector : ICommunicationCenterConnector
             char* productRootKey;
             char* serialNumber;
             productRootKey = Module1.GetAirlookManagerPath(Module1.GetAirlookManager());
-            char* productName = Module1.avo(Module1.GetAirlookManager());
+            char* productName = Module1.GetAirlookManagerProductName(Module1.GetAirlookManager());
             string text = new string(productName);
             text += "|2014.0.0|F|ENU|";
-            serialNumber = Module1.avs(Module1.GetAirlookManager());
+            serialNumber = Module1.GetAirlookManagerSerialNumber(Module1.GetAirlookManager());
             string text2 = new string(serialNumber);
             text = text + text2;
             string productPath = new string(productRootKey);
@@ -79,23 +79,23 @@ public class CommCtrConnector : ICommunicationCenterConnector
         ProductProfile productProfile = default(ProductProfile);
         productProfile.ProductHKCUPath = this.msProductRootKey;
         productProfile.ProductHKLMPath = this.msProductRootKey;
-        char* locale = Module1.avq(Module1.GetAirlookManager());
+        char* locale = Module1.GetAirlookManagerLocale(Module1.GetAirlookManager());
         productProfile.Locale = new string(locale);
-        char* serialNumber = Module1.avs(Module1.GetAirlookManager());
+        char* serialNumber = Module1.GetAirlookManagerSerialNumber(Module1.GetAirlookManager());
         productProfile.SerialNumber = new string(serialNumber);
-        char* userDataFilePath = Module1.avm(Module1.GetAirlookManager());
+        char* userDataFilePath = Module1.GetAirlookManagerUserDataFilePath(Module1.GetAirlookManager());
         char* productPath = Module1.GetAirlookManagerPath(Module1.GetAirlookManager());
         productProfile.ProductPath = new string(productPath);
-        char* productNameVersion = Module1.avy(Module1.GetAirlookManager());
+        char* productNameVersion = Module1.GetAirlookManagerProductNameVersion(Module1.GetAirlookManager());
         productProfile.ProductNameVersion = new string(productNameVersion);
-        char* productName = Module1.avo(Module1.GetAirlookManager());
+        char* productName = Module1.GetAirlookManagerProductName(Module1.GetAirlookManager());
         productProfile.ProductName = new string(productName);
         productProfile.UserDataFilePath = new string(userDataFilePath);
-        char* productMsiGuid = Module1.awa(Module1.GetAirlookManager());
+        char* productMsiGuid = Module1.GetAirlookManagerProductMsiGuid(Module1.GetAirlookManager());
         productProfile.ProductMsiGuid = new string(productMsiGuid);
-        char* release = Module1.avu(Module1.GetAirlookManager());
+        char* release = Module1.GetAirlookManagerRelease(Module1.GetAirlookManager());
         productProfile.Release = new string(release);
-        char* productLine = Module1.avo(Module1.GetAirlookManager());
+        char* productLine = Module1.GetAirlookManagerProductName(Module1.GetAirlookManager());
         productProfile.ProductLine = new string(productLine);
         return productProfile;
     }

@@ -365,7 +365,7 @@ internal partial class Module1
         double s, t;
         Autodesk.Revit.ApplicationServices.Application application = rvtApp.Application;
         document = rvtApp.ActiveUIDocument.Document;
-        akk(h, document, ((Unitsys_Props_Base*)(((int)h) + 12)));
+        ReadDisplayUnits(h, document, ((Unitsys_Props_Base*)(((int)h) + 12)));
         t = ((float)(System.Math.Sqrt(3)));
         s = (1 / t);
         *((double*)(((int)h) + 552)) = s;
@@ -429,7 +429,7 @@ internal partial class Module1
         *((int*)h) = ((int)(s));
         if ((*((int*)src) != 0) && (s == null))
         {
-            akn(-2147024882);
+            AtlThrow(-2147024882);
         }
         return h;
     }
@@ -455,7 +455,7 @@ internal partial class Module1
         {
             *((short*)h) = 10;
             *((int*)(((int)h) + 8)) = s;
-            akn(s);
+            AtlThrow(s);
         }
         return h;
     }
@@ -469,7 +469,7 @@ internal partial class Module1
         {
             *((short*)h) = 10;
             *((int*)(((int)h) + 8)) = s;
-            akn(s);
+            AtlThrow(s);
         }
     }
     [System.Runtime.CompilerServices.SpecialName()]
@@ -493,7 +493,7 @@ internal partial class Module1
         return h;
     }
     internal static unsafe void RegisterReleaseFactories() {
-        _atexit_m(&aml);
+        _atexit_m(&ReleaseFactoriesCleanup);
     }
     [System.Runtime.CompilerServices.SpecialName()]
     internal static unsafe ATL.CRegKey* RegKeyMoveConstruct(ATL.CRegKey* h, ATL.CRegKey* key) {
@@ -726,7 +726,7 @@ internal partial class Module1
             @if = ((((int)(_Val)) - *((int*)h)) >> 2);
             if ((((int)(@as)) == *((int*)(((int)h) + 8))))
             {
-                aoy(h, 1u);
+                SignalVectorReserve(h, 1u);
             }
             hr = ((_tagDsPushInSignal**)((@if * 4) + *((int*)h)));
             t = ((_tagDsPushInSignal**)(*((int*)(((int)h) + 4))));
@@ -749,7 +749,7 @@ internal partial class Module1
         {
             if ((((int)(@as)) == *((int*)(((int)h) + 8))))
             {
-                aoy(h, 1u);
+                SignalVectorReserve(h, 1u);
             }
             s = ((void*)(*((int*)(((int)h) + 4))));
             @do = ((_tagDsPushInSignal**)(s));
@@ -881,7 +881,7 @@ internal partial class Module1
     internal static unsafe void SignalConstIteratorCompat(std.SignalConstIterator* h, std.SignalConstIterator* s) {
     }
     internal static unsafe _tagDsPushInSignal** SignalAllocatorAllocate(std.SignalAllocator* h, uint _Count) {
-        return apx(_Count, null);
+        return SignalAllocate(_Count, null);
     }
     internal static unsafe uint SignalAllocatorMaxSize(std.SignalAllocator* h) {
         return 1073741823u;
@@ -1050,7 +1050,7 @@ internal partial class Module1
         try {
             if ((s != null))
             {
-                t = ayj(s, *((int*)(((int)h) + 1028)));
+                t = ModelPropsConstruct(s, *((int*)(((int)h) + 1028)));
             } else
             {
                 t = null;
@@ -1256,7 +1256,7 @@ internal partial class Module1
             @if = ((((int)(_Val)) - *((int*)h)) >> 2);
             if ((((int)(@as)) == *((int*)(((int)h) + 8))))
             {
-                asn(h, 1u);
+                EntityVectorReserve(h, 1u);
             }
             hr = ((CadTaggedEntity**)((@if * 4) + *((int*)h)));
             t = ((CadTaggedEntity**)(*((int*)(((int)h) + 4))));
@@ -1279,7 +1279,7 @@ internal partial class Module1
         {
             if ((((int)(@as)) == *((int*)(((int)h) + 8))))
             {
-                asn(h, 1u);
+                EntityVectorReserve(h, 1u);
             }
             s = ((void*)(*((int*)(((int)h) + 4))));
             @do = ((CadTaggedEntity**)(s));
@@ -1411,7 +1411,7 @@ internal partial class Module1
     internal static unsafe void EntityConstIteratorCompat(std.EntityConstIterator* h, std.EntityConstIterator* s) {
     }
     internal static unsafe CadTaggedEntity** EntityAllocatorAllocate(std.EntityAllocator* h, uint _Count) {
-        return atm(_Count, null);
+        return EntityAllocate(_Count, null);
     }
     internal static unsafe uint EntityAllocatorMaxSize(std.EntityAllocator* h) {
         return 1073741823u;
@@ -1686,7 +1686,7 @@ internal partial class Module1
             @if = ((((int)(_Val)) - *((int*)h)) >> 2);
             if ((((int)(@as)) == *((int*)(((int)h) + 8))))
             {
-                avc(h, 1u);
+                GroupVectorReserve(h, 1u);
             }
             hr = ((CadTagGroup**)((@if * 4) + *((int*)h)));
             t = ((CadTagGroup**)(*((int*)(((int)h) + 4))));
@@ -1709,7 +1709,7 @@ internal partial class Module1
         {
             if ((((int)(@as)) == *((int*)(((int)h) + 8))))
             {
-                avc(h, 1u);
+                GroupVectorReserve(h, 1u);
             }
             s = ((void*)(*((int*)(((int)h) + 4))));
             @do = ((CadTagGroup**)(s));
@@ -1841,7 +1841,7 @@ internal partial class Module1
     internal static unsafe void GroupConstIteratorCompat(std.GroupConstIterator* h, std.GroupConstIterator* s) {
     }
     internal static unsafe CadTagGroup** GroupAllocatorAllocate(std.GroupAllocator* h, uint _Count) {
-        return awc(_Count, null);
+        return GroupAllocate(_Count, null);
     }
     internal static unsafe uint GroupAllocatorMaxSize(std.GroupAllocator* h) {
         return 1073741823u;
@@ -1993,7 +1993,7 @@ internal partial class Module1
         return ((CadTagGroup**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), h))) + ((int)(h))));
     }
     internal static unsafe void RegisterTagGroupCleanup() {
-        _atexit_m(&axt);
+        _atexit_m(&TagGroupCleanup);
     }
     internal static unsafe void GetViewMatrix(Scene_Props_WF* h, CppImplementationDetails.Matrix4x4* viewMtx) {
         *((float*)viewMtx) = ((float)(*((double*)(((int)h) + 56))));
@@ -2342,7 +2342,7 @@ internal partial class Module1
             @if = ((((int)(_Val)) - *((int*)h)) >> 2);
             if ((((int)(@as)) == *((int*)(((int)h) + 8))))
             {
-                aze(h, 1u);
+                PartVectorReserve(h, 1u);
             }
             hr = ((Prop_Part_Base**)((@if * 4) + *((int*)h)));
             t = ((Prop_Part_Base**)(*((int*)(((int)h) + 4))));
@@ -2365,7 +2365,7 @@ internal partial class Module1
         {
             if ((((int)(@as)) == *((int*)(((int)h) + 8))))
             {
-                aze(h, 1u);
+                PartVectorReserve(h, 1u);
             }
             s = ((void*)(*((int*)(((int)h) + 4))));
             @do = ((Prop_Part_Base**)(s));
@@ -2473,7 +2473,7 @@ internal partial class Module1
         return (*((int*)h) != *((int*)_Right));
     }
     internal static unsafe Prop_Part_Base** PartAllocatorAllocate(std.PartAllocator* h, uint _Count) {
-        return baf(_Count, null);
+        return PartAllocate(_Count, null);
     }
     internal static unsafe uint PartAllocatorMaxSize(std.PartAllocator* h) {
         return 1073741823u;
@@ -2726,7 +2726,7 @@ internal partial class Module1
         return true;
     }
     internal static unsafe void CollectMaterials(Prop_Part_Base* h, std.MaterialVector* materials) {
-        bbw(materials);
+        MaterialVectorClear(materials);
     }
     internal static unsafe void SetPartName(Prop_Part_Base* h, char* partName) {
         if ((partName != null))
@@ -2847,11 +2847,11 @@ internal partial class Module1
         return true;
     }
     internal static unsafe void RegisterPartCleanup() {
-        _atexit_m(&bbv);
+        _atexit_m(&PartCleanup);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool ValidateBody(Topo_Body_Base* h) {
-        return bca(h);
+        return IsBodyValid(h);
     }
     internal static unsafe std.HandleVector* HandleVectorConstruct(std.HandleVector* h) {
         *((int*)h) = 0;
@@ -2881,7 +2881,7 @@ internal partial class Module1
             @if = ((((int)(_Val)) - *((int*)h)) >> 2);
             if ((((int)(@as)) == *((int*)(((int)h) + 8))))
             {
-                bct(h, 1u);
+                HandleVectorReserve(h, 1u);
             }
             hr = ((void**)((@if * 4) + *((int*)h)));
             t = ((void**)(*((int*)(((int)h) + 4))));
@@ -2904,7 +2904,7 @@ internal partial class Module1
         {
             if ((((int)(@as)) == *((int*)(((int)h) + 8))))
             {
-                bct(h, 1u);
+                HandleVectorReserve(h, 1u);
             }
             s = ((void**)(*((int*)(((int)h) + 4))));
             @do = s;
@@ -3084,7 +3084,7 @@ internal partial class Module1
         return (*((int*)h) != *((int*)_Right));
     }
     internal static unsafe void** HandleAllocatorAllocate(std.HandleAllocator* h, uint _Count) {
-        return bee(_Count, null);
+        return HandleAllocate(_Count, null);
     }
     internal static unsafe uint HandleAllocatorMaxSize(std.HandleAllocator* h) {
         return 1073741823u;
@@ -3298,7 +3298,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool NeedsNativeInitialization() {
         int h;
-        if ((bex() && !aix) || (bey() && !aiz && __native_startup_state == __enative_startup_state.__uninitialized))
+        if ((HasPerProcessInitialization() && !initializedPerProcess) || (HasNativeInitialization() && !initializedNative && __native_startup_state == __enative_startup_state.__uninitialized))
         {
             h = 1;
         } else
@@ -3309,7 +3309,7 @@ internal partial class Module1
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsInitializedPerAppDomain() {
-        return aiy;
+        return initializedPerAppDomain;
     }
     internal static void ResetDomainInitialized() {
         domainInitialized = 0;
@@ -3335,7 +3335,7 @@ internal partial class Module1
     [System.Security.SecurityCritical()]
     internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* h) {
         GcRootSetTarget(((GcRoot*)(h)), "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        bfb();
+        InitializeNative();
     }
     [System.Security.SecurityCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
@@ -3351,14 +3351,14 @@ internal partial class Module1
     [System.Security.SecurityCritical()]
     internal static unsafe int UninitializeDefaultDomain(void* cookie) {
         _exit_callback();
-        aix = false;
-        if (aji)
+        initializedPerProcess = false;
+        if (initializedNativeCrt)
         {
             _cexit();
             __native_startup_state = __enative_startup_state.__uninitialized;
-            aji = false;
+            initializedNativeCrt = false;
         }
-        aiz = false;
+        initializedNative = false;
         return 0;
     }
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState,
@@ -3368,11 +3368,11 @@ internal partial class Module1
     internal static void DomainUnload(object source, System.EventArgs arguments) {
         if ((domainInitialized != 0) && (System.Threading.Interlocked.Exchange(ref uninitializing, 1) == 0))
         {
-            bool allShutdownCollected = System.Threading.Interlocked.Decrement(ref aja) == 0;
+            bool allShutdownCollected = System.Threading.Interlocked.Decrement(ref appDomainCount) == 0;
             _app_exit_callback();
             if (allShutdownCollected)
             {
-                bfs();
+                UninitializeDefaultDomainIfNeeded();
             }
         }
     }
@@ -3382,11 +3382,11 @@ internal partial class Module1
     [System.Security.SecurityCritical()]
     internal static unsafe void Cleanup(CrtImplementationDetails.LanguageSupport* h, System.Exception innerException) {
         try {
-            bool allShutdownCollected = System.Threading.Interlocked.Decrement(ref aja) == 0;
+            bool allShutdownCollected = System.Threading.Interlocked.Decrement(ref appDomainCount) == 0;
             UninitializeAppDomain();
             if (allShutdownCollected)
             {
-                bfs();
+                UninitializeDefaultDomainIfNeeded();
             }
         } catch (System.Exception exception) {
             ThrowNestedModuleLoadException(innerException, exception);
@@ -3415,10 +3415,10 @@ internal partial class Module1
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             try {
             } finally {
-                System.Threading.Interlocked.Increment(ref aja);
+                System.Threading.Interlocked.Increment(ref appDomainCount);
                 flag = true;
             }
-            bfp(h);
+            InitializeProcessAndDomain(h);
         } catch (System.Exception exception) {
             if (flag)
             {
@@ -3484,14 +3484,14 @@ internal partial class Module1
     [System.Security.SecurityCritical()]
     internal static unsafe void SetLockObject(object value) {
         lockHandle = null;
-        bgf(value);
+        SetLockHandle(value);
     }
     [System.Security.SecuritySafeCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsLockInitialized() {
         int h;
-        if (bgg() == null)
+        if (GetLockObject() == null)
         {
             h = 0;
         } else
@@ -3506,7 +3506,7 @@ internal partial class Module1
         if (!IsLockInitialized())
         {
             lockHandle = null;
-            bgf(new object());
+            SetLockHandle(new object());
             lockRefCount = 0;
         }
         lockRefCount = (lockRefCount + 1);
@@ -3517,18 +3517,18 @@ internal partial class Module1
         lockRefCount = (lockRefCount - 1);
         if ((lockRefCount == 0))
         {
-            bgh();
+            FreeLockHandle();
         }
     }
     [System.Diagnostics.DebuggerStepThrough()]
     [System.Security.SecurityCritical()]
     internal static void EnterLock() {
-        System.Threading.Monitor.Enter(bgg());
+        System.Threading.Monitor.Enter(GetLockObject());
     }
     [System.Diagnostics.DebuggerStepThrough()]
     [System.Security.SecurityCritical()]
     internal static void ExitLock() {
-        System.Threading.Monitor.Exit(bgg());
+        System.Threading.Monitor.Exit(GetLockObject());
     }
     [System.Security.SecurityCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
@@ -3537,7 +3537,7 @@ internal partial class Module1
         bool fLocked = false;
         if (IsLockInitialized())
         {
-            System.Threading.Monitor.Enter(bgg());
+            System.Threading.Monitor.Enter(GetLockObject());
             fLocked = true;
         }
         return fLocked;
@@ -3549,7 +3549,7 @@ internal partial class Module1
         bool fLocked = false;
         if (IsLockInitialized())
         {
-            System.Threading.Monitor.Exit(bgg());
+            System.Threading.Monitor.Exit(GetLockObject());
             fLocked = true;
         }
         return fLocked;
@@ -3567,7 +3567,7 @@ internal partial class Module1
         lockRefCount = (lockRefCount - 1);
         if ((lockRefCount == 0))
         {
-            bgh();
+            FreeLockHandle();
         }
     }
     [System.Security.SecurityCritical()]
@@ -3654,9 +3654,9 @@ internal partial class Module1
         if ((InitializeLock() == bhq))
         {
             System.IntPtr allocOut = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-            ajn = ((delegate*<void>*)(EncodePointer(allocOut.ToPointer())));
-            ajo = ajn;
-            ajm = 32u;
+            __onexitbegin_m = ((delegate*<void>*)(EncodePointer(allocOut.ToPointer())));
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size_m = 32u;
             allocatedCallbacksCount = 1;
         }
         return allocatedCallbacksCount;
@@ -3688,7 +3688,7 @@ internal partial class Module1
         functionPointer = methodHandle.GetFunctionPointer();
         return ((delegate*<void*>)(functionPointer.ToPointer()));
     }
-    internal static unsafe void aoy(std.SignalVector* h, uint _Count) {
+    internal static unsafe void SignalVectorReserve(std.SignalVector* h, uint _Count) {
         uint s;
         uint t;
         _tagDsPushInSignal** @as;
@@ -3696,7 +3696,7 @@ internal partial class Module1
         if (((s + _Count) > SignalVectorCapacity(h)))
         {
             t = SignalVectorGrowTo(h, (s + _Count));
-            @as = apx(t, null);
+            @as = SignalAllocate(t, null);
             SignalVectorUmove(h, ((_tagDsPushInSignal**)(*((int*)h))), ((_tagDsPushInSignal**)(*((int*)(((int)h) + 4)))), @as);
             if ((*((int*)h) != 0))
             {
@@ -3707,10 +3707,10 @@ internal partial class Module1
             *((int*)(((int)h) + 8)) = (((int)(@as)) + ((int)((t * 4u))));
         }
     }
-    internal static unsafe _tagDsPushInSignal** apx(uint _Count, _tagDsPushInSignal** __unnamed001) {
+    internal static unsafe _tagDsPushInSignal** SignalAllocate(uint _Count, _tagDsPushInSignal** __unnamed001) {
         return ((_tagDsPushInSignal**)(@new((_Count * 4u))));
     }
-    internal static unsafe void asn(std.EntityVector* h, uint _Count) {
+    internal static unsafe void EntityVectorReserve(std.EntityVector* h, uint _Count) {
         uint s;
         uint t;
         CadTaggedEntity** @as;
@@ -3718,7 +3718,7 @@ internal partial class Module1
         if (((s + _Count) > EntityVectorCapacity(h)))
         {
             t = EntityVectorGrowTo(h, (s + _Count));
-            @as = atm(t, null);
+            @as = EntityAllocate(t, null);
             EntityVectorUmove(h, ((CadTaggedEntity**)(*((int*)h))), ((CadTaggedEntity**)(*((int*)(((int)h) + 4)))), @as);
             if ((*((int*)h) != 0))
             {
@@ -3729,10 +3729,10 @@ internal partial class Module1
             *((int*)(((int)h) + 8)) = (((int)(@as)) + ((int)((t * 4u))));
         }
     }
-    internal static unsafe CadTaggedEntity** atm(uint _Count, CadTaggedEntity** __unnamed001) {
+    internal static unsafe CadTaggedEntity** EntityAllocate(uint _Count, CadTaggedEntity** __unnamed001) {
         return ((CadTaggedEntity**)(@new((_Count * 4u))));
     }
-    internal static unsafe void avc(std.GroupVector* h, uint _Count) {
+    internal static unsafe void GroupVectorReserve(std.GroupVector* h, uint _Count) {
         uint s;
         uint t;
         CadTagGroup** @as;
@@ -3740,7 +3740,7 @@ internal partial class Module1
         if (((s + _Count) > GroupVectorCapacity(h)))
         {
             t = GroupVectorGrowTo(h, (s + _Count));
-            @as = awc(t, null);
+            @as = GroupAllocate(t, null);
             GroupVectorUmove(h, ((CadTagGroup**)(*((int*)h))), ((CadTagGroup**)(*((int*)(((int)h) + 4)))), @as);
             if ((*((int*)h) != 0))
             {
@@ -3751,10 +3751,10 @@ internal partial class Module1
             *((int*)(((int)h) + 8)) = (((int)(@as)) + ((int)((t * 4u))));
         }
     }
-    internal static unsafe CadTagGroup** awc(uint _Count, CadTagGroup** __unnamed001) {
+    internal static unsafe CadTagGroup** GroupAllocate(uint _Count, CadTagGroup** __unnamed001) {
         return ((CadTagGroup**)(@new((_Count * 4u))));
     }
-    internal static unsafe void aze(std.PartVector* h, uint _Count) {
+    internal static unsafe void PartVectorReserve(std.PartVector* h, uint _Count) {
         uint s;
         uint t;
         Prop_Part_Base** @as;
@@ -3762,7 +3762,7 @@ internal partial class Module1
         if (((s + _Count) > PartVectorCapacity(h)))
         {
             t = PartVectorGrowTo(h, (s + _Count));
-            @as = baf(t, null);
+            @as = PartAllocate(t, null);
             PartVectorUmove(h, ((Prop_Part_Base**)(*((int*)h))), ((Prop_Part_Base**)(*((int*)(((int)h) + 4)))), @as);
             if ((*((int*)h) != 0))
             {
@@ -3773,10 +3773,10 @@ internal partial class Module1
             *((int*)(((int)h) + 8)) = (((int)(@as)) + ((int)((t * 4u))));
         }
     }
-    internal static unsafe Prop_Part_Base** baf(uint _Count, Prop_Part_Base** __unnamed001) {
+    internal static unsafe Prop_Part_Base** PartAllocate(uint _Count, Prop_Part_Base** __unnamed001) {
         return ((Prop_Part_Base**)(@new((_Count * 4u))));
     }
-    internal static unsafe void bct(std.HandleVector* h, uint _Count) {
+    internal static unsafe void HandleVectorReserve(std.HandleVector* h, uint _Count) {
         uint s;
         uint t;
         void** @as;
@@ -3784,7 +3784,7 @@ internal partial class Module1
         if (((s + _Count) > HandleVectorCapacity(h)))
         {
             t = HandleVectorGrowTo(h, (s + _Count));
-            @as = bee(t, null);
+            @as = HandleAllocate(t, null);
             HandleVectorUmove(h, ((void**)(*((int*)h))), ((void**)(*((int*)(((int)h) + 4)))), @as);
             if ((*((int*)h) != 0))
             {
@@ -3795,10 +3795,10 @@ internal partial class Module1
             *((int*)(((int)h) + 8)) = (((int)(@as)) + ((int)((t * 4u))));
         }
     }
-    internal static unsafe void** bee(uint _Count, void** __unnamed001) {
+    internal static unsafe void** HandleAllocate(uint _Count, void** __unnamed001) {
         return ((void**)(@new((_Count * 4u))));
     }
-    internal static unsafe void akk(Prop_Model_Revit* h, Autodesk.Revit.DB.Document document, Unitsys_Props_Base* units) {
+    internal static unsafe void ReadDisplayUnits(Prop_Model_Revit* h, Autodesk.Revit.DB.Document document, Unitsys_Props_Base* units) {
         Autodesk.Revit.DB.UnitType[] s = new Autodesk.Revit.DB.UnitType[] { Autodesk.Revit.DB.UnitType.UT_Length, Autodesk.Revit.DB.UnitType.UT_Mass,
             Autodesk.Revit.DB.UnitType.UT_HVAC_Temperature, Autodesk.Revit.DB.UnitType.UT_HVAC_Pressure };
         Autodesk.Revit.DB.Units t = document.GetUnits();
@@ -3817,7 +3817,7 @@ internal partial class Module1
             *(fp + hr) = '\0';
         }
     }
-    internal static unsafe Prop_Model_Base* ayj(Prop_Model_Base* h, int id) {
+    internal static unsafe Prop_Model_Base* ModelPropsConstruct(Prop_Model_Base* h, int id) {
         int s;
         s = 0;
         do {
@@ -3828,38 +3828,38 @@ internal partial class Module1
         PartVectorConstruct(((std.PartVector*)(((int)h) + 936)));
         return h;
     }
-    internal static unsafe void bbw(std.MaterialVector* materials) {
+    internal static unsafe void MaterialVectorClear(std.MaterialVector* materials) {
         *((int*)(((int)materials) + 4)) = *((int*)materials);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool bca(Topo_Body_Base* h) {
+    internal static unsafe bool IsBodyValid(Topo_Body_Base* h) {
         return (h != null);
     }
-    internal static void akn(int hr) {
+    internal static void AtlThrow(int hr) {
         System.Runtime.InteropServices.Marshal.ThrowExceptionForHR(hr);
     }
-    internal static void aml() {
+    internal static void ReleaseFactoriesCleanup() {
     }
-    internal static void axt() {
+    internal static void TagGroupCleanup() {
     }
-    internal static void bbv() {
+    internal static void PartCleanup() {
     }
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static bool aix;
+    internal static bool initializedPerProcess;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static bool aiy;
+    internal static bool initializedPerAppDomain;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static bool aiz;
+    internal static bool initializedNative;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static bool aji;
+    internal static bool initializedNativeCrt;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static int aja;
+    internal static int appDomainCount;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static uint ajm;
+    internal static uint __exit_list_size_m;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe delegate*<void>* ajn;
+    internal static unsafe delegate*<void>* __onexitbegin_m;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe delegate*<void>* ajo;
+    internal static unsafe delegate*<void>* __onexitend_m;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static uint __native_dllmain_reason = uint.MaxValue;
     [System.Runtime.CompilerServices.FixedAddressValueType]
@@ -3868,9 +3868,9 @@ internal partial class Module1
     internal static __enative_startup_state __native_startup_state;
     [System.Security.SecurityCritical()]
     internal static unsafe int _atexit_m(delegate*<void> func) {
-        fixed (uint* s = &ajm)
-        fixed (delegate*<void>** t = &ajo)
-        fixed (delegate*<void>** @as = &ajn)
+        fixed (uint* s = &__exit_list_size_m)
+        fixed (delegate*<void>** t = &__onexitend_m)
+        fixed (delegate*<void>** @as = &__onexitbegin_m)
         {
             return _atexit_helper(func, s, t, @as);
         }
@@ -3913,63 +3913,63 @@ internal partial class Module1
     }
     [System.Security.SecurityCritical()]
     internal static unsafe void _exit_callback() {
-        fixed (delegate*<void>** s = &ajo)
-        fixed (delegate*<void>** t = &ajn)
+        fixed (delegate*<void>** s = &__onexitend_m)
+        fixed (delegate*<void>** t = &__onexitbegin_m)
         {
-            _exit_list_helper(ajm, s, t);
+            _exit_list_helper(__exit_list_size_m, s, t);
         }
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool bex() {
+    internal static bool HasPerProcessInitialization() {
         return true;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool bey() {
+    internal static bool HasNativeInitialization() {
         return false;
     }
     [System.Security.SecurityCritical()]
-    internal static unsafe void bfb() {
+    internal static unsafe void InitializeNative() {
         if (NeedsNativeInitialization())
         {
             DefaultDomainCallback(null);
         }
     }
     [System.Security.SecurityCritical()]
-    internal static unsafe void bfs() {
-        if (aix || aiz)
+    internal static unsafe void UninitializeDefaultDomainIfNeeded() {
+        if (initializedPerProcess || initializedNative)
         {
             UninitializeDefaultDomain(null);
         }
     }
     [System.Security.SecurityCritical()]
-    internal static unsafe void bfp(CrtImplementationDetails.LanguageSupport* h) {
+    internal static unsafe void InitializeProcessAndDomain(CrtImplementationDetails.LanguageSupport* h) {
         if (System.AppDomain.CurrentDomain.IsDefaultAppDomain())
         {
             InitializeDefaultAppDomain(h);
-            if (bex() && !aix)
+            if (HasPerProcessInitialization() && !initializedPerProcess)
             {
                 GcRootSetTarget(((GcRoot*)(h)), "The C++ module failed to load during process initialization.\n");
                 _initatexit_m();
                 RegisterReleaseFactories();
                 RegisterTagGroupCleanup();
                 RegisterPartCleanup();
-                aix = true;
+                initializedPerProcess = true;
             }
         }
         GcRootSetTarget(((GcRoot*)(h)), "The C++ module failed to load during appdomain initialization.\n");
         initializationState = CrtImplementationDetails.Progress.State.Started;
         _initatexit_app_domain();
-        aiy = true;
+        initializedPerAppDomain = true;
         initializationState = CrtImplementationDetails.Progress.State.Completed;
         domainInitialized = 1;
         InitializeUninitializer(h);
     }
     [System.Security.SecurityCritical()]
-    internal static unsafe void bgf(object value) {
+    internal static unsafe void SetLockHandle(object value) {
         lockHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(value)).ToPointer();
     }
     [System.Security.SecurityCritical()]
-    internal static unsafe object bgg() {
+    internal static unsafe object GetLockObject() {
         if ((lockHandle == null))
         {
             return null;
@@ -3977,7 +3977,7 @@ internal partial class Module1
         return System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(lockHandle)).Target;
     }
     [System.Security.SecurityCritical()]
-    internal static unsafe void bgh() {
+    internal static unsafe void FreeLockHandle() {
         if ((lockHandle != null))
         {
             System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(lockHandle)).Free();

@@ -1776,42 +1776,42 @@ internal unsafe partial class Module1
     internal static int DpiY = 96;
 
     // The manager's product fields: ten 1024-wchar fields, the path (GetAirlookManagerPath) first.
-    internal unsafe static char* avm(
+    internal unsafe static char* GetAirlookManagerUserDataFilePath(
         AirlookManager* manager) {
         return ((char*)(((long)(manager)) + 2048));
     }
 
-    internal unsafe static char* avo(
+    internal unsafe static char* GetAirlookManagerProductName(
         AirlookManager* manager) {
         return ((char*)(((long)(manager)) + 4096));
     }
 
-    internal unsafe static char* avq(
+    internal unsafe static char* GetAirlookManagerLocale(
         AirlookManager* manager) {
         return ((char*)(((long)(manager)) + 6144));
     }
 
-    internal unsafe static char* avs(
+    internal unsafe static char* GetAirlookManagerSerialNumber(
         AirlookManager* manager) {
         return ((char*)(((long)(manager)) + 8192));
     }
 
-    internal unsafe static char* avu(
+    internal unsafe static char* GetAirlookManagerRelease(
         AirlookManager* manager) {
         return ((char*)(((long)(manager)) + 10240));
     }
 
-    internal unsafe static char* avw(
+    internal unsafe static char* GetAirlookManagerProductRootKey(
         AirlookManager* manager) {
         return ((char*)(((long)(manager)) + 12288));
     }
 
-    internal unsafe static char* avy(
+    internal unsafe static char* GetAirlookManagerProductNameVersion(
         AirlookManager* manager) {
         return ((char*)(((long)(manager)) + 14336));
     }
 
-    internal unsafe static char* awa(
+    internal unsafe static char* GetAirlookManagerProductMsiGuid(
         AirlookManager* manager) {
         return ((char*)(((long)(manager)) + 16384));
     }

@@ -13,9 +13,9 @@ public class StartupTests
         AddLockReference();
         Assert.Equal(2, lockRefCount);
         Assert.True(TryEnterLock());
-        Assert.True(Monitor.IsEntered(bgg()));
+        Assert.True(Monitor.IsEntered(GetLockObject()));
         Assert.True(TryExitLock());
-        Assert.False(Monitor.IsEntered(bgg()));
+        Assert.False(Monitor.IsEntered(GetLockObject()));
         ReleaseLockReference();
         Assert.True(IsLockInitialized());
         UninitializeLock();

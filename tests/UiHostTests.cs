@@ -31,7 +31,7 @@ public unsafe class UiHostTests
         Environment.SetEnvironmentVariable("AIRLOOK_DPI", null);
 
         Assert.Equal("/data/cfd", new string(GetAirlookManagerPath(manager)));
-        Assert.Equal("", new string(avo(manager)));
+        Assert.Equal("", new string(GetAirlookManagerProductName(manager)));
         Assert.Equal(0x1234, (long)GetApplicationWindow(manager));
         Assert.Equal(120, DpiX);
         Assert.Equal(120, DpiY);
@@ -81,9 +81,9 @@ public unsafe class UiHostTests
         CreateAirlookManager();
         AirlookManager* manager = GetAirlookManager();
         SetAirlookManagerPath(manager, W("/opt/cfd"));
-        wcscpy_s(avo(manager), 1024u, W("Simulation CFD"));
-        wcscpy_s(avs(manager), 1024u, W("400-12345678"));
-        wcscpy_s(avq(manager), 1024u, W("ENU"));
+        wcscpy_s(GetAirlookManagerProductName(manager), 1024u, W("Simulation CFD"));
+        wcscpy_s(GetAirlookManagerSerialNumber(manager), 1024u, W("400-12345678"));
+        wcscpy_s(GetAirlookManagerLocale(manager), 1024u, W("ENU"));
         SetApplicationWindow(manager, (HWND__*)0x2100);
         var toolbar = ComponentManager.InfoCenterToolBar;
         foreach (RibbonItem item in toolbar.Source.Items) item.IsVisible = true;
