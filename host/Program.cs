@@ -1,5 +1,5 @@
 // The example host: plays the part of CFD, which loads AirLook and calls its functions. One
-// sub-command a job (shared/JOBS.md); input from the command line; prints what the module gives back.
+// sub-command a job; input from the command line; prints what the module gives back.
 // Everything handed to the module is native memory from its own `new` (below 2 GiB, for the CAD-model part).
 using System;
 using System.Runtime.InteropServices;

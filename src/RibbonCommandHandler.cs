@@ -2,11 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
-using Autodesk.Connectivity.Explorer.ExtensibilityTools;
-using Autodesk.Connectivity.Explorer.Extensibility;
-using Autodesk.Connectivity.WebServices;
-using Autodesk.DataManagement.Client.Framework.Vault;
-using Autodesk.DataManagement.Client.Framework.Vault.Currency.Connections;
 using System.Windows;
 using System.Windows.Input;
 using InterOp;

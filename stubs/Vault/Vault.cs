@@ -114,11 +114,6 @@ namespace Autodesk.Connectivity.WebServicesTools
     }
 }
 
-// These two namespaces exist only because the module names them in a using directive.
-namespace Autodesk.Connectivity.Explorer.ExtensibilityTools { internal static class NamespacePlaceholder { } }
-
-namespace Autodesk.Connectivity.Explorer.Extensibility { internal static class NamespacePlaceholder { } }
-
 namespace Autodesk.DataManagement.Client.Framework.Currency
 {
     public class FilePathAbsolute
