@@ -339,64 +339,64 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern void terminate();
     [System.Runtime.CompilerServices.SpecialName()]
-    internal static unsafe std._Exception_ptr* ExceptionPtrAssign(std._Exception_ptr* h, std._Exception_ptr* _Rhs) {
-        __ExceptionPtrCopy(((void*)(h)), ((void*)(_Rhs)));
-        return h;
+    internal static unsafe std._Exception_ptr* ExceptionPtrAssign(std._Exception_ptr* exceptionPtr, std._Exception_ptr* _Rhs) {
+        __ExceptionPtrCopy(((void*)(exceptionPtr)), ((void*)(_Rhs)));
+        return exceptionPtr;
     }
-    internal static unsafe void IteratorAdopt(std._Iterator_base12* h, std._Container_base12* _Parent) {
+    internal static unsafe void IteratorAdopt(std._Iterator_base12* iterator, std._Container_base12* _Parent) {
         if ((_Parent != null))
         {
-            *((int*)h) = *((int*)_Parent);
+            *((int*)iterator) = *((int*)_Parent);
         }
     }
     [System.Runtime.CompilerServices.SpecialName()]
-    internal static unsafe std._Nonscalar_ptr_iterator_tag* TagAssign(std._Nonscalar_ptr_iterator_tag* h, std._Nonscalar_ptr_iterator_tag* s) {
-        return h;
+    internal static unsafe std._Nonscalar_ptr_iterator_tag* TagAssign(std._Nonscalar_ptr_iterator_tag* tag, std._Nonscalar_ptr_iterator_tag* other) {
+        return tag;
     }
     internal static float sqrtf(float _X) {
         return ((float)(System.Math.Sqrt(_X)));
     }
-    internal static unsafe std.PartVector* GetPartList(Prop_Model_Base* h) {
-        return ((std.PartVector*)(((int)h) + 936));
+    internal static unsafe std.PartVector* GetPartList(Prop_Model_Base* model) {
+        return ((std.PartVector*)(((int)model) + 936));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool InitializeRevitModel(Prop_Model_Revit* h, Autodesk.Revit.UI.UIApplication rvtApp) {
+    internal static unsafe bool InitializeRevitModel(Prop_Model_Revit* model, Autodesk.Revit.UI.UIApplication rvtApp) {
         Autodesk.Revit.DB.Document document;
-        double s, t;
+        double component, root;
         Autodesk.Revit.ApplicationServices.Application application = rvtApp.Application;
         document = rvtApp.ActiveUIDocument.Document;
-        ReadDisplayUnits(h, document, ((Unitsys_Props_Base*)(((int)h) + 12)));
-        t = ((float)(System.Math.Sqrt(3)));
-        s = (1 / t);
-        *((double*)(((int)h) + 552)) = s;
-        *((double*)(((int)h) + 560)) = s;
-        *((double*)(((int)h) + 568)) = s;
-        *((double*)(((int)h) + 576)) = 0;
-        *((double*)(((int)h) + 584)) = 0;
-        *((double*)(((int)h) + 592)) = 1;
-        *((double*)(((int)h) + 888)) = 1;
-        *((double*)(((int)h) + 896)) = 1;
-        *((double*)(((int)h) + 904)) = 1;
+        ReadDisplayUnits(model, document, ((Unitsys_Props_Base*)(((int)model) + 12)));
+        root = ((float)(System.Math.Sqrt(3)));
+        component = (1 / root);
+        *((double*)(((int)model) + 552)) = component;
+        *((double*)(((int)model) + 560)) = component;
+        *((double*)(((int)model) + 568)) = component;
+        *((double*)(((int)model) + 576)) = 0;
+        *((double*)(((int)model) + 584)) = 0;
+        *((double*)(((int)model) + 592)) = 1;
+        *((double*)(((int)model) + 888)) = 1;
+        *((double*)(((int)model) + 896)) = 1;
+        *((double*)(((int)model) + 904)) = 1;
         return true;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ResetLightDirection(Prop_Model_Revit* h) {
-        double s;
-        double t = ((float)(System.Math.Sqrt(3)));
-        s = (1 / t);
-        *((double*)(((int)h) + 552)) = s;
-        *((double*)(((int)h) + 560)) = s;
-        *((double*)(((int)h) + 568)) = s;
-        *((double*)(((int)h) + 576)) = 0;
-        *((double*)(((int)h) + 584)) = 0;
-        *((double*)(((int)h) + 592)) = 1;
+    internal static unsafe bool ResetLightDirection(Prop_Model_Revit* model) {
+        double component;
+        double root = ((float)(System.Math.Sqrt(3)));
+        component = (1 / root);
+        *((double*)(((int)model) + 552)) = component;
+        *((double*)(((int)model) + 560)) = component;
+        *((double*)(((int)model) + 568)) = component;
+        *((double*)(((int)model) + 576)) = 0;
+        *((double*)(((int)model) + 584)) = 0;
+        *((double*)(((int)model) + 592)) = 1;
         return true;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ResetScale(Prop_Model_Revit* h) {
-        *((double*)(((int)h) + 888)) = 1;
-        *((double*)(((int)h) + 896)) = 1;
-        *((double*)(((int)h) + 904)) = 1;
+    internal static unsafe bool ResetScale(Prop_Model_Revit* model) {
+        *((double*)(((int)model) + 888)) = 1;
+        *((double*)(((int)model) + 896)) = 1;
+        *((double*)(((int)model) + 904)) = 1;
         return true;
     }
     internal static unsafe char* wcsrchr(char* _Str, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)]
@@ -406,119 +406,119 @@ internal partial class Module1
     internal static unsafe int MessageBox(HWND__* hWnd, char* lpText, char* lpCaption, uint uType) {
         return MessageBoxW(hWnd, lpText, lpCaption, uType);
     }
-    internal static unsafe ATL.CAtlException* AtlExceptionConstruct(ATL.CAtlException* h, int hr) {
-        *((int*)h) = hr;
-        return h;
+    internal static unsafe ATL.CAtlException* AtlExceptionConstruct(ATL.CAtlException* exception, int hr) {
+        *((int*)exception) = hr;
+        return exception;
     }
-    internal static unsafe int CriticalSectionTerm(ATL.CComCriticalSection* h) {
-        DeleteCriticalSection(((_RTL_CRITICAL_SECTION*)(h)));
+    internal static unsafe int CriticalSectionTerm(ATL.CComCriticalSection* section) {
+        DeleteCriticalSection(((_RTL_CRITICAL_SECTION*)(section)));
         return 0;
     }
     [System.Runtime.CompilerServices.SpecialName()]
-    internal static unsafe ATL.CComBSTR* BstrCopyConstruct(ATL.CComBSTR* h, ATL.CComBSTR* src) {
-        uint t;
-        char* s;
-        t = ((uint)(*((int*)src)));
-        if ((t == 0))
+    internal static unsafe ATL.CComBSTR* BstrCopyConstruct(ATL.CComBSTR* bstr, ATL.CComBSTR* src) {
+        uint text;
+        char* copy;
+        text = ((uint)(*((int*)src)));
+        if ((text == 0))
         {
-            s = null;
+            copy = null;
         } else
         {
-            s = SysAllocStringByteLen(((sbyte*)(*((int*)src))), SysStringByteLen(((char*)(t))));
+            copy = SysAllocStringByteLen(((sbyte*)(*((int*)src))), SysStringByteLen(((char*)(text))));
         }
-        *((int*)h) = ((int)(s));
-        if ((*((int*)src) != 0) && (s == null))
+        *((int*)bstr) = ((int)(copy));
+        if ((*((int*)src) != 0) && (copy == null))
         {
             AtlThrow(-2147024882);
         }
-        return h;
+        return bstr;
     }
-    internal static unsafe char* BstrCopy(ATL.CComBSTR* h) {
-        uint s;
-        s = ((uint)(*((int*)h)));
-        if ((s == 0))
+    internal static unsafe char* BstrCopy(ATL.CComBSTR* bstr) {
+        uint text;
+        text = ((uint)(*((int*)bstr)));
+        if ((text == 0))
         {
             return null;
         }
-        return SysAllocStringByteLen(((sbyte*)(*((int*)h))), SysStringByteLen(((char*)(s))));
+        return SysAllocStringByteLen(((sbyte*)(*((int*)bstr))), SysStringByteLen(((char*)(text))));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool BstrIsNull(ATL.CComBSTR* h) {
-        return (*((int*)h) == 0);
+    internal static unsafe bool BstrIsNull(ATL.CComBSTR* bstr) {
+        return (*((int*)bstr) == 0);
     }
     [System.Runtime.CompilerServices.SpecialName()]
-    internal static unsafe ATL.CComVariant* VariantCopyConstruct(ATL.CComVariant* h, ATL.CComVariant* varSrc) {
-        int s;
-        *((short*)h) = 0;
-        s = VariantCopy(((tagVARIANT*)(h)), ((tagVARIANT*)(varSrc)));
-        if ((s < 0))
+    internal static unsafe ATL.CComVariant* VariantCopyConstruct(ATL.CComVariant* variant, ATL.CComVariant* varSrc) {
+        int status;
+        *((short*)variant) = 0;
+        status = VariantCopy(((tagVARIANT*)(variant)), ((tagVARIANT*)(varSrc)));
+        if ((status < 0))
         {
-            *((short*)h) = 10;
-            *((int*)(((int)h) + 8)) = s;
-            AtlThrow(s);
+            *((short*)variant) = 10;
+            *((int*)(((int)variant) + 8)) = status;
+            AtlThrow(status);
         }
-        return h;
+        return variant;
     }
-    internal static unsafe int VariantInternalCopy(ATL.CComVariant* h, tagVARIANT* pSrc) {
-        return VariantCopy(((tagVARIANT*)(h)), pSrc);
+    internal static unsafe int VariantInternalCopy(ATL.CComVariant* variant, tagVARIANT* pSrc) {
+        return VariantCopy(((tagVARIANT*)(variant)), pSrc);
     }
-    internal static unsafe void VariantCopyFrom(ATL.CComVariant* h, tagVARIANT* pSrc) {
-        int s;
-        s = VariantCopy(((tagVARIANT*)(h)), pSrc);
-        if ((s < 0))
+    internal static unsafe void VariantCopyFrom(ATL.CComVariant* variant, tagVARIANT* pSrc) {
+        int status;
+        status = VariantCopy(((tagVARIANT*)(variant)), pSrc);
+        if ((status < 0))
         {
-            *((short*)h) = 10;
-            *((int*)(((int)h) + 8)) = s;
-            AtlThrow(s);
+            *((short*)variant) = 10;
+            *((int*)(((int)variant) + 8)) = status;
+            AtlThrow(status);
         }
     }
     [System.Runtime.CompilerServices.SpecialName()]
-    internal static unsafe ATL.CHandle* AtlHandleMoveConstruct(ATL.CHandle* s, ATL.CHandle* h) {
-        void* t;
-        t = ((void*)(*((int*)h)));
-        *((int*)h) = 0;
-        *((int*)s) = ((int)(t));
-        return s;
+    internal static unsafe ATL.CHandle* AtlHandleMoveConstruct(ATL.CHandle* handle, ATL.CHandle* other) {
+        void* value;
+        value = ((void*)(*((int*)other)));
+        *((int*)other) = 0;
+        *((int*)handle) = ((int)(value));
+        return handle;
     }
-    internal static unsafe void AtlHandleAttach(ATL.CHandle* s, void* h) {
-        *((int*)s) = ((int)(h));
+    internal static unsafe void AtlHandleAttach(ATL.CHandle* handle, void* value) {
+        *((int*)handle) = ((int)(value));
     }
-    internal static unsafe void* AtlHandleDetach(ATL.CHandle* h) {
-        int s;
-        s = *((int*)h);
-        *((int*)h) = 0;
-        return ((void*)(s));
+    internal static unsafe void* AtlHandleDetach(ATL.CHandle* handle) {
+        int value;
+        value = *((int*)handle);
+        *((int*)handle) = 0;
+        return ((void*)(value));
     }
-    internal static unsafe ATL.CAtlReleaseManagedClassFactories* ReleaseFactoriesConstruct(ATL.CAtlReleaseManagedClassFactories* h) {
-        return h;
+    internal static unsafe ATL.CAtlReleaseManagedClassFactories* ReleaseFactoriesConstruct(ATL.CAtlReleaseManagedClassFactories* factories) {
+        return factories;
     }
     internal static unsafe void RegisterReleaseFactories() {
         _atexit_m(&ReleaseFactoriesCleanup);
     }
     [System.Runtime.CompilerServices.SpecialName()]
-    internal static unsafe ATL.CRegKey* RegKeyMoveConstruct(ATL.CRegKey* h, ATL.CRegKey* key) {
-        HKEY__* s;
-        s = ((HKEY__*)(*((int*)key)));
+    internal static unsafe ATL.CRegKey* RegKeyMoveConstruct(ATL.CRegKey* newKey, ATL.CRegKey* key) {
+        HKEY__* hKey;
+        hKey = ((HKEY__*)(*((int*)key)));
         *((int*)key) = 0;
         *((int*)(((int)key) + 4)) = 0;
         *((int*)(((int)key) + 8)) = 0;
-        *((int*)h) = ((int)(s));
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
-        return h;
+        *((int*)newKey) = ((int)(hKey));
+        *((int*)(((int)newKey) + 4)) = 0;
+        *((int*)(((int)newKey) + 8)) = 0;
+        return newKey;
     }
-    internal static unsafe HKEY__* RegKeyDetach(ATL.CRegKey* h) {
-        HKEY__* s;
-        s = ((HKEY__*)(*((int*)h)));
-        *((int*)h) = 0;
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
-        return s;
+    internal static unsafe HKEY__* RegKeyDetach(ATL.CRegKey* key) {
+        HKEY__* hKey;
+        hKey = ((HKEY__*)(*((int*)key)));
+        *((int*)key) = 0;
+        *((int*)(((int)key) + 4)) = 0;
+        *((int*)(((int)key) + 8)) = 0;
+        return hKey;
     }
-    internal static unsafe void RegKeyAttach(ATL.CRegKey* h, HKEY__* hKey) {
-        *((int*)h) = ((int)(hKey));
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
+    internal static unsafe void RegKeyAttach(ATL.CRegKey* key, HKEY__* hKey) {
+        *((int*)key) = ((int)(hKey));
+        *((int*)(((int)key) + 4)) = 0;
+        *((int*)(((int)key) + 8)) = 0;
     }
     internal static unsafe int DeleteFile(char* lpFileName) {
         return DeleteFileW(lpFileName);
@@ -526,118 +526,118 @@ internal partial class Module1
     internal static unsafe void* @new(uint __unnamed000, void* _Where) {
         return _Where;
     }
-    internal static unsafe void delete(void* h, void* s) {
+    internal static unsafe void delete(void* block, void* place) {
     }
-    internal static unsafe void IteratorAdoptNone(std._Iterator_base0* h, void* s) {
+    internal static unsafe void IteratorAdoptNone(std._Iterator_base0* iterator, void* parent) {
     }
-    internal static unsafe _tagDsPushInSignal* InitPushInSignal(_tagDsPushInSignal* h) {
-        *((int*)h) = 1;
-        *((sbyte*)(((int)h) + 4)) = 0;
-        *((short*)(((int)h) + 6)) = 0;
-        *((short*)(((int)h) + 1030)) = 0;
-        *((short*)(((int)h) + 2054)) = 0;
-        *((short*)(((int)h) + 3078)) = 0;
-        *((short*)(((int)h) + 4102)) = 0;
-        *((short*)(((int)h) + 5126)) = 0;
-        *((short*)(((int)h) + 6150)) = 0;
-        *((short*)(((int)h) + 7174)) = 0;
-        *((short*)(((int)h) + 8198)) = 0;
-        *((short*)(((int)h) + 9222)) = 0;
-        *((short*)(((int)h) + 10246)) = 0;
-        *((short*)(((int)h) + 11270)) = 0;
-        *((short*)(((int)h) + 12294)) = 0;
-        return h;
+    internal static unsafe _tagDsPushInSignal* InitPushInSignal(_tagDsPushInSignal* signal) {
+        *((int*)signal) = 1;
+        *((sbyte*)(((int)signal) + 4)) = 0;
+        *((short*)(((int)signal) + 6)) = 0;
+        *((short*)(((int)signal) + 1030)) = 0;
+        *((short*)(((int)signal) + 2054)) = 0;
+        *((short*)(((int)signal) + 3078)) = 0;
+        *((short*)(((int)signal) + 4102)) = 0;
+        *((short*)(((int)signal) + 5126)) = 0;
+        *((short*)(((int)signal) + 6150)) = 0;
+        *((short*)(((int)signal) + 7174)) = 0;
+        *((short*)(((int)signal) + 8198)) = 0;
+        *((short*)(((int)signal) + 9222)) = 0;
+        *((short*)(((int)signal) + 10246)) = 0;
+        *((short*)(((int)signal) + 11270)) = 0;
+        *((short*)(((int)signal) + 12294)) = 0;
+        return signal;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool SetLaunchCommand(Cad_Model_Configs* h, char* launchCmd) {
-        char* s;
-        bool t;
-        t = true;
+    internal static unsafe bool SetLaunchCommand(Cad_Model_Configs* configs, char* launchCmd) {
+        char* end;
+        bool valid;
+        valid = true;
         if ((launchCmd == null))
         {
-            t = false;
+            valid = false;
         }
-        s = launchCmd;
+        end = launchCmd;
         if ((launchCmd != null) && (*((short*)(launchCmd)) != 0))
         {
             do {
-                s = (s + 1);
-            } while ((*((short*)(s)) != 0));
+                end = (end + 1);
+            } while ((*((short*)(end)) != 0));
         }
-        uint @as;
-        @as = ((uint)((((int)(s)) - ((int)(launchCmd))) >> 1));
-        if ((512 <= @as) || !t)
+        uint length;
+        length = ((uint)((((int)(end)) - ((int)(launchCmd))) >> 1));
+        if ((512 <= length) || !valid)
         {
             return false;
         }
-        wcscpy_s(((char*)(((int)h) + 4)), 512, launchCmd);
+        wcscpy_s(((char*)(((int)configs) + 4)), 512, launchCmd);
         return true;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool GetLaunchCommand(Cad_Model_Configs* h, char* cmd) {
-        Cad_Model_Configs* s;
-        s = ((Cad_Model_Configs*)(((int)h) + 4));
-        if ((s == null))
+    internal static unsafe bool GetLaunchCommand(Cad_Model_Configs* configs, char* cmd) {
+        Cad_Model_Configs* buffer;
+        buffer = ((Cad_Model_Configs*)(((int)configs) + 4));
+        if ((buffer == null))
         {
             return false;
         }
-        wcscpy_s(cmd, 512, ((char*)(s)));
+        wcscpy_s(cmd, 512, ((char*)(buffer)));
         return true;
     }
-    internal static unsafe void NormalizeConfigPaths(Cad_Model_Configs* h, _tagDsPushInSignal* aConfig) {
-        char* s;
-        char* t;
-        char* @as;
-        char* by;
-        uint @do;
-        uint fp;
-        uint hr;
-        uint @if;
-        t = ((char*)(((int)aConfig) + 1030));
-        by = t;
-        if ((*((short*)(t)) != 0))
+    internal static unsafe void NormalizeConfigPaths(Cad_Model_Configs* configs, _tagDsPushInSignal* aConfig) {
+        char* path;
+        char* doc;
+        char* pathEnd;
+        char* docEnd;
+        uint pathLeft;
+        uint docLeft;
+        uint pathLength;
+        uint docLength;
+        doc = ((char*)(((int)aConfig) + 1030));
+        docEnd = doc;
+        if ((*((short*)(doc)) != 0))
         {
             do {
-                by = (by + 1);
-            } while ((*((short*)(by)) != 0));
+                docEnd = (docEnd + 1);
+            } while ((*((short*)(docEnd)) != 0));
         }
-        @if = ((uint)((((int)(by)) - ((int)(t))) >> 1));
-        if ((0u < @if))
+        docLength = ((uint)((((int)(docEnd)) - ((int)(doc))) >> 1));
+        if ((0u < docLength))
         {
-            fp = @if;
+            docLeft = docLength;
             do {
-                if ((*((ushort*)(t)) == 92))
+                if ((*((ushort*)(doc)) == 92))
                 {
-                    *((short*)(t)) = 47;
+                    *((short*)(doc)) = 47;
                 }
-                t = (t + 1);
-                fp = (fp - 1);
-            } while ((fp > 0u));
+                doc = (doc + 1);
+                docLeft = (docLeft - 1);
+            } while ((docLeft > 0u));
         }
-        s = ((char*)(((int)aConfig) + 9222));
-        @as = s;
-        if ((*((short*)(s)) != 0))
+        path = ((char*)(((int)aConfig) + 9222));
+        pathEnd = path;
+        if ((*((short*)(path)) != 0))
         {
             do {
-                @as = (@as + 1);
-            } while ((*((short*)(@as)) != 0));
+                pathEnd = (pathEnd + 1);
+            } while ((*((short*)(pathEnd)) != 0));
         }
-        hr = ((uint)((((int)(@as)) - ((int)(s))) >> 1));
-        if ((0u < hr))
+        pathLength = ((uint)((((int)(pathEnd)) - ((int)(path))) >> 1));
+        if ((0u < pathLength))
         {
-            @do = hr;
+            pathLeft = pathLength;
             do {
-                if ((*((ushort*)(s)) == 92))
+                if ((*((ushort*)(path)) == 92))
                 {
-                    *((short*)(s)) = 47;
+                    *((short*)(path)) = 47;
                 }
-                s = (s + 1);
-                @do = (@do - 1);
-            } while ((@do > 0u));
+                path = (path + 1);
+                pathLeft = (pathLeft - 1);
+            } while ((pathLeft > 0u));
         }
     }
-    internal static unsafe int GetConfigCount(Cad_Model_Configs* h) {
-        return ((*((int*)(((int)h) + 3076 + 4)) - *((int*)(((int)h) + 3076))) >> 2);
+    internal static unsafe int GetConfigCount(Cad_Model_Configs* configs) {
+        return ((*((int*)(((int)configs) + 3076 + 4)) - *((int*)(((int)configs) + 3076))) >> 2);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool GetDocFolder(_tagDsPushInSignal* pConfig, char* docFolder) {
@@ -659,436 +659,436 @@ internal partial class Module1
         return true;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool GetFolderName(Cad_Model_Configs* h, char* folderName) {
-        Cad_Model_Configs* s;
-        int t;
+    internal static unsafe bool GetFolderName(Cad_Model_Configs* configs, char* folderName) {
+        Cad_Model_Configs* buffer;
+        int result;
         *((short*)(folderName)) = 0;
-        s = ((Cad_Model_Configs*)(((int)h) + 2052));
-        wcscpy_s(folderName, 512, ((char*)(s)));
-        if ((*((ushort*)(s)) == 0))
+        buffer = ((Cad_Model_Configs*)(((int)configs) + 2052));
+        wcscpy_s(folderName, 512, ((char*)(buffer)));
+        if ((*((ushort*)(buffer)) == 0))
         {
-            t = 0;
+            result = 0;
         } else
         {
-            t = 1;
+            result = 1;
         }
-        return (t != 0);
+        return (result != 0);
     }
-    internal static unsafe std.SignalVector* SignalVectorConstruct(std.SignalVector* h) {
-        *((int*)h) = 0;
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
-        return h;
+    internal static unsafe std.SignalVector* SignalVectorConstruct(std.SignalVector* vector) {
+        *((int*)vector) = 0;
+        *((int*)(((int)vector) + 4)) = 0;
+        *((int*)(((int)vector) + 8)) = 0;
+        return vector;
     }
-    internal static unsafe void SignalVectorDestruct(std.SignalVector* h) {
-        if ((*((int*)h) != 0))
+    internal static unsafe void SignalVectorDestruct(std.SignalVector* vector) {
+        if ((*((int*)vector) != 0))
         {
-            OrphanAll(((std._Container_base0*)(h)));
-            delete(((void*)(*((int*)h))));
+            OrphanAll(((std._Container_base0*)(vector)));
+            delete(((void*)(*((int*)vector))));
         }
-        *((int*)h) = 0;
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
+        *((int*)vector) = 0;
+        *((int*)(((int)vector) + 4)) = 0;
+        *((int*)(((int)vector) + 8)) = 0;
     }
-    internal static unsafe std.SignalIterator* SignalVectorBegin(std.SignalVector* h, std.SignalIterator* s) {
-        *((int*)s) = *((int*)h);
-        return s;
+    internal static unsafe std.SignalIterator* SignalVectorBegin(std.SignalVector* vector, std.SignalIterator* result) {
+        *((int*)result) = *((int*)vector);
+        return result;
     }
-    internal static unsafe std.SignalIterator* SignalVectorEnd(std.SignalVector* h, std.SignalIterator* s) {
-        *((int*)s) = *((int*)(((int)h) + 4));
-        return s;
+    internal static unsafe std.SignalIterator* SignalVectorEnd(std.SignalVector* vector, std.SignalIterator* result) {
+        *((int*)result) = *((int*)(((int)vector) + 4));
+        return result;
     }
-    internal static unsafe uint SignalVectorSize(std.SignalVector* h) {
-        return ((uint)((*((int*)(((int)h) + 4)) - *((int*)h)) >> 2));
+    internal static unsafe uint SignalVectorSize(std.SignalVector* vector) {
+        return ((uint)((*((int*)(((int)vector) + 4)) - *((int*)vector)) >> 2));
     }
-    internal static unsafe _tagDsPushInSignal** SignalVectorAt(std.SignalVector* h, uint _Pos) {
-        return ((_tagDsPushInSignal**)((((int)(_Pos)) * 4) + *((int*)h)));
+    internal static unsafe _tagDsPushInSignal** SignalVectorAt(std.SignalVector* vector, uint _Pos) {
+        return ((_tagDsPushInSignal**)((((int)(_Pos)) * 4) + *((int*)vector)));
     }
-    internal static unsafe void SignalVectorPushBack(std.SignalVector* h, _tagDsPushInSignal** _Val) {
-        void* s;
-        _tagDsPushInSignal** t;
-        uint @as;
-        int by;
-        _tagDsPushInSignal** @do;
-        int @if;
-        _tagDsPushInSignal** fp;
-        _tagDsPushInSignal** hr;
-        @as = ((uint)(*((int*)(((int)h) + 4))));
-        if ((((uint)(_Val)) >= @as) || (((uint)(*((int*)h))) > ((uint)(_Val))))
+    internal static unsafe void SignalVectorPushBack(std.SignalVector* vector, _tagDsPushInSignal** _Val) {
+        void* last;
+        _tagDsPushInSignal** slot;
+        uint lastAddress;
+        int inside;
+        _tagDsPushInSignal** lastPlace;
+        int index;
+        _tagDsPushInSignal** place;
+        _tagDsPushInSignal** element;
+        lastAddress = ((uint)(*((int*)(((int)vector) + 4))));
+        if ((((uint)(_Val)) >= lastAddress) || (((uint)(*((int*)vector))) > ((uint)(_Val))))
         {
-            by = 0;
+            inside = 0;
         } else
         {
-            by = 1;
+            inside = 1;
         }
-        if ((by != 0))
+        if ((inside != 0))
         {
-            @if = ((((int)(_Val)) - *((int*)h)) >> 2);
-            if ((((int)(@as)) == *((int*)(((int)h) + 8))))
+            index = ((((int)(_Val)) - *((int*)vector)) >> 2);
+            if ((((int)(lastAddress)) == *((int*)(((int)vector) + 8))))
             {
-                SignalVectorReserve(h, 1u);
+                SignalVectorReserve(vector, 1u);
             }
-            hr = ((_tagDsPushInSignal**)((@if * 4) + *((int*)h)));
-            t = ((_tagDsPushInSignal**)(*((int*)(((int)h) + 4))));
-            fp = t;
-            bool @in = false;
+            element = ((_tagDsPushInSignal**)((index * 4) + *((int*)vector)));
+            slot = ((_tagDsPushInSignal**)(*((int*)(((int)vector) + 4))));
+            place = slot;
+            bool constructed = false;
             try {
-                if ((t != null))
+                if ((slot != null))
                 {
-                    *((int*)t) = *((int*)hr);
+                    *((int*)slot) = *((int*)element);
                 }
-                @in = true;
+                constructed = true;
             } finally {
-                if ((@in == false))
+                if ((constructed == false))
                 {
-                    delete(((void*)(fp)), ((void*)(t)));
+                    delete(((void*)(place)), ((void*)(slot)));
                 }
             }
-            *((int*)(((int)h) + 4)) = (*((int*)(((int)h) + 4)) + 4);
+            *((int*)(((int)vector) + 4)) = (*((int*)(((int)vector) + 4)) + 4);
         } else
         {
-            if ((((int)(@as)) == *((int*)(((int)h) + 8))))
+            if ((((int)(lastAddress)) == *((int*)(((int)vector) + 8))))
             {
-                SignalVectorReserve(h, 1u);
+                SignalVectorReserve(vector, 1u);
             }
-            s = ((void*)(*((int*)(((int)h) + 4))));
-            @do = ((_tagDsPushInSignal**)(s));
-            bool @is = false;
+            last = ((void*)(*((int*)(((int)vector) + 4))));
+            lastPlace = ((_tagDsPushInSignal**)(last));
+            bool valueConstructed = false;
             try {
-                if ((s != null))
+                if ((last != null))
                 {
-                    *((int*)s) = *((int*)_Val);
+                    *((int*)last) = *((int*)_Val);
                 }
-                @is = true;
+                valueConstructed = true;
             } finally {
-                if ((@is == false))
+                if ((valueConstructed == false))
                 {
-                    delete(((void*)(@do)), s);
+                    delete(((void*)(lastPlace)), last);
                 }
             }
-            *((int*)(((int)h) + 4)) = (*((int*)(((int)h) + 4)) + 4);
+            *((int*)(((int)vector) + 4)) = (*((int*)(((int)vector) + 4)) + 4);
         }
     }
-    internal static unsafe std.SignalIterator* SignalIteratorConstruct(std.SignalIterator* h) {
-        *((int*)h) = 0;
-        return h;
+    internal static unsafe std.SignalIterator* SignalIteratorConstruct(std.SignalIterator* iterator) {
+        *((int*)iterator) = 0;
+        return iterator;
     }
-    internal static unsafe _tagDsPushInSignal** SignalIteratorValue(std.SignalIterator* h) {
-        return ((_tagDsPushInSignal**)(*((int*)h)));
+    internal static unsafe _tagDsPushInSignal** SignalIteratorValue(std.SignalIterator* iterator) {
+        return ((_tagDsPushInSignal**)(*((int*)iterator)));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool SignalConstIteratorNotEqual(std.SignalConstIterator* h, std.SignalConstIterator* _Right) {
-        return (*((int*)h) != *((int*)_Right));
+    internal static unsafe bool SignalConstIteratorNotEqual(std.SignalConstIterator* iterator, std.SignalConstIterator* _Right) {
+        return (*((int*)iterator) != *((int*)_Right));
     }
-    internal static unsafe void SignalVectorOrphanRange(std.SignalVector* h, _tagDsPushInSignal** _First, _tagDsPushInSignal** _Last) {
+    internal static unsafe void SignalVectorOrphanRange(std.SignalVector* vector, _tagDsPushInSignal** _First, _tagDsPushInSignal** _Last) {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool SignalVectorInside(std.SignalVector* h, _tagDsPushInSignal** _Ptr) {
-        int s;
-        if ((((uint)(_Ptr)) >= ((uint)(*((int*)(((int)h) + 4))))) || (((uint)(*((int*)h))) > ((uint)(_Ptr))))
+    internal static unsafe bool SignalVectorInside(std.SignalVector* vector, _tagDsPushInSignal** _Ptr) {
+        int result;
+        if ((((uint)(_Ptr)) >= ((uint)(*((int*)(((int)vector) + 4))))) || (((uint)(*((int*)vector))) > ((uint)(_Ptr))))
         {
-            s = 0;
+            result = 0;
         } else
         {
-            s = 1;
+            result = 1;
         }
-        return (s != 0);
+        return (result != 0);
     }
-    internal static unsafe void SignalVectorTidy(std.SignalVector* h) {
-        if ((*((int*)h) != 0))
+    internal static unsafe void SignalVectorTidy(std.SignalVector* vector) {
+        if ((*((int*)vector) != 0))
         {
-            OrphanAll(((std._Container_base0*)(h)));
-            delete(((void*)(*((int*)h))));
+            OrphanAll(((std._Container_base0*)(vector)));
+            delete(((void*)(*((int*)vector))));
         }
-        *((int*)h) = 0;
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
+        *((int*)vector) = 0;
+        *((int*)(((int)vector) + 4)) = 0;
+        *((int*)(((int)vector) + 8)) = 0;
     }
-    internal static unsafe void SignalVectorDestroy(std.SignalVector* h, _tagDsPushInSignal** s, _tagDsPushInSignal** t) {
+    internal static unsafe void SignalVectorDestroy(std.SignalVector* vector, _tagDsPushInSignal** first, _tagDsPushInSignal** last) {
     }
-    internal static unsafe std.SignalVectorVal* SignalVectorValConstruct(std.SignalVectorVal* h, std.SignalAllocator* _Al) {
-        *((int*)h) = 0;
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
-        return h;
+    internal static unsafe std.SignalVectorVal* SignalVectorValConstruct(std.SignalVectorVal* vectorVal, std.SignalAllocator* _Al) {
+        *((int*)vectorVal) = 0;
+        *((int*)(((int)vectorVal) + 4)) = 0;
+        *((int*)(((int)vectorVal) + 8)) = 0;
+        return vectorVal;
     }
-    internal static unsafe void SignalVectorValDestruct(std.SignalVectorVal* h) {
+    internal static unsafe void SignalVectorValDestruct(std.SignalVectorVal* vectorVal) {
     }
-    internal static unsafe std.SignalAllocator* SignalAllocatorConstruct(std.SignalAllocator* h) {
-        return h;
+    internal static unsafe std.SignalAllocator* SignalAllocatorConstruct(std.SignalAllocator* allocator) {
+        return allocator;
     }
     [System.Runtime.CompilerServices.SpecialName()]
-    internal static unsafe std.SignalAllocator* SignalAllocatorConstruct(std.SignalAllocator* h, std.SignalAllocator* s) {
-        return h;
+    internal static unsafe std.SignalAllocator* SignalAllocatorConstruct(std.SignalAllocator* allocator, std.SignalAllocator* other) {
+        return allocator;
     }
-    internal static unsafe std.SignalIterator* SignalIteratorConstruct(std.SignalIterator* h, _tagDsPushInSignal** _Parg, std._Container_base0* _Pvector) {
-        *((int*)h) = ((int)(_Parg));
-        return h;
+    internal static unsafe std.SignalIterator* SignalIteratorConstruct(std.SignalIterator* iterator, _tagDsPushInSignal** _Parg, std._Container_base0* _Pvector) {
+        *((int*)iterator) = ((int)(_Parg));
+        return iterator;
     }
-    internal static unsafe std.SignalIterator* SignalIteratorIncrement(std.SignalIterator* h) {
-        *((int*)h) = (*((int*)h) + 4);
-        return h;
+    internal static unsafe std.SignalIterator* SignalIteratorIncrement(std.SignalIterator* iterator) {
+        *((int*)iterator) = (*((int*)iterator) + 4);
+        return iterator;
     }
-    internal static unsafe std.SignalConstIterator* SignalConstIteratorConstruct(std.SignalConstIterator* h) {
-        *((int*)h) = 0;
-        return h;
+    internal static unsafe std.SignalConstIterator* SignalConstIteratorConstruct(std.SignalConstIterator* iterator) {
+        *((int*)iterator) = 0;
+        return iterator;
     }
-    internal static unsafe _tagDsPushInSignal** SignalConstIteratorValue(std.SignalConstIterator* h) {
-        return ((_tagDsPushInSignal**)(*((int*)h)));
+    internal static unsafe _tagDsPushInSignal** SignalConstIteratorValue(std.SignalConstIterator* iterator) {
+        return ((_tagDsPushInSignal**)(*((int*)iterator)));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool SignalConstIteratorEqual(std.SignalConstIterator* h, std.SignalConstIterator* _Right) {
-        return (*((int*)h) == *((int*)_Right));
+    internal static unsafe bool SignalConstIteratorEqual(std.SignalConstIterator* iterator, std.SignalConstIterator* _Right) {
+        return (*((int*)iterator) == *((int*)_Right));
     }
-    internal static unsafe uint SignalVectorCapacity(std.SignalVector* h) {
-        return ((uint)((*((int*)(((int)h) + 8)) - *((int*)h)) >> 2));
+    internal static unsafe uint SignalVectorCapacity(std.SignalVector* vector) {
+        return ((uint)((*((int*)(((int)vector) + 8)) - *((int*)vector)) >> 2));
     }
-    internal static unsafe uint SignalVectorMaxSize(std.SignalVector* h) {
+    internal static unsafe uint SignalVectorMaxSize(std.SignalVector* vector) {
         return 1073741823u;
     }
-    internal static unsafe uint SignalVectorGrowTo(std.SignalVector* h, uint _Count) {
-        uint s;
-        uint t;
-        uint @as;
-        uint by;
-        t = ((uint)((*((int*)(((int)h) + 8)) - *((int*)h)) >> 2));
-        @as = (t / 2);
-        if (((1073741823u - @as) < t))
+    internal static unsafe uint SignalVectorGrowTo(std.SignalVector* vector, uint _Count) {
+        uint grown;
+        uint capacity;
+        uint growth;
+        uint result;
+        capacity = ((uint)((*((int*)(((int)vector) + 8)) - *((int*)vector)) >> 2));
+        growth = (capacity / 2);
+        if (((1073741823u - growth) < capacity))
         {
-            s = 0;
+            grown = 0;
         } else
         {
-            s = (@as + t);
+            grown = (growth + capacity);
         }
-        by = s;
-        if ((s < _Count))
+        result = grown;
+        if ((grown < _Count))
         {
-            by = _Count;
+            result = _Count;
         }
-        return by;
+        return result;
     }
-    internal static unsafe void SignalAllocatorDeallocate(std.SignalAllocator* h, _tagDsPushInSignal** _Ptr, uint __unnamed001) {
+    internal static unsafe void SignalAllocatorDeallocate(std.SignalAllocator* allocator, _tagDsPushInSignal** _Ptr, uint __unnamed001) {
         delete(((void*)(_Ptr)));
     }
-    internal static unsafe std.SignalConstIterator* SignalConstIteratorConstruct(std.SignalConstIterator* h, _tagDsPushInSignal** _Parg, std._Container_base0* _Pvector) {
-        *((int*)h) = ((int)(_Parg));
-        return h;
+    internal static unsafe std.SignalConstIterator* SignalConstIteratorConstruct(std.SignalConstIterator* iterator, _tagDsPushInSignal** _Parg, std._Container_base0* _Pvector) {
+        *((int*)iterator) = ((int)(_Parg));
+        return iterator;
     }
-    internal static unsafe std.SignalConstIterator* SignalConstIteratorIncrement(std.SignalConstIterator* h) {
-        *((int*)h) = (*((int*)h) + 4);
-        return h;
+    internal static unsafe std.SignalConstIterator* SignalConstIteratorIncrement(std.SignalConstIterator* iterator) {
+        *((int*)iterator) = (*((int*)iterator) + 4);
+        return iterator;
     }
-    internal static unsafe void SignalConstIteratorCompat(std.SignalConstIterator* h, std.SignalConstIterator* s) {
+    internal static unsafe void SignalConstIteratorCompat(std.SignalConstIterator* iterator, std.SignalConstIterator* right) {
     }
-    internal static unsafe _tagDsPushInSignal** SignalAllocatorAllocate(std.SignalAllocator* h, uint _Count) {
+    internal static unsafe _tagDsPushInSignal** SignalAllocatorAllocate(std.SignalAllocator* allocator, uint _Count) {
         return SignalAllocate(_Count, null);
     }
-    internal static unsafe uint SignalAllocatorMaxSize(std.SignalAllocator* h) {
+    internal static unsafe uint SignalAllocatorMaxSize(std.SignalAllocator* allocator) {
         return 1073741823u;
     }
     internal static unsafe _tagDsPushInSignal** SignalMoveValue(_tagDsPushInSignal** _Val) {
         return _Val;
     }
     internal static unsafe void SignalConstruct(std.SignalAllocator* _Alval, _tagDsPushInSignal** _Pdest, _tagDsPushInSignal** _Src) {
-        _tagDsPushInSignal** s;
-        s = _Pdest;
-        bool t;
-        t = false;
+        _tagDsPushInSignal** place;
+        place = _Pdest;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Pdest != null))
             {
                 *((int*)_Pdest) = *((int*)_Src);
             }
-            t = true;
+            constructed = true;
         } finally {
-            if ((t == false))
+            if ((constructed == false))
             {
-                delete(((void*)(s)), ((void*)(_Pdest)));
+                delete(((void*)(place)), ((void*)(_Pdest)));
             }
         }
     }
     internal static unsafe void SignalConstructMove(std.SignalAllocator* _Alval, _tagDsPushInSignal** _Pdest, _tagDsPushInSignal** _Src) {
-        _tagDsPushInSignal** h;
-        void* s;
-        s = ((void*)(_Pdest));
-        h = _Pdest;
-        bool t;
-        t = false;
+        _tagDsPushInSignal** place;
+        void* memory;
+        memory = ((void*)(_Pdest));
+        place = _Pdest;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Pdest != null))
             {
                 *((int*)_Pdest) = *((int*)_Src);
             }
-            t = true;
+            constructed = true;
         } finally {
-            if ((t == false))
+            if ((constructed == false))
             {
-                delete(((void*)(h)), s);
+                delete(((void*)(place)), memory);
             }
         }
     }
     internal static unsafe _tagDsPushInSignal** SignalMove(_tagDsPushInSignal** _First, _tagDsPushInSignal** _Last, _tagDsPushInSignal** _Dest) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        memmove(((void*)(_Dest)), ((void*)(_First)), h);
-        return ((_tagDsPushInSignal**)(((int)(h)) + ((int)(_Dest))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        memmove(((void*)(_Dest)), ((void*)(_First)), size);
+        return ((_tagDsPushInSignal**)(((int)(size)) + ((int)(_Dest))));
     }
     internal static unsafe void SignalDestroyRange(_tagDsPushInSignal** _First, _tagDsPushInSignal** _Last, std.SignalAllocator* _Al) {
     }
-    internal static unsafe _tagDsPushInSignal** SignalVectorUmove(std.SignalVector* h, _tagDsPushInSignal** _First, _tagDsPushInSignal** _Last, _tagDsPushInSignal** _Ptr) {
-        uint s;
-        s = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        return ((_tagDsPushInSignal**)(((int)(memmove(((void*)(_Ptr)), ((void*)(_First)), s))) + ((int)(s))));
+    internal static unsafe _tagDsPushInSignal** SignalVectorUmove(std.SignalVector* vector, _tagDsPushInSignal** _First, _tagDsPushInSignal** _Last, _tagDsPushInSignal** _Ptr) {
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        return ((_tagDsPushInSignal**)(((int)(memmove(((void*)(_Ptr)), ((void*)(_First)), size))) + ((int)(size))));
     }
-    internal static unsafe void SignalAllocatorConstructAt(std.SignalAllocator* h, _tagDsPushInSignal** _Ptr, _tagDsPushInSignal** _Val) {
-        _tagDsPushInSignal** s;
-        void* t;
-        t = ((void*)(_Ptr));
-        s = _Ptr;
-        bool @as;
-        @as = false;
+    internal static unsafe void SignalAllocatorConstructAt(std.SignalAllocator* allocator, _tagDsPushInSignal** _Ptr, _tagDsPushInSignal** _Val) {
+        _tagDsPushInSignal** place;
+        void* memory;
+        memory = ((void*)(_Ptr));
+        place = _Ptr;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Ptr != null))
             {
                 *((int*)_Ptr) = *((int*)_Val);
             }
-            @as = true;
+            constructed = true;
         } finally {
-            if ((@as == false))
+            if ((constructed == false))
             {
-                delete(((void*)(s)), t);
+                delete(((void*)(place)), memory);
             }
         }
     }
     internal static unsafe _tagDsPushInSignal** SignalForward(_tagDsPushInSignal** _Arg) {
         return _Arg;
     }
-    internal static unsafe void SignalAllocatorConstructCopy(std.SignalAllocator* h, _tagDsPushInSignal** _Ptr, _tagDsPushInSignal** _Val) {
-        _tagDsPushInSignal** s;
-        s = _Ptr;
-        bool t;
-        t = false;
+    internal static unsafe void SignalAllocatorConstructCopy(std.SignalAllocator* allocator, _tagDsPushInSignal** _Ptr, _tagDsPushInSignal** _Val) {
+        _tagDsPushInSignal** place;
+        place = _Ptr;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Ptr != null))
             {
                 *((int*)_Ptr) = *((int*)_Val);
             }
-            t = true;
+            constructed = true;
         } finally {
-            if ((t == false))
+            if ((constructed == false))
             {
-                delete(((void*)(s)), ((void*)(_Ptr)));
+                delete(((void*)(place)), ((void*)(_Ptr)));
             }
         }
     }
     internal static unsafe _tagDsPushInSignal** SignalForwardCopy(_tagDsPushInSignal** _Arg) {
         return _Arg;
     }
-    internal static unsafe std._Scalar_ptr_iterator_tag SignalPtrCategory(_tagDsPushInSignal** h, _tagDsPushInSignal** s) {
-        std._Scalar_ptr_iterator_tag t = default(std._Scalar_ptr_iterator_tag);
-        return t;
+    internal static unsafe std._Scalar_ptr_iterator_tag SignalPtrCategory(_tagDsPushInSignal** first, _tagDsPushInSignal** last) {
+        std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
+        return tag;
     }
     internal static unsafe _tagDsPushInSignal** SignalMove(_tagDsPushInSignal** _First, _tagDsPushInSignal** _Last, _tagDsPushInSignal** _Dest, std._Scalar_ptr_iterator_tag __unnamed003) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        memmove(((void*)(_Dest)), ((void*)(_First)), h);
-        return ((_tagDsPushInSignal**)(((int)(h)) + ((int)(_Dest))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        memmove(((void*)(_Dest)), ((void*)(_First)), size);
+        return ((_tagDsPushInSignal**)(((int)(size)) + ((int)(_Dest))));
     }
     internal static unsafe void SignalDestroyRange(_tagDsPushInSignal** _First, _tagDsPushInSignal** _Last, std.SignalAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003) {
     }
     internal static unsafe _tagDsPushInSignal** SignalUninitializedMove(_tagDsPushInSignal** _First, _tagDsPushInSignal** _Last, _tagDsPushInSignal** _Dest, std.SignalAllocator* _Al) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        return ((_tagDsPushInSignal**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), h))) + ((int)(h))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        return ((_tagDsPushInSignal**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), size))) + ((int)(size))));
     }
     internal static unsafe void SignalConstructInPlace(_tagDsPushInSignal** _Ptr, _tagDsPushInSignal** _Val) {
-        _tagDsPushInSignal** h;
-        void* s;
-        s = ((void*)(_Ptr));
-        h = _Ptr;
-        bool t;
-        t = false;
+        _tagDsPushInSignal** place;
+        void* memory;
+        memory = ((void*)(_Ptr));
+        place = _Ptr;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Ptr != null))
             {
                 *((int*)_Ptr) = *((int*)_Val);
             }
-            t = true;
+            constructed = true;
         } finally {
-            if ((t == false))
+            if ((constructed == false))
             {
-                delete(((void*)(h)), s);
+                delete(((void*)(place)), memory);
             }
         }
     }
-    internal static unsafe _tagDsPushInSignal** SignalValueType(_tagDsPushInSignal** h) {
+    internal static unsafe _tagDsPushInSignal** SignalValueType(_tagDsPushInSignal** pointer) {
         return null;
     }
     internal static unsafe _tagDsPushInSignal** SignalUninitializedMoveTagged(_tagDsPushInSignal** _First, _tagDsPushInSignal** _Last, _tagDsPushInSignal** _Dest, std.SignalAllocator* __unnamed003, _tagDsPushInSignal** __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        return ((_tagDsPushInSignal**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), h))) + ((int)(h))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        return ((_tagDsPushInSignal**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), size))) + ((int)(size))));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsModelHandleValid(Cad_Property_Manager_Base* h, void* hModel) {
-        int s;
+    internal static unsafe bool IsModelHandleValid(Cad_Property_Manager_Base* manager, void* hModel) {
+        int result;
         if ((hModel != null))
         {
-            s = 1;
+            result = 1;
         } else
         {
-            s = 0;
+            result = 0;
         }
-        return (s != 0);
+        return (result != 0);
     }
-    internal static unsafe Prop_Model_Base* CreateModelProps(Cad_Property_Manager_Base* h) {
-        Prop_Model_Base* s;
-        Prop_Model_Base* t;
-        s = ((Prop_Model_Base*)(@new(976u)));
-        bool @as;
-        @as = false;
+    internal static unsafe Prop_Model_Base* CreateModelProps(Cad_Property_Manager_Base* manager) {
+        Prop_Model_Base* block;
+        Prop_Model_Base* model;
+        block = ((Prop_Model_Base*)(@new(976u)));
+        bool constructed;
+        constructed = false;
         try {
-            if ((s != null))
+            if ((block != null))
             {
-                t = ModelPropsConstruct(s, *((int*)(((int)h) + 1028)));
+                model = ModelPropsConstruct(block, *((int*)(((int)manager) + 1028)));
             } else
             {
-                t = null;
+                model = null;
             }
-            @as = true;
+            constructed = true;
         } finally {
-            if ((@as == false))
+            if ((constructed == false))
             {
-                delete(((void*)(s)));
+                delete(((void*)(block)));
             }
         }
-        return t;
+        return model;
     }
-    internal static unsafe _iobuf* OpenFile(Cad_Property_Manager_Base* h, char* pathname, char* mode) {
+    internal static unsafe _iobuf* OpenFile(Cad_Property_Manager_Base* manager, char* pathname, char* mode) {
         return _wfopen(pathname, mode);
     }
-    internal static unsafe void CloseFile(Cad_Property_Manager_Base* h, _iobuf* fp) {
+    internal static unsafe void CloseFile(Cad_Property_Manager_Base* manager, _iobuf* fp) {
         if ((fp != null))
         {
             fclose(fp);
         }
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool RemoveFile(Cad_Property_Manager_Base* h) {
-        Cad_Property_Manager_Base* s;
-        s = ((Cad_Property_Manager_Base*)(((int)h) + 4));
-        if ((0 != _wremove(((char*)(s)))))
+    internal static unsafe bool RemoveFile(Cad_Property_Manager_Base* manager) {
+        Cad_Property_Manager_Base* path;
+        path = ((Cad_Property_Manager_Base*)(((int)manager) + 4));
+        if ((0 != _wremove(((char*)(path)))))
         {
             return false;
         }
-        *((short*)(s)) = 0;
+        *((short*)(path)) = 0;
         return true;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool GetCadAppAttribute(Cad_Property_Manager_Base* h, ATT_CADAPP_ID attID, char* pAttString) {
-        char* s;
-        short t;
-        int by;
+    internal static unsafe bool GetCadAppAttribute(Cad_Property_Manager_Base* manager, ATT_CADAPP_ID attID, char* pAttString) {
+        char* source;
+        short character;
+        int offset;
         if ((pAttString == null))
         {
             return false;
@@ -1097,525 +1097,525 @@ internal partial class Module1
         {
             return false;
         }
-        s = ((char*)(((int)h) + 1032));
-        by = (((int)(pAttString)) - ((int)(s)));
+        source = ((char*)(((int)manager) + 1032));
+        offset = (((int)(pAttString)) - ((int)(source)));
         do {
-            t = *((short*)(s));
-            *((short*)(by + ((int)(s)))) = t;
-            s = (s + 1);
-        } while ((t != 0));
+            character = *((short*)(source));
+            *((short*)(offset + ((int)(source)))) = character;
+            source = (source + 1);
+        } while ((character != 0));
         return true;
     }
-    internal static unsafe char* GetEntityName(CadTaggedEntity* h) {
-        return ((char*)(((int)h) + 8));
+    internal static unsafe char* GetEntityName(CadTaggedEntity* entity) {
+        return ((char*)(((int)entity) + 8));
     }
-    internal static unsafe char* GetEntitySid(CadTaggedEntity* h) {
-        return ((char*)(*((int*)(((int)h) + 4))));
+    internal static unsafe char* GetEntitySid(CadTaggedEntity* entity) {
+        return ((char*)(*((int*)(((int)entity) + 4))));
     }
-    internal static unsafe CadTaggedEntity._tagIO* TaggedEntityIoConstruct(CadTaggedEntity._tagIO* h) {
-        *((short*)h) = 0;
-        *((int*)(((int)h) + 1024)) = -1;
-        return h;
+    internal static unsafe CadTaggedEntity._tagIO* TaggedEntityIoConstruct(CadTaggedEntity._tagIO* io) {
+        *((short*)io) = 0;
+        *((int*)(((int)io) + 1024)) = -1;
+        return io;
     }
-    internal static unsafe CadTaggedEntity._tagIO* GetEntityIo(CadTaggedEntity* h) {
-        return ((CadTaggedEntity._tagIO*)(((int)h) + 8));
+    internal static unsafe CadTaggedEntity._tagIO* GetEntityIo(CadTaggedEntity* entity) {
+        return ((CadTaggedEntity._tagIO*)(((int)entity) + 8));
     }
-    internal static unsafe std.EntityVector* GetTaggedEntities(CadTagGroup* h) {
-        return ((std.EntityVector*)(((int)h) + 1160));
+    internal static unsafe std.EntityVector* GetTaggedEntities(CadTagGroup* group) {
+        return ((std.EntityVector*)(((int)group) + 1160));
     }
-    internal static unsafe CadTagGroup._tagIO* TagGroupIoConstruct(CadTagGroup._tagIO* h) {
-        *((short*)(((int)h) + 4)) = 0;
-        *((short*)(((int)h) + 132)) = 0;
-        *((int*)h) = 0;
-        return h;
+    internal static unsafe CadTagGroup._tagIO* TagGroupIoConstruct(CadTagGroup._tagIO* io) {
+        *((short*)(((int)io) + 4)) = 0;
+        *((short*)(((int)io) + 132)) = 0;
+        *((int*)io) = 0;
+        return io;
     }
-    internal static unsafe CadTagGroup._tagIO* GetTagGroupIo(CadTagGroup* h) {
-        return ((CadTagGroup._tagIO*)(((int)h) + 4));
+    internal static unsafe CadTagGroup._tagIO* GetTagGroupIo(CadTagGroup* group) {
+        return ((CadTagGroup._tagIO*)(((int)group) + 4));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsTagGroupUuid(CadTagGroup* h, char* uuid) {
-        char* t;
-        char* by;
-        short s;
-        short @as;
-        by = ((char*)(((int)h) + 8));
-        t = by;
-        s = *((short*)(uuid));
-        @as = *((short*)(t));
-        if ((s >= @as))
+    internal static unsafe bool IsTagGroupUuid(CadTagGroup* group, char* uuid) {
+        char* cursor;
+        char* groupUuid;
+        short uuidChar;
+        short groupChar;
+        groupUuid = ((char*)(((int)group) + 8));
+        cursor = groupUuid;
+        uuidChar = *((short*)(uuid));
+        groupChar = *((short*)(cursor));
+        if ((uuidChar >= groupChar))
         {
-            int @do = (((int)(uuid)) - ((int)(by)));
+            int offset = (((int)(uuid)) - ((int)(groupUuid)));
             do {
-                if ((s > @as))
+                if ((uuidChar > groupChar))
                 {
                     return false;
                 }
-                if ((s == 0))
+                if ((uuidChar == 0))
                 {
                     return true;
                 }
-                t = (t + 1);
-                s = *((short*)(@do + ((int)(t))));
-                @as = *((short*)(t));
-            } while ((s >= @as));
+                cursor = (cursor + 1);
+                uuidChar = *((short*)(offset + ((int)(cursor))));
+                groupChar = *((short*)(cursor));
+            } while ((uuidChar >= groupChar));
         }
         return false;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool SetEntitySid(CadTaggedEntity* h, char* psid) {
-        char* s;
-        void* t;
-        char* @as;
-        short by;
-        void* @do;
-        uint fp;
-        uint hr;
-        uint @if;
-        hr = ((uint)(*((int*)(((int)h) + 4))));
-        if ((hr != 0u))
+    internal static unsafe bool SetEntitySid(CadTaggedEntity* entity, char* psid) {
+        char* end;
+        void* target;
+        char* source;
+        short character;
+        void* buffer;
+        uint count;
+        uint oldSid;
+        uint size;
+        oldSid = ((uint)(*((int*)(((int)entity) + 4))));
+        if ((oldSid != 0u))
         {
-            DeleteArray(((void*)(hr)));
+            DeleteArray(((void*)(oldSid)));
         }
-        *((int*)(((int)h) + 4)) = 0;
-        s = psid;
+        *((int*)(((int)entity) + 4)) = 0;
+        end = psid;
         if ((*((short*)(psid)) != 0))
         {
             do {
-                s = (s + 1);
-            } while ((*((short*)(s)) != 0));
+                end = (end + 1);
+            } while ((*((short*)(end)) != 0));
         }
-        fp = ((uint)(((((int)(s)) - ((int)(psid))) >> 1) + 2));
-        if ((fp <= 2147483647u))
+        count = ((uint)(((((int)(end)) - ((int)(psid))) >> 1) + 2));
+        if ((count <= 2147483647u))
         {
-            @if = (fp * 2u);
+            size = (count * 2u);
         } else
         {
-            @if = 4294967295u;
+            size = uint.MaxValue;
         }
-        @do = AllocateArray(@if);
-        *((int*)(((int)h) + 4)) = ((int)(@do));
-        @as = psid;
-        t = @do;
+        buffer = AllocateArray(size);
+        *((int*)(((int)entity) + 4)) = ((int)(buffer));
+        source = psid;
+        target = buffer;
         do {
-            by = *((short*)(@as));
-            *((short*)(t)) = by;
-            @as = (@as + 1);
-            t = ((void*)(((int)(t)) + 2));
-        } while ((by != 0));
+            character = *((short*)(source));
+            *((short*)(target)) = character;
+            source = (source + 1);
+            target = ((void*)(((int)(target)) + 2));
+        } while ((character != 0));
         return true;
     }
-    internal static unsafe std.EntityVector* EntityVectorConstruct(std.EntityVector* h) {
-        *((int*)h) = 0;
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
-        return h;
+    internal static unsafe std.EntityVector* EntityVectorConstruct(std.EntityVector* vector) {
+        *((int*)vector) = 0;
+        *((int*)(((int)vector) + 4)) = 0;
+        *((int*)(((int)vector) + 8)) = 0;
+        return vector;
     }
-    internal static unsafe void EntityVectorDestruct(std.EntityVector* h) {
-        if ((*((int*)h) != 0))
+    internal static unsafe void EntityVectorDestruct(std.EntityVector* vector) {
+        if ((*((int*)vector) != 0))
         {
-            OrphanAll(((std._Container_base0*)(h)));
-            delete(((void*)(*((int*)h))));
+            OrphanAll(((std._Container_base0*)(vector)));
+            delete(((void*)(*((int*)vector))));
         }
-        *((int*)h) = 0;
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
+        *((int*)vector) = 0;
+        *((int*)(((int)vector) + 4)) = 0;
+        *((int*)(((int)vector) + 8)) = 0;
     }
-    internal static unsafe std.EntityIterator* EntityVectorBegin(std.EntityVector* h, std.EntityIterator* s) {
-        *((int*)s) = *((int*)h);
-        return s;
+    internal static unsafe std.EntityIterator* EntityVectorBegin(std.EntityVector* vector, std.EntityIterator* result) {
+        *((int*)result) = *((int*)vector);
+        return result;
     }
-    internal static unsafe std.EntityIterator* EntityVectorEnd(std.EntityVector* h, std.EntityIterator* s) {
-        *((int*)s) = *((int*)(((int)h) + 4));
-        return s;
+    internal static unsafe std.EntityIterator* EntityVectorEnd(std.EntityVector* vector, std.EntityIterator* result) {
+        *((int*)result) = *((int*)(((int)vector) + 4));
+        return result;
     }
-    internal static unsafe uint EntityVectorSize(std.EntityVector* h) {
-        return ((uint)((*((int*)(((int)h) + 4)) - *((int*)h)) >> 2));
+    internal static unsafe uint EntityVectorSize(std.EntityVector* vector) {
+        return ((uint)((*((int*)(((int)vector) + 4)) - *((int*)vector)) >> 2));
     }
-    internal static unsafe CadTaggedEntity** EntityVectorAt(std.EntityVector* h, uint _Pos) {
-        return ((CadTaggedEntity**)((((int)(_Pos)) * 4) + *((int*)h)));
+    internal static unsafe CadTaggedEntity** EntityVectorAt(std.EntityVector* vector, uint _Pos) {
+        return ((CadTaggedEntity**)((((int)(_Pos)) * 4) + *((int*)vector)));
     }
-    internal static unsafe void EntityVectorPushBack(std.EntityVector* h, CadTaggedEntity** _Val) {
-        void* s;
-        CadTaggedEntity** t;
-        uint @as;
-        int by;
-        CadTaggedEntity** @do;
-        int @if;
-        CadTaggedEntity** fp;
-        CadTaggedEntity** hr;
-        @as = ((uint)(*((int*)(((int)h) + 4))));
-        if ((((uint)(_Val)) >= @as) || (((uint)(*((int*)h))) > ((uint)(_Val))))
+    internal static unsafe void EntityVectorPushBack(std.EntityVector* vector, CadTaggedEntity** _Val) {
+        void* last;
+        CadTaggedEntity** slot;
+        uint lastAddress;
+        int inside;
+        CadTaggedEntity** lastPlace;
+        int index;
+        CadTaggedEntity** place;
+        CadTaggedEntity** element;
+        lastAddress = ((uint)(*((int*)(((int)vector) + 4))));
+        if ((((uint)(_Val)) >= lastAddress) || (((uint)(*((int*)vector))) > ((uint)(_Val))))
         {
-            by = 0;
+            inside = 0;
         } else
         {
-            by = 1;
+            inside = 1;
         }
-        if ((by != 0))
+        if ((inside != 0))
         {
-            @if = ((((int)(_Val)) - *((int*)h)) >> 2);
-            if ((((int)(@as)) == *((int*)(((int)h) + 8))))
+            index = ((((int)(_Val)) - *((int*)vector)) >> 2);
+            if ((((int)(lastAddress)) == *((int*)(((int)vector) + 8))))
             {
-                EntityVectorReserve(h, 1u);
+                EntityVectorReserve(vector, 1u);
             }
-            hr = ((CadTaggedEntity**)((@if * 4) + *((int*)h)));
-            t = ((CadTaggedEntity**)(*((int*)(((int)h) + 4))));
-            fp = t;
-            bool @in = false;
+            element = ((CadTaggedEntity**)((index * 4) + *((int*)vector)));
+            slot = ((CadTaggedEntity**)(*((int*)(((int)vector) + 4))));
+            place = slot;
+            bool constructed = false;
             try {
-                if ((t != null))
+                if ((slot != null))
                 {
-                    *((int*)t) = *((int*)hr);
+                    *((int*)slot) = *((int*)element);
                 }
-                @in = true;
+                constructed = true;
             } finally {
-                if ((@in == false))
+                if ((constructed == false))
                 {
-                    delete(((void*)(fp)), ((void*)(t)));
+                    delete(((void*)(place)), ((void*)(slot)));
                 }
             }
-            *((int*)(((int)h) + 4)) = (*((int*)(((int)h) + 4)) + 4);
+            *((int*)(((int)vector) + 4)) = (*((int*)(((int)vector) + 4)) + 4);
         } else
         {
-            if ((((int)(@as)) == *((int*)(((int)h) + 8))))
+            if ((((int)(lastAddress)) == *((int*)(((int)vector) + 8))))
             {
-                EntityVectorReserve(h, 1u);
+                EntityVectorReserve(vector, 1u);
             }
-            s = ((void*)(*((int*)(((int)h) + 4))));
-            @do = ((CadTaggedEntity**)(s));
-            bool @is = false;
+            last = ((void*)(*((int*)(((int)vector) + 4))));
+            lastPlace = ((CadTaggedEntity**)(last));
+            bool valueConstructed = false;
             try {
-                if ((s != null))
+                if ((last != null))
                 {
-                    *((int*)s) = *((int*)_Val);
+                    *((int*)last) = *((int*)_Val);
                 }
-                @is = true;
+                valueConstructed = true;
             } finally {
-                if ((@is == false))
+                if ((valueConstructed == false))
                 {
-                    delete(((void*)(@do)), s);
+                    delete(((void*)(lastPlace)), last);
                 }
             }
-            *((int*)(((int)h) + 4)) = (*((int*)(((int)h) + 4)) + 4);
+            *((int*)(((int)vector) + 4)) = (*((int*)(((int)vector) + 4)) + 4);
         }
     }
-    internal static unsafe std.EntityIterator* EntityIteratorConstruct(std.EntityIterator* h) {
-        *((int*)h) = 0;
-        return h;
+    internal static unsafe std.EntityIterator* EntityIteratorConstruct(std.EntityIterator* iterator) {
+        *((int*)iterator) = 0;
+        return iterator;
     }
-    internal static unsafe CadTaggedEntity** EntityIteratorValue(std.EntityIterator* h) {
-        return ((CadTaggedEntity**)(*((int*)h)));
+    internal static unsafe CadTaggedEntity** EntityIteratorValue(std.EntityIterator* iterator) {
+        return ((CadTaggedEntity**)(*((int*)iterator)));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool EntityConstIteratorNotEqual(std.EntityConstIterator* h, std.EntityConstIterator* _Right) {
-        return (*((int*)h) != *((int*)_Right));
+    internal static unsafe bool EntityConstIteratorNotEqual(std.EntityConstIterator* iterator, std.EntityConstIterator* _Right) {
+        return (*((int*)iterator) != *((int*)_Right));
     }
-    internal static unsafe void EntityVectorOrphanRange(std.EntityVector* h, CadTaggedEntity** _First, CadTaggedEntity** _Last) {
+    internal static unsafe void EntityVectorOrphanRange(std.EntityVector* vector, CadTaggedEntity** _First, CadTaggedEntity** _Last) {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool EntityVectorInside(std.EntityVector* h, CadTaggedEntity** _Ptr) {
-        int s;
-        if ((((uint)(_Ptr)) >= ((uint)(*((int*)(((int)h) + 4))))) || (((uint)(*((int*)h))) > ((uint)(_Ptr))))
+    internal static unsafe bool EntityVectorInside(std.EntityVector* vector, CadTaggedEntity** _Ptr) {
+        int result;
+        if ((((uint)(_Ptr)) >= ((uint)(*((int*)(((int)vector) + 4))))) || (((uint)(*((int*)vector))) > ((uint)(_Ptr))))
         {
-            s = 0;
+            result = 0;
         } else
         {
-            s = 1;
+            result = 1;
         }
-        return (s != 0);
+        return (result != 0);
     }
-    internal static unsafe void EntityVectorTidy(std.EntityVector* h) {
-        if ((*((int*)h) != 0))
+    internal static unsafe void EntityVectorTidy(std.EntityVector* vector) {
+        if ((*((int*)vector) != 0))
         {
-            OrphanAll(((std._Container_base0*)(h)));
-            delete(((void*)(*((int*)h))));
+            OrphanAll(((std._Container_base0*)(vector)));
+            delete(((void*)(*((int*)vector))));
         }
-        *((int*)h) = 0;
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
+        *((int*)vector) = 0;
+        *((int*)(((int)vector) + 4)) = 0;
+        *((int*)(((int)vector) + 8)) = 0;
     }
-    internal static unsafe void EntityVectorDestroy(std.EntityVector* h, CadTaggedEntity** s, CadTaggedEntity** t) {
+    internal static unsafe void EntityVectorDestroy(std.EntityVector* vector, CadTaggedEntity** first, CadTaggedEntity** last) {
     }
-    internal static unsafe std.EntityVectorVal* EntityVectorValConstruct(std.EntityVectorVal* h, std.EntityAllocator* _Al) {
-        *((int*)h) = 0;
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
-        return h;
+    internal static unsafe std.EntityVectorVal* EntityVectorValConstruct(std.EntityVectorVal* vectorVal, std.EntityAllocator* _Al) {
+        *((int*)vectorVal) = 0;
+        *((int*)(((int)vectorVal) + 4)) = 0;
+        *((int*)(((int)vectorVal) + 8)) = 0;
+        return vectorVal;
     }
-    internal static unsafe void EntityVectorValDestruct(std.EntityVectorVal* h) {
+    internal static unsafe void EntityVectorValDestruct(std.EntityVectorVal* vectorVal) {
     }
-    internal static unsafe std.EntityAllocator* EntityAllocatorConstruct(std.EntityAllocator* h) {
-        return h;
+    internal static unsafe std.EntityAllocator* EntityAllocatorConstruct(std.EntityAllocator* allocator) {
+        return allocator;
     }
     [System.Runtime.CompilerServices.SpecialName()]
-    internal static unsafe std.EntityAllocator* EntityAllocatorConstruct(std.EntityAllocator* h, std.EntityAllocator* s) {
-        return h;
+    internal static unsafe std.EntityAllocator* EntityAllocatorConstruct(std.EntityAllocator* allocator, std.EntityAllocator* other) {
+        return allocator;
     }
-    internal static unsafe std.EntityIterator* EntityIteratorConstruct(std.EntityIterator* h, CadTaggedEntity** _Parg, std._Container_base0* _Pvector) {
-        *((int*)h) = ((int)(_Parg));
-        return h;
+    internal static unsafe std.EntityIterator* EntityIteratorConstruct(std.EntityIterator* iterator, CadTaggedEntity** _Parg, std._Container_base0* _Pvector) {
+        *((int*)iterator) = ((int)(_Parg));
+        return iterator;
     }
-    internal static unsafe std.EntityIterator* EntityIteratorIncrement(std.EntityIterator* h) {
-        *((int*)h) = (*((int*)h) + 4);
-        return h;
+    internal static unsafe std.EntityIterator* EntityIteratorIncrement(std.EntityIterator* iterator) {
+        *((int*)iterator) = (*((int*)iterator) + 4);
+        return iterator;
     }
-    internal static unsafe std.EntityConstIterator* EntityConstIteratorConstruct(std.EntityConstIterator* h) {
-        *((int*)h) = 0;
-        return h;
+    internal static unsafe std.EntityConstIterator* EntityConstIteratorConstruct(std.EntityConstIterator* iterator) {
+        *((int*)iterator) = 0;
+        return iterator;
     }
-    internal static unsafe CadTaggedEntity** EntityConstIteratorValue(std.EntityConstIterator* h) {
-        return ((CadTaggedEntity**)(*((int*)h)));
+    internal static unsafe CadTaggedEntity** EntityConstIteratorValue(std.EntityConstIterator* iterator) {
+        return ((CadTaggedEntity**)(*((int*)iterator)));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool EntityConstIteratorEqual(std.EntityConstIterator* h, std.EntityConstIterator* _Right) {
-        return (*((int*)h) == *((int*)_Right));
+    internal static unsafe bool EntityConstIteratorEqual(std.EntityConstIterator* iterator, std.EntityConstIterator* _Right) {
+        return (*((int*)iterator) == *((int*)_Right));
     }
-    internal static unsafe uint EntityVectorCapacity(std.EntityVector* h) {
-        return ((uint)((*((int*)(((int)h) + 8)) - *((int*)h)) >> 2));
+    internal static unsafe uint EntityVectorCapacity(std.EntityVector* vector) {
+        return ((uint)((*((int*)(((int)vector) + 8)) - *((int*)vector)) >> 2));
     }
-    internal static unsafe uint EntityVectorMaxSize(std.EntityVector* h) {
+    internal static unsafe uint EntityVectorMaxSize(std.EntityVector* vector) {
         return 1073741823u;
     }
-    internal static unsafe uint EntityVectorGrowTo(std.EntityVector* h, uint _Count) {
-        uint s;
-        uint t;
-        uint @as;
-        uint by;
-        t = ((uint)((*((int*)(((int)h) + 8)) - *((int*)h)) >> 2));
-        @as = (t / 2);
-        if (((1073741823u - @as) < t))
+    internal static unsafe uint EntityVectorGrowTo(std.EntityVector* vector, uint _Count) {
+        uint grown;
+        uint capacity;
+        uint growth;
+        uint result;
+        capacity = ((uint)((*((int*)(((int)vector) + 8)) - *((int*)vector)) >> 2));
+        growth = (capacity / 2);
+        if (((1073741823u - growth) < capacity))
         {
-            s = 0;
+            grown = 0;
         } else
         {
-            s = (@as + t);
+            grown = (growth + capacity);
         }
-        by = s;
-        if ((s < _Count))
+        result = grown;
+        if ((grown < _Count))
         {
-            by = _Count;
+            result = _Count;
         }
-        return by;
+        return result;
     }
-    internal static unsafe void EntityAllocatorDeallocate(std.EntityAllocator* h, CadTaggedEntity** _Ptr, uint __unnamed001) {
+    internal static unsafe void EntityAllocatorDeallocate(std.EntityAllocator* allocator, CadTaggedEntity** _Ptr, uint __unnamed001) {
         delete(((void*)(_Ptr)));
     }
-    internal static unsafe std.EntityConstIterator* EntityConstIteratorConstruct(std.EntityConstIterator* h, CadTaggedEntity** _Parg, std._Container_base0* _Pvector) {
-        *((int*)h) = ((int)(_Parg));
-        return h;
+    internal static unsafe std.EntityConstIterator* EntityConstIteratorConstruct(std.EntityConstIterator* iterator, CadTaggedEntity** _Parg, std._Container_base0* _Pvector) {
+        *((int*)iterator) = ((int)(_Parg));
+        return iterator;
     }
-    internal static unsafe std.EntityConstIterator* EntityConstIteratorIncrement(std.EntityConstIterator* h) {
-        *((int*)h) = (*((int*)h) + 4);
-        return h;
+    internal static unsafe std.EntityConstIterator* EntityConstIteratorIncrement(std.EntityConstIterator* iterator) {
+        *((int*)iterator) = (*((int*)iterator) + 4);
+        return iterator;
     }
-    internal static unsafe void EntityConstIteratorCompat(std.EntityConstIterator* h, std.EntityConstIterator* s) {
+    internal static unsafe void EntityConstIteratorCompat(std.EntityConstIterator* iterator, std.EntityConstIterator* right) {
     }
-    internal static unsafe CadTaggedEntity** EntityAllocatorAllocate(std.EntityAllocator* h, uint _Count) {
+    internal static unsafe CadTaggedEntity** EntityAllocatorAllocate(std.EntityAllocator* allocator, uint _Count) {
         return EntityAllocate(_Count, null);
     }
-    internal static unsafe uint EntityAllocatorMaxSize(std.EntityAllocator* h) {
+    internal static unsafe uint EntityAllocatorMaxSize(std.EntityAllocator* allocator) {
         return 1073741823u;
     }
     internal static unsafe CadTaggedEntity** EntityMoveValue(CadTaggedEntity** _Val) {
         return _Val;
     }
     internal static unsafe void EntityConstruct(std.EntityAllocator* _Alval, CadTaggedEntity** _Pdest, CadTaggedEntity** _Src) {
-        CadTaggedEntity** h;
-        h = _Pdest;
-        bool s;
-        s = false;
+        CadTaggedEntity** place;
+        place = _Pdest;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Pdest != null))
             {
                 *((int*)_Pdest) = *((int*)_Src);
             }
-            s = true;
+            constructed = true;
         } finally {
-            if ((s == false))
+            if ((constructed == false))
             {
-                delete(((void*)(h)), ((void*)(_Pdest)));
+                delete(((void*)(place)), ((void*)(_Pdest)));
             }
         }
     }
     internal static unsafe void EntityConstructMove(std.EntityAllocator* _Alval, CadTaggedEntity** _Pdest, CadTaggedEntity** _Src) {
-        CadTaggedEntity** h;
-        void* s;
-        s = ((void*)(_Pdest));
-        h = _Pdest;
-        bool t;
-        t = false;
+        CadTaggedEntity** place;
+        void* memory;
+        memory = ((void*)(_Pdest));
+        place = _Pdest;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Pdest != null))
             {
                 *((int*)_Pdest) = *((int*)_Src);
             }
-            t = true;
+            constructed = true;
         } finally {
-            if ((t == false))
+            if ((constructed == false))
             {
-                delete(((void*)(h)), s);
+                delete(((void*)(place)), memory);
             }
         }
     }
     internal static unsafe CadTaggedEntity** EntityMove(CadTaggedEntity** _First, CadTaggedEntity** _Last, CadTaggedEntity** _Dest) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        memmove(((void*)(_Dest)), ((void*)(_First)), h);
-        return ((CadTaggedEntity**)(((int)(h)) + ((int)(_Dest))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        memmove(((void*)(_Dest)), ((void*)(_First)), size);
+        return ((CadTaggedEntity**)(((int)(size)) + ((int)(_Dest))));
     }
     internal static unsafe void EntityDestroyRange(CadTaggedEntity** _First, CadTaggedEntity** _Last, std.EntityAllocator* _Al) {
     }
-    internal static unsafe CadTaggedEntity** EntityVectorUmove(std.EntityVector* h, CadTaggedEntity** _First, CadTaggedEntity** _Last, CadTaggedEntity** _Ptr) {
-        uint s;
-        s = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        return ((CadTaggedEntity**)(((int)(memmove(((void*)(_Ptr)), ((void*)(_First)), s))) + ((int)(s))));
+    internal static unsafe CadTaggedEntity** EntityVectorUmove(std.EntityVector* vector, CadTaggedEntity** _First, CadTaggedEntity** _Last, CadTaggedEntity** _Ptr) {
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        return ((CadTaggedEntity**)(((int)(memmove(((void*)(_Ptr)), ((void*)(_First)), size))) + ((int)(size))));
     }
-    internal static unsafe void EntityAllocatorConstructAt(std.EntityAllocator* h, CadTaggedEntity** _Ptr, CadTaggedEntity** _Val) {
-        CadTaggedEntity** s;
-        void* t;
-        t = ((void*)(_Ptr));
-        s = _Ptr;
-        bool @as;
-        @as = false;
+    internal static unsafe void EntityAllocatorConstructAt(std.EntityAllocator* allocator, CadTaggedEntity** _Ptr, CadTaggedEntity** _Val) {
+        CadTaggedEntity** place;
+        void* memory;
+        memory = ((void*)(_Ptr));
+        place = _Ptr;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Ptr != null))
             {
                 *((int*)_Ptr) = *((int*)_Val);
             }
-            @as = true;
+            constructed = true;
         } finally {
-            if ((@as == false))
+            if ((constructed == false))
             {
-                delete(((void*)(s)), t);
+                delete(((void*)(place)), memory);
             }
         }
     }
     internal static unsafe CadTaggedEntity** EntityForward(CadTaggedEntity** _Arg) {
         return _Arg;
     }
-    internal static unsafe void EntityAllocatorConstructCopy(std.EntityAllocator* h, CadTaggedEntity** _Ptr, CadTaggedEntity** _Val) {
-        CadTaggedEntity** s;
-        s = _Ptr;
-        bool t;
-        t = false;
+    internal static unsafe void EntityAllocatorConstructCopy(std.EntityAllocator* allocator, CadTaggedEntity** _Ptr, CadTaggedEntity** _Val) {
+        CadTaggedEntity** place;
+        place = _Ptr;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Ptr != null))
             {
                 *((int*)_Ptr) = *((int*)_Val);
             }
-            t = true;
+            constructed = true;
         } finally {
-            if ((t == false))
+            if ((constructed == false))
             {
-                delete(((void*)(s)), ((void*)(_Ptr)));
+                delete(((void*)(place)), ((void*)(_Ptr)));
             }
         }
     }
     internal static unsafe CadTaggedEntity** EntityForwardCopy(CadTaggedEntity** _Arg) {
         return _Arg;
     }
-    internal static unsafe std._Scalar_ptr_iterator_tag EntityPtrCategory(CadTaggedEntity** h, CadTaggedEntity** s) {
-        std._Scalar_ptr_iterator_tag t = default(std._Scalar_ptr_iterator_tag);
-        return t;
+    internal static unsafe std._Scalar_ptr_iterator_tag EntityPtrCategory(CadTaggedEntity** first, CadTaggedEntity** last) {
+        std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
+        return tag;
     }
     internal static unsafe CadTaggedEntity** EntityMove(CadTaggedEntity** _First, CadTaggedEntity** _Last, CadTaggedEntity** _Dest, std._Scalar_ptr_iterator_tag __unnamed003) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        memmove(((void*)(_Dest)), ((void*)(_First)), h);
-        return ((CadTaggedEntity**)(((int)(h)) + ((int)(_Dest))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        memmove(((void*)(_Dest)), ((void*)(_First)), size);
+        return ((CadTaggedEntity**)(((int)(size)) + ((int)(_Dest))));
     }
     internal static unsafe void EntityDestroyRange(CadTaggedEntity** _First, CadTaggedEntity** _Last, std.EntityAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003) {
     }
     internal static unsafe CadTaggedEntity** EntityUninitializedMove(CadTaggedEntity** _First, CadTaggedEntity** _Last, CadTaggedEntity** _Dest, std.EntityAllocator* _Al) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        return ((CadTaggedEntity**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), h))) + ((int)(h))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        return ((CadTaggedEntity**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), size))) + ((int)(size))));
     }
     internal static unsafe void EntityConstructInPlace(CadTaggedEntity** _Ptr, CadTaggedEntity** _Val) {
-        CadTaggedEntity** h;
-        void* s;
-        s = ((void*)(_Ptr));
-        h = _Ptr;
-        bool t;
-        t = false;
+        CadTaggedEntity** place;
+        void* memory;
+        memory = ((void*)(_Ptr));
+        place = _Ptr;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Ptr != null))
             {
                 *((int*)_Ptr) = *((int*)_Val);
             }
-            t = true;
+            constructed = true;
         } finally {
-            if ((t == false))
+            if ((constructed == false))
             {
-                delete(((void*)(h)), s);
+                delete(((void*)(place)), memory);
             }
         }
     }
-    internal static unsafe CadTaggedEntity** EntityValueType(CadTaggedEntity** h) {
+    internal static unsafe CadTaggedEntity** EntityValueType(CadTaggedEntity** pointer) {
         return null;
     }
     internal static unsafe CadTaggedEntity** EntityUninitializedMoveTagged(CadTaggedEntity** _First, CadTaggedEntity** _Last, CadTaggedEntity** _Dest, std.EntityAllocator* __unnamed003, CadTaggedEntity** __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        return ((CadTaggedEntity**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), h))) + ((int)(h))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        return ((CadTaggedEntity**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), size))) + ((int)(size))));
     }
-    internal static unsafe char* GetTagGroupName(CadTagGroup* h) {
-        return ((char*)(((int)h) + 136));
+    internal static unsafe char* GetTagGroupName(CadTagGroup* group) {
+        return ((char*)(((int)group) + 136));
     }
-    internal static unsafe std.GroupVector* GetTagGroups(Cad_TagGroupManager* h) {
-        return ((std.GroupVector*)(((int)h) + 4));
+    internal static unsafe std.GroupVector* GetTagGroups(Cad_TagGroupManager* tagGroupManager) {
+        return ((std.GroupVector*)(((int)tagGroupManager) + 4));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool HasTagGroups(Cad_TagGroupManager* h) {
-        int s;
-        if ((((*((int*)(((int)h) + 4 + 4)) - *((int*)(((int)h) + 4))) & -4) == 0))
+    internal static unsafe bool HasTagGroups(Cad_TagGroupManager* tagGroupManager) {
+        int result;
+        if ((((*((int*)(((int)tagGroupManager) + 4 + 4)) - *((int*)(((int)tagGroupManager) + 4))) & -4) == 0))
         {
-            s = 0;
+            result = 0;
         } else
         {
-            s = 1;
+            result = 1;
         }
-        return (s != 0);
+        return (result != 0);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsValidEntityName(char* entName) {
-        char* s;
-        uint @as;
-        uint by;
-        ushort t;
-        ushort @do;
-        ushort fp;
+        char* end;
+        uint index;
+        uint length;
+        ushort first;
+        ushort last;
+        ushort character;
         if ((entName == null))
         {
             return false;
         }
-        s = entName;
-        t = ((ushort)(*((short*)(entName))));
-        if ((t != 0))
+        end = entName;
+        first = ((ushort)(*((short*)(entName))));
+        if ((first != 0))
         {
             do {
-                s = (s + 1);
-            } while ((*((short*)(s)) != 0));
+                end = (end + 1);
+            } while ((*((short*)(end)) != 0));
         }
-        by = ((uint)((((int)(s)) - ((int)(entName))) >> 1));
-        switch (t) {
+        length = ((uint)((((int)(end)) - ((int)(entName))) >> 1));
+        switch (first) {
             case 32:
             case 46:
             case 0:
                 return false;
         }
-        @do = *((ushort*)((((int)(by * 2)) + ((int)(entName))) - 2));
-        switch (@do) {
+        last = *((ushort*)((((int)(length * 2)) + ((int)(entName))) - 2));
+        switch (last) {
             case 32:
             case 46:
                 return false;
         }
-        @as = 0;
-        if ((0u < by))
+        index = 0;
+        if ((0u < length))
         {
             do {
-                fp = *((ushort*)(((int)(@as * 2)) + ((int)(entName))));
-                switch (fp) {
+                character = *((ushort*)(((int)(index * 2)) + ((int)(entName))));
+                switch (character) {
                     case 34:
                     case 39:
                     case 42:
@@ -1629,221 +1629,221 @@ internal partial class Module1
                     case 124:
                         return false;
                 }
-                @as = (@as + 1);
-            } while ((@as < by));
+                index = (index + 1);
+            } while ((index < length));
         }
         return true;
     }
-    internal static unsafe std.GroupVector* GroupVectorConstruct(std.GroupVector* h) {
-        *((int*)h) = 0;
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
-        return h;
+    internal static unsafe std.GroupVector* GroupVectorConstruct(std.GroupVector* vector) {
+        *((int*)vector) = 0;
+        *((int*)(((int)vector) + 4)) = 0;
+        *((int*)(((int)vector) + 8)) = 0;
+        return vector;
     }
-    internal static unsafe void GroupVectorDestruct(std.GroupVector* h) {
-        if ((*((int*)h) != 0))
+    internal static unsafe void GroupVectorDestruct(std.GroupVector* vector) {
+        if ((*((int*)vector) != 0))
         {
-            OrphanAll(((std._Container_base0*)(h)));
-            delete(((void*)(*((int*)h))));
+            OrphanAll(((std._Container_base0*)(vector)));
+            delete(((void*)(*((int*)vector))));
         }
-        *((int*)h) = 0;
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
+        *((int*)vector) = 0;
+        *((int*)(((int)vector) + 4)) = 0;
+        *((int*)(((int)vector) + 8)) = 0;
     }
-    internal static unsafe std.GroupIterator* GroupVectorBegin(std.GroupVector* h, std.GroupIterator* s) {
-        *((int*)s) = *((int*)h);
-        return s;
+    internal static unsafe std.GroupIterator* GroupVectorBegin(std.GroupVector* vector, std.GroupIterator* result) {
+        *((int*)result) = *((int*)vector);
+        return result;
     }
-    internal static unsafe std.GroupIterator* GroupVectorEnd(std.GroupVector* h, std.GroupIterator* s) {
-        *((int*)s) = *((int*)(((int)h) + 4));
-        return s;
+    internal static unsafe std.GroupIterator* GroupVectorEnd(std.GroupVector* vector, std.GroupIterator* result) {
+        *((int*)result) = *((int*)(((int)vector) + 4));
+        return result;
     }
-    internal static unsafe uint GroupVectorSize(std.GroupVector* h) {
-        return ((uint)((*((int*)(((int)h) + 4)) - *((int*)h)) >> 2));
+    internal static unsafe uint GroupVectorSize(std.GroupVector* vector) {
+        return ((uint)((*((int*)(((int)vector) + 4)) - *((int*)vector)) >> 2));
     }
-    internal static unsafe CadTagGroup** GroupVectorAt(std.GroupVector* h, uint _Pos) {
-        return ((CadTagGroup**)((((int)(_Pos)) * 4) + *((int*)h)));
+    internal static unsafe CadTagGroup** GroupVectorAt(std.GroupVector* vector, uint _Pos) {
+        return ((CadTagGroup**)((((int)(_Pos)) * 4) + *((int*)vector)));
     }
-    internal static unsafe void GroupVectorPushBack(std.GroupVector* h, CadTagGroup** _Val) {
-        void* s;
-        CadTagGroup** t;
-        uint @as;
-        int by;
-        CadTagGroup** @do;
-        int @if;
-        CadTagGroup** fp;
-        CadTagGroup** hr;
-        @as = ((uint)(*((int*)(((int)h) + 4))));
-        if ((((uint)(_Val)) >= @as) || (((uint)(*((int*)h))) > ((uint)(_Val))))
+    internal static unsafe void GroupVectorPushBack(std.GroupVector* vector, CadTagGroup** _Val) {
+        void* last;
+        CadTagGroup** slot;
+        uint lastAddress;
+        int inside;
+        CadTagGroup** lastPlace;
+        int index;
+        CadTagGroup** place;
+        CadTagGroup** element;
+        lastAddress = ((uint)(*((int*)(((int)vector) + 4))));
+        if ((((uint)(_Val)) >= lastAddress) || (((uint)(*((int*)vector))) > ((uint)(_Val))))
         {
-            by = 0;
+            inside = 0;
         } else
         {
-            by = 1;
+            inside = 1;
         }
-        if ((by != 0))
+        if ((inside != 0))
         {
-            @if = ((((int)(_Val)) - *((int*)h)) >> 2);
-            if ((((int)(@as)) == *((int*)(((int)h) + 8))))
+            index = ((((int)(_Val)) - *((int*)vector)) >> 2);
+            if ((((int)(lastAddress)) == *((int*)(((int)vector) + 8))))
             {
-                GroupVectorReserve(h, 1u);
+                GroupVectorReserve(vector, 1u);
             }
-            hr = ((CadTagGroup**)((@if * 4) + *((int*)h)));
-            t = ((CadTagGroup**)(*((int*)(((int)h) + 4))));
-            fp = t;
-            bool @in = false;
+            element = ((CadTagGroup**)((index * 4) + *((int*)vector)));
+            slot = ((CadTagGroup**)(*((int*)(((int)vector) + 4))));
+            place = slot;
+            bool constructed = false;
             try {
-                if ((t != null))
+                if ((slot != null))
                 {
-                    *((int*)t) = *((int*)hr);
+                    *((int*)slot) = *((int*)element);
                 }
-                @in = true;
+                constructed = true;
             } finally {
-                if ((@in == false))
+                if ((constructed == false))
                 {
-                    delete(((void*)(fp)), ((void*)(t)));
+                    delete(((void*)(place)), ((void*)(slot)));
                 }
             }
-            *((int*)(((int)h) + 4)) = (*((int*)(((int)h) + 4)) + 4);
+            *((int*)(((int)vector) + 4)) = (*((int*)(((int)vector) + 4)) + 4);
         } else
         {
-            if ((((int)(@as)) == *((int*)(((int)h) + 8))))
+            if ((((int)(lastAddress)) == *((int*)(((int)vector) + 8))))
             {
-                GroupVectorReserve(h, 1u);
+                GroupVectorReserve(vector, 1u);
             }
-            s = ((void*)(*((int*)(((int)h) + 4))));
-            @do = ((CadTagGroup**)(s));
-            bool @is = false;
+            last = ((void*)(*((int*)(((int)vector) + 4))));
+            lastPlace = ((CadTagGroup**)(last));
+            bool valueConstructed = false;
             try {
-                if ((s != null))
+                if ((last != null))
                 {
-                    *((int*)s) = *((int*)_Val);
+                    *((int*)last) = *((int*)_Val);
                 }
-                @is = true;
+                valueConstructed = true;
             } finally {
-                if ((@is == false))
+                if ((valueConstructed == false))
                 {
-                    delete(((void*)(@do)), s);
+                    delete(((void*)(lastPlace)), last);
                 }
             }
-            *((int*)(((int)h) + 4)) = (*((int*)(((int)h) + 4)) + 4);
+            *((int*)(((int)vector) + 4)) = (*((int*)(((int)vector) + 4)) + 4);
         }
     }
-    internal static unsafe std.GroupIterator* GroupIteratorConstruct(std.GroupIterator* h) {
-        *((int*)h) = 0;
-        return h;
+    internal static unsafe std.GroupIterator* GroupIteratorConstruct(std.GroupIterator* iterator) {
+        *((int*)iterator) = 0;
+        return iterator;
     }
-    internal static unsafe CadTagGroup** GroupIteratorValue(std.GroupIterator* h) {
-        return ((CadTagGroup**)(*((int*)h)));
+    internal static unsafe CadTagGroup** GroupIteratorValue(std.GroupIterator* iterator) {
+        return ((CadTagGroup**)(*((int*)iterator)));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool GroupConstIteratorNotEqual(std.GroupConstIterator* h, std.GroupConstIterator* _Right) {
-        return (*((int*)h) != *((int*)_Right));
+    internal static unsafe bool GroupConstIteratorNotEqual(std.GroupConstIterator* iterator, std.GroupConstIterator* _Right) {
+        return (*((int*)iterator) != *((int*)_Right));
     }
-    internal static unsafe void GroupVectorOrphanRange(std.GroupVector* h, CadTagGroup** _First, CadTagGroup** _Last) {
+    internal static unsafe void GroupVectorOrphanRange(std.GroupVector* vector, CadTagGroup** _First, CadTagGroup** _Last) {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool GroupVectorInside(std.GroupVector* h, CadTagGroup** _Ptr) {
-        int s;
-        if ((((uint)(_Ptr)) >= ((uint)(*((int*)(((int)h) + 4))))) || (((uint)(*((int*)h))) > ((uint)(_Ptr))))
+    internal static unsafe bool GroupVectorInside(std.GroupVector* vector, CadTagGroup** _Ptr) {
+        int result;
+        if ((((uint)(_Ptr)) >= ((uint)(*((int*)(((int)vector) + 4))))) || (((uint)(*((int*)vector))) > ((uint)(_Ptr))))
         {
-            s = 0;
+            result = 0;
         } else
         {
-            s = 1;
+            result = 1;
         }
-        return (s != 0);
+        return (result != 0);
     }
-    internal static unsafe void GroupVectorTidy(std.GroupVector* h) {
-        if ((*((int*)h) != 0))
+    internal static unsafe void GroupVectorTidy(std.GroupVector* vector) {
+        if ((*((int*)vector) != 0))
         {
-            OrphanAll(((std._Container_base0*)(h)));
-            delete(((void*)(*((int*)h))));
+            OrphanAll(((std._Container_base0*)(vector)));
+            delete(((void*)(*((int*)vector))));
         }
-        *((int*)h) = 0;
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
+        *((int*)vector) = 0;
+        *((int*)(((int)vector) + 4)) = 0;
+        *((int*)(((int)vector) + 8)) = 0;
     }
-    internal static unsafe void GroupVectorDestroy(std.GroupVector* h, CadTagGroup** s, CadTagGroup** t) {
+    internal static unsafe void GroupVectorDestroy(std.GroupVector* vector, CadTagGroup** first, CadTagGroup** last) {
     }
-    internal static unsafe std.GroupVectorVal* GroupVectorValConstruct(std.GroupVectorVal* h, std.GroupAllocator* _Al) {
-        *((int*)h) = 0;
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
-        return h;
+    internal static unsafe std.GroupVectorVal* GroupVectorValConstruct(std.GroupVectorVal* vectorVal, std.GroupAllocator* _Al) {
+        *((int*)vectorVal) = 0;
+        *((int*)(((int)vectorVal) + 4)) = 0;
+        *((int*)(((int)vectorVal) + 8)) = 0;
+        return vectorVal;
     }
-    internal static unsafe void GroupVectorValDestruct(std.GroupVectorVal* h) {
+    internal static unsafe void GroupVectorValDestruct(std.GroupVectorVal* vectorVal) {
     }
-    internal static unsafe std.GroupAllocator* GroupAllocatorConstruct(std.GroupAllocator* h) {
-        return h;
+    internal static unsafe std.GroupAllocator* GroupAllocatorConstruct(std.GroupAllocator* allocator) {
+        return allocator;
     }
     [System.Runtime.CompilerServices.SpecialName()]
-    internal static unsafe std.GroupAllocator* GroupAllocatorConstruct(std.GroupAllocator* h, std.GroupAllocator* s) {
-        return h;
+    internal static unsafe std.GroupAllocator* GroupAllocatorConstruct(std.GroupAllocator* allocator, std.GroupAllocator* other) {
+        return allocator;
     }
-    internal static unsafe std.GroupIterator* GroupIteratorConstruct(std.GroupIterator* h, CadTagGroup** _Parg, std._Container_base0* _Pvector) {
-        *((int*)h) = ((int)(_Parg));
-        return h;
+    internal static unsafe std.GroupIterator* GroupIteratorConstruct(std.GroupIterator* iterator, CadTagGroup** _Parg, std._Container_base0* _Pvector) {
+        *((int*)iterator) = ((int)(_Parg));
+        return iterator;
     }
-    internal static unsafe std.GroupIterator* GroupIteratorIncrement(std.GroupIterator* h) {
-        *((int*)h) = (*((int*)h) + 4);
-        return h;
+    internal static unsafe std.GroupIterator* GroupIteratorIncrement(std.GroupIterator* iterator) {
+        *((int*)iterator) = (*((int*)iterator) + 4);
+        return iterator;
     }
-    internal static unsafe std.GroupConstIterator* GroupConstIteratorConstruct(std.GroupConstIterator* h) {
-        *((int*)h) = 0;
-        return h;
+    internal static unsafe std.GroupConstIterator* GroupConstIteratorConstruct(std.GroupConstIterator* iterator) {
+        *((int*)iterator) = 0;
+        return iterator;
     }
-    internal static unsafe CadTagGroup** GroupConstIteratorValue(std.GroupConstIterator* h) {
-        return ((CadTagGroup**)(*((int*)h)));
+    internal static unsafe CadTagGroup** GroupConstIteratorValue(std.GroupConstIterator* iterator) {
+        return ((CadTagGroup**)(*((int*)iterator)));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool GroupConstIteratorEqual(std.GroupConstIterator* h, std.GroupConstIterator* _Right) {
-        return (*((int*)h) == *((int*)_Right));
+    internal static unsafe bool GroupConstIteratorEqual(std.GroupConstIterator* iterator, std.GroupConstIterator* _Right) {
+        return (*((int*)iterator) == *((int*)_Right));
     }
-    internal static unsafe uint GroupVectorCapacity(std.GroupVector* h) {
-        return ((uint)((*((int*)(((int)h) + 8)) - *((int*)h)) >> 2));
+    internal static unsafe uint GroupVectorCapacity(std.GroupVector* vector) {
+        return ((uint)((*((int*)(((int)vector) + 8)) - *((int*)vector)) >> 2));
     }
-    internal static unsafe uint GroupVectorMaxSize(std.GroupVector* h) {
+    internal static unsafe uint GroupVectorMaxSize(std.GroupVector* vector) {
         return 1073741823u;
     }
-    internal static unsafe uint GroupVectorGrowTo(std.GroupVector* h, uint _Count) {
-        uint s;
-        uint t;
-        uint @as;
-        uint by;
-        t = ((uint)((*((int*)(((int)h) + 8)) - *((int*)h)) >> 2));
-        @as = (t / 2);
-        if (((1073741823u - @as) < t))
+    internal static unsafe uint GroupVectorGrowTo(std.GroupVector* vector, uint _Count) {
+        uint grown;
+        uint capacity;
+        uint growth;
+        uint result;
+        capacity = ((uint)((*((int*)(((int)vector) + 8)) - *((int*)vector)) >> 2));
+        growth = (capacity / 2);
+        if (((1073741823u - growth) < capacity))
         {
-            s = 0;
+            grown = 0;
         } else
         {
-            s = (@as + t);
+            grown = (growth + capacity);
         }
-        by = s;
-        if ((s < _Count))
+        result = grown;
+        if ((grown < _Count))
         {
-            by = _Count;
+            result = _Count;
         }
-        return by;
+        return result;
     }
-    internal static unsafe void GroupAllocatorDeallocate(std.GroupAllocator* h, CadTagGroup** _Ptr, uint __unnamed001) {
+    internal static unsafe void GroupAllocatorDeallocate(std.GroupAllocator* allocator, CadTagGroup** _Ptr, uint __unnamed001) {
         delete(((void*)(_Ptr)));
     }
-    internal static unsafe std.GroupConstIterator* GroupConstIteratorConstruct(std.GroupConstIterator* h, CadTagGroup** _Parg, std._Container_base0* _Pvector) {
-        *((int*)h) = ((int)(_Parg));
-        return h;
+    internal static unsafe std.GroupConstIterator* GroupConstIteratorConstruct(std.GroupConstIterator* iterator, CadTagGroup** _Parg, std._Container_base0* _Pvector) {
+        *((int*)iterator) = ((int)(_Parg));
+        return iterator;
     }
-    internal static unsafe std.GroupConstIterator* GroupConstIteratorIncrement(std.GroupConstIterator* h) {
-        *((int*)h) = (*((int*)h) + 4);
-        return h;
+    internal static unsafe std.GroupConstIterator* GroupConstIteratorIncrement(std.GroupConstIterator* iterator) {
+        *((int*)iterator) = (*((int*)iterator) + 4);
+        return iterator;
     }
-    internal static unsafe void GroupConstIteratorCompat(std.GroupConstIterator* h, std.GroupConstIterator* s) {
+    internal static unsafe void GroupConstIteratorCompat(std.GroupConstIterator* iterator, std.GroupConstIterator* right) {
     }
-    internal static unsafe CadTagGroup** GroupAllocatorAllocate(std.GroupAllocator* h, uint _Count) {
+    internal static unsafe CadTagGroup** GroupAllocatorAllocate(std.GroupAllocator* allocator, uint _Count) {
         return GroupAllocate(_Count, null);
     }
-    internal static unsafe uint GroupAllocatorMaxSize(std.GroupAllocator* h) {
+    internal static unsafe uint GroupAllocatorMaxSize(std.GroupAllocator* allocator) {
         return 1073741823u;
     }
     internal static unsafe int CopyTagName(CppImplementationDetails.TagName* _Dest, char* _Source) {
@@ -1853,406 +1853,406 @@ internal partial class Module1
         return _Val;
     }
     internal static unsafe void GroupConstruct(std.GroupAllocator* _Alval, CadTagGroup** _Pdest, CadTagGroup** _Src) {
-        CadTagGroup** h;
-        h = _Pdest;
-        bool s;
-        s = false;
+        CadTagGroup** place;
+        place = _Pdest;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Pdest != null))
             {
                 *((int*)_Pdest) = *((int*)_Src);
             }
-            s = true;
+            constructed = true;
         } finally {
-            if ((s == false))
+            if ((constructed == false))
             {
-                delete(((void*)(h)), ((void*)(_Pdest)));
+                delete(((void*)(place)), ((void*)(_Pdest)));
             }
         }
     }
     internal static unsafe void GroupConstructMove(std.GroupAllocator* _Alval, CadTagGroup** _Pdest, CadTagGroup** _Src) {
-        CadTagGroup** h;
-        void* s;
-        s = ((void*)(_Pdest));
-        h = _Pdest;
-        bool t;
-        t = false;
+        CadTagGroup** place;
+        void* memory;
+        memory = ((void*)(_Pdest));
+        place = _Pdest;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Pdest != null))
             {
                 *((int*)_Pdest) = *((int*)_Src);
             }
-            t = true;
+            constructed = true;
         } finally {
-            if ((t == false))
+            if ((constructed == false))
             {
-                delete(((void*)(h)), s);
+                delete(((void*)(place)), memory);
             }
         }
     }
     internal static unsafe CadTagGroup** GroupMove(CadTagGroup** _First, CadTagGroup** _Last, CadTagGroup** _Dest) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        memmove(((void*)(_Dest)), ((void*)(_First)), h);
-        return ((CadTagGroup**)(((int)(h)) + ((int)(_Dest))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        memmove(((void*)(_Dest)), ((void*)(_First)), size);
+        return ((CadTagGroup**)(((int)(size)) + ((int)(_Dest))));
     }
     internal static unsafe void GroupDestroyRange(CadTagGroup** _First, CadTagGroup** _Last, std.GroupAllocator* _Al) {
     }
-    internal static unsafe CadTagGroup** GroupVectorUmove(std.GroupVector* h, CadTagGroup** _First, CadTagGroup** _Last, CadTagGroup** _Ptr) {
-        uint s;
-        s = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        return ((CadTagGroup**)(((int)(memmove(((void*)(_Ptr)), ((void*)(_First)), s))) + ((int)(s))));
+    internal static unsafe CadTagGroup** GroupVectorUmove(std.GroupVector* vector, CadTagGroup** _First, CadTagGroup** _Last, CadTagGroup** _Ptr) {
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        return ((CadTagGroup**)(((int)(memmove(((void*)(_Ptr)), ((void*)(_First)), size))) + ((int)(size))));
     }
-    internal static unsafe void GroupAllocatorConstructAt(std.GroupAllocator* h, CadTagGroup** _Ptr, CadTagGroup** _Val) {
-        CadTagGroup** s;
-        void* t;
-        t = ((void*)(_Ptr));
-        s = _Ptr;
-        bool @as;
-        @as = false;
+    internal static unsafe void GroupAllocatorConstructAt(std.GroupAllocator* allocator, CadTagGroup** _Ptr, CadTagGroup** _Val) {
+        CadTagGroup** place;
+        void* memory;
+        memory = ((void*)(_Ptr));
+        place = _Ptr;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Ptr != null))
             {
                 *((int*)_Ptr) = *((int*)_Val);
             }
-            @as = true;
+            constructed = true;
         } finally {
-            if ((@as == false))
+            if ((constructed == false))
             {
-                delete(((void*)(s)), t);
+                delete(((void*)(place)), memory);
             }
         }
     }
     internal static unsafe CadTagGroup** GroupForward(CadTagGroup** _Arg) {
         return _Arg;
     }
-    internal static unsafe void GroupAllocatorConstructCopy(std.GroupAllocator* h, CadTagGroup** _Ptr, CadTagGroup** _Val) {
-        CadTagGroup** s;
-        s = _Ptr;
-        bool t;
-        t = false;
+    internal static unsafe void GroupAllocatorConstructCopy(std.GroupAllocator* allocator, CadTagGroup** _Ptr, CadTagGroup** _Val) {
+        CadTagGroup** place;
+        place = _Ptr;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Ptr != null))
             {
                 *((int*)_Ptr) = *((int*)_Val);
             }
-            t = true;
+            constructed = true;
         } finally {
-            if ((t == false))
+            if ((constructed == false))
             {
-                delete(((void*)(s)), ((void*)(_Ptr)));
+                delete(((void*)(place)), ((void*)(_Ptr)));
             }
         }
     }
     internal static unsafe CadTagGroup** GroupForwardCopy(CadTagGroup** _Arg) {
         return _Arg;
     }
-    internal static unsafe std._Scalar_ptr_iterator_tag GroupPtrCategory(CadTagGroup** h, CadTagGroup** s) {
-        std._Scalar_ptr_iterator_tag t = default(std._Scalar_ptr_iterator_tag);
-        return t;
+    internal static unsafe std._Scalar_ptr_iterator_tag GroupPtrCategory(CadTagGroup** first, CadTagGroup** last) {
+        std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
+        return tag;
     }
     internal static unsafe CadTagGroup** GroupMove(CadTagGroup** _First, CadTagGroup** _Last, CadTagGroup** _Dest, std._Scalar_ptr_iterator_tag __unnamed003) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        memmove(((void*)(_Dest)), ((void*)(_First)), h);
-        return ((CadTagGroup**)(((int)(h)) + ((int)(_Dest))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        memmove(((void*)(_Dest)), ((void*)(_First)), size);
+        return ((CadTagGroup**)(((int)(size)) + ((int)(_Dest))));
     }
     internal static unsafe void GroupDestroyRange(CadTagGroup** _First, CadTagGroup** _Last, std.GroupAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003) {
     }
     internal static unsafe CadTagGroup** GroupUninitializedMove(CadTagGroup** _First, CadTagGroup** _Last, CadTagGroup** _Dest, std.GroupAllocator* _Al) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        return ((CadTagGroup**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), h))) + ((int)(h))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        return ((CadTagGroup**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), size))) + ((int)(size))));
     }
     internal static unsafe void GroupConstructInPlace(CadTagGroup** _Ptr, CadTagGroup** _Val) {
-        CadTagGroup** h;
-        void* s;
-        s = ((void*)(_Ptr));
-        h = _Ptr;
-        bool t;
-        t = false;
+        CadTagGroup** place;
+        void* memory;
+        memory = ((void*)(_Ptr));
+        place = _Ptr;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Ptr != null))
             {
                 *((int*)_Ptr) = *((int*)_Val);
             }
-            t = true;
+            constructed = true;
         } finally {
-            if ((t == false))
+            if ((constructed == false))
             {
-                delete(((void*)(h)), s);
+                delete(((void*)(place)), memory);
             }
         }
     }
-    internal static unsafe CadTagGroup** GroupValueType(CadTagGroup** h) {
+    internal static unsafe CadTagGroup** GroupValueType(CadTagGroup** pointer) {
         return null;
     }
     internal static unsafe CadTagGroup** GroupUninitializedMoveTagged(CadTagGroup** _First, CadTagGroup** _Last, CadTagGroup** _Dest, std.GroupAllocator* __unnamed003, CadTagGroup** __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        return ((CadTagGroup**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), h))) + ((int)(h))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        return ((CadTagGroup**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), size))) + ((int)(size))));
     }
     internal static unsafe void RegisterTagGroupCleanup() {
         _atexit_m(&TagGroupCleanup);
     }
-    internal static unsafe void GetViewMatrix(Scene_Props_WF* h, CppImplementationDetails.Matrix4x4* viewMtx) {
-        *((float*)viewMtx) = ((float)(*((double*)(((int)h) + 56))));
-        *((float*)(((int)viewMtx) + 4)) = ((float)(*((double*)(((int)h) + 64))));
-        *((float*)(((int)viewMtx) + 8)) = ((float)(*((double*)(((int)h) + 72))));
-        *((float*)(((int)viewMtx) + 12)) = ((float)(*((double*)(((int)h) + 80))));
-        *((float*)(((int)viewMtx) + 16)) = ((float)(*((double*)(((int)h) + 88))));
-        *((float*)(((int)viewMtx) + 20)) = ((float)(*((double*)(((int)h) + 96))));
-        *((float*)(((int)viewMtx) + 24)) = ((float)(*((double*)(((int)h) + 104))));
-        *((float*)(((int)viewMtx) + 28)) = ((float)(*((double*)(((int)h) + 112))));
-        *((float*)(((int)viewMtx) + 32)) = ((float)(*((double*)(((int)h) + 120))));
-        *((float*)(((int)viewMtx) + 36)) = ((float)(*((double*)(((int)h) + 128))));
-        *((float*)(((int)viewMtx) + 40)) = ((float)(*((double*)(((int)h) + 136))));
-        *((float*)(((int)viewMtx) + 44)) = ((float)(*((double*)(((int)h) + 144))));
-        *((float*)(((int)viewMtx) + 48)) = ((float)(*((double*)(((int)h) + 152))));
-        *((float*)(((int)viewMtx) + 52)) = ((float)(*((double*)(((int)h) + 160))));
-        *((float*)(((int)viewMtx) + 56)) = ((float)(*((double*)(((int)h) + 168))));
-        *((float*)(((int)viewMtx) + 60)) = ((float)(*((double*)(((int)h) + 176))));
+    internal static unsafe void GetViewMatrix(Scene_Props_WF* scene, CppImplementationDetails.Matrix4x4* viewMtx) {
+        *((float*)viewMtx) = ((float)(*((double*)(((int)scene) + 56))));
+        *((float*)(((int)viewMtx) + 4)) = ((float)(*((double*)(((int)scene) + 64))));
+        *((float*)(((int)viewMtx) + 8)) = ((float)(*((double*)(((int)scene) + 72))));
+        *((float*)(((int)viewMtx) + 12)) = ((float)(*((double*)(((int)scene) + 80))));
+        *((float*)(((int)viewMtx) + 16)) = ((float)(*((double*)(((int)scene) + 88))));
+        *((float*)(((int)viewMtx) + 20)) = ((float)(*((double*)(((int)scene) + 96))));
+        *((float*)(((int)viewMtx) + 24)) = ((float)(*((double*)(((int)scene) + 104))));
+        *((float*)(((int)viewMtx) + 28)) = ((float)(*((double*)(((int)scene) + 112))));
+        *((float*)(((int)viewMtx) + 32)) = ((float)(*((double*)(((int)scene) + 120))));
+        *((float*)(((int)viewMtx) + 36)) = ((float)(*((double*)(((int)scene) + 128))));
+        *((float*)(((int)viewMtx) + 40)) = ((float)(*((double*)(((int)scene) + 136))));
+        *((float*)(((int)viewMtx) + 44)) = ((float)(*((double*)(((int)scene) + 144))));
+        *((float*)(((int)viewMtx) + 48)) = ((float)(*((double*)(((int)scene) + 152))));
+        *((float*)(((int)viewMtx) + 52)) = ((float)(*((double*)(((int)scene) + 160))));
+        *((float*)(((int)viewMtx) + 56)) = ((float)(*((double*)(((int)scene) + 168))));
+        *((float*)(((int)viewMtx) + 60)) = ((float)(*((double*)(((int)scene) + 176))));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool WriteSceneProps(Scene_Props_WF* h, _iobuf* fp) {
+    internal static unsafe bool WriteSceneProps(Scene_Props_WF* scene, _iobuf* fp) {
         if ((fp == null))
         {
             return false;
         }
-        if ((fwrite(((void*)(((int)h) + 4)), 1u, 1u, fp) < 1u))
+        if ((fwrite(((void*)(((int)scene) + 4)), 1u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fwrite(((void*)(((int)h) + 8)), 24u, 1u, fp) < 1u))
+        if ((fwrite(((void*)(((int)scene) + 8)), 24u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fwrite(((void*)(((int)h) + 32)), 24u, 1u, fp) < 1u))
+        if ((fwrite(((void*)(((int)scene) + 32)), 24u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fwrite(((void*)(((int)h) + 56)), 128u, 1u, fp) < 1u))
+        if ((fwrite(((void*)(((int)scene) + 56)), 128u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fwrite(((void*)(((int)h) + 184)), 128u, 1u, fp) < 1u))
+        if ((fwrite(((void*)(((int)scene) + 184)), 128u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fwrite(((void*)(((int)h) + 312)), 4u, 1u, fp) < 1u))
+        if ((fwrite(((void*)(((int)scene) + 312)), 4u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fwrite(((void*)(((int)h) + 320)), 24u, 1u, fp) < 1u))
+        if ((fwrite(((void*)(((int)scene) + 320)), 24u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fwrite(((void*)(((int)h) + 344)), 24u, 1u, fp) < 1u))
+        if ((fwrite(((void*)(((int)scene) + 344)), 24u, 1u, fp) < 1u))
         {
             return false;
         }
-        int s;
-        if ((fwrite(((void*)(((int)h) + 368)), 24u, 1u, fp) >= 1u))
+        int result;
+        if ((fwrite(((void*)(((int)scene) + 368)), 24u, 1u, fp) >= 1u))
         {
-            s = 1;
+            result = 1;
         } else
         {
-            s = 0;
+            result = 0;
         }
-        return (s != 0);
+        return (result != 0);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ReadSceneProps(Scene_Props_WF* h, _iobuf* fp) {
+    internal static unsafe bool ReadSceneProps(Scene_Props_WF* scene, _iobuf* fp) {
         if ((fp == null))
         {
             return false;
         }
-        if ((fread(((void*)(((int)h) + 4)), 1u, 1u, fp) < 1u))
+        if ((fread(((void*)(((int)scene) + 4)), 1u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fread(((void*)(((int)h) + 8)), 24u, 1u, fp) < 1u))
+        if ((fread(((void*)(((int)scene) + 8)), 24u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fread(((void*)(((int)h) + 32)), 24u, 1u, fp) < 1u))
+        if ((fread(((void*)(((int)scene) + 32)), 24u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fread(((void*)(((int)h) + 56)), 128u, 1u, fp) < 1u))
+        if ((fread(((void*)(((int)scene) + 56)), 128u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fread(((void*)(((int)h) + 184)), 128u, 1u, fp) < 1u))
+        if ((fread(((void*)(((int)scene) + 184)), 128u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fread(((void*)(((int)h) + 312)), 4u, 1u, fp) < 1u))
+        if ((fread(((void*)(((int)scene) + 312)), 4u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fread(((void*)(((int)h) + 320)), 24u, 1u, fp) < 1u))
+        if ((fread(((void*)(((int)scene) + 320)), 24u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fread(((void*)(((int)h) + 344)), 24u, 1u, fp) < 1u))
+        if ((fread(((void*)(((int)scene) + 344)), 24u, 1u, fp) < 1u))
         {
             return false;
         }
-        int s;
-        if ((fread(((void*)(((int)h) + 368)), 24u, 1u, fp) >= 1u))
+        int result;
+        if ((fread(((void*)(((int)scene) + 368)), 24u, 1u, fp) >= 1u))
         {
-            s = 1;
+            result = 1;
         } else
         {
-            s = 0;
+            result = 0;
         }
-        return (s != 0);
+        return (result != 0);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool WriteUnitProps(Unitsys_Props_Base* h, _iobuf* fp) {
+    internal static unsafe bool WriteUnitProps(Unitsys_Props_Base* units, _iobuf* fp) {
         if ((fp == null))
         {
             return false;
         }
-        if ((fwrite(((void*)(((int)h) + 4)), 4u, 1u, fp) < 1u))
+        if ((fwrite(((void*)(((int)units) + 4)), 4u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fwrite(((void*)(((int)h) + 8)), 128u, 1u, fp) < 1u))
+        if ((fwrite(((void*)(((int)units) + 8)), 128u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fwrite(((void*)(((int)h) + 136)), 4u, 1u, fp) < 1u))
+        if ((fwrite(((void*)(((int)units) + 136)), 4u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fwrite(((void*)(((int)h) + 140)), 128u, 1u, fp) < 1u))
+        if ((fwrite(((void*)(((int)units) + 140)), 128u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fwrite(((void*)(((int)h) + 268)), 4u, 1u, fp) < 1u))
+        if ((fwrite(((void*)(((int)units) + 268)), 4u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fwrite(((void*)(((int)h) + 272)), 128u, 1u, fp) < 1u))
+        if ((fwrite(((void*)(((int)units) + 272)), 128u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fwrite(((void*)(((int)h) + 400)), 4u, 1u, fp) < 1u))
+        if ((fwrite(((void*)(((int)units) + 400)), 4u, 1u, fp) < 1u))
         {
             return false;
         }
-        int s;
-        if ((fwrite(((void*)(((int)h) + 404)), 128u, 1u, fp) >= 1u))
+        int result;
+        if ((fwrite(((void*)(((int)units) + 404)), 128u, 1u, fp) >= 1u))
         {
-            s = 1;
+            result = 1;
         } else
         {
-            s = 0;
+            result = 0;
         }
-        return (s != 0);
+        return (result != 0);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ReadUnitProps(Unitsys_Props_Base* h, _iobuf* fp) {
+    internal static unsafe bool ReadUnitProps(Unitsys_Props_Base* units, _iobuf* fp) {
         if ((fp == null))
         {
             return false;
         }
-        if ((fread(((void*)(((int)h) + 4)), 4u, 1u, fp) < 1u))
+        if ((fread(((void*)(((int)units) + 4)), 4u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fread(((void*)(((int)h) + 8)), 128u, 1u, fp) < 1u))
+        if ((fread(((void*)(((int)units) + 8)), 128u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fread(((void*)(((int)h) + 136)), 4u, 1u, fp) < 1u))
+        if ((fread(((void*)(((int)units) + 136)), 4u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fread(((void*)(((int)h) + 140)), 128u, 1u, fp) < 1u))
+        if ((fread(((void*)(((int)units) + 140)), 128u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fread(((void*)(((int)h) + 268)), 4u, 1u, fp) < 1u))
+        if ((fread(((void*)(((int)units) + 268)), 4u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fread(((void*)(((int)h) + 272)), 128u, 1u, fp) < 1u))
+        if ((fread(((void*)(((int)units) + 272)), 128u, 1u, fp) < 1u))
         {
             return false;
         }
-        if ((fread(((void*)(((int)h) + 400)), 4u, 1u, fp) < 1u))
+        if ((fread(((void*)(((int)units) + 400)), 4u, 1u, fp) < 1u))
         {
             return false;
         }
-        int s;
-        if ((fread(((void*)(((int)h) + 404)), 128u, 1u, fp) >= 1u))
+        int result;
+        if ((fread(((void*)(((int)units) + 404)), 128u, 1u, fp) >= 1u))
         {
-            s = 1;
+            result = 1;
         } else
         {
-            s = 0;
+            result = 0;
         }
-        return (s != 0);
+        return (result != 0);
     }
-    internal static unsafe char* GetPartName(Prop_Part_Base* h) {
-        return ((char*)(((int)h) + 8));
+    internal static unsafe char* GetPartName(Prop_Part_Base* part) {
+        return ((char*)(((int)part) + 8));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsModelValid(Prop_Model_Base* h, void* hModel) {
-        int s;
+    internal static unsafe bool IsModelValid(Prop_Model_Base* model, void* hModel) {
+        int result;
         if ((hModel != null))
         {
-            s = 1;
+            result = 1;
         } else
         {
-            s = 0;
+            result = 0;
         }
-        return (s != 0);
+        return (result != 0);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool GetModelAttribute(Prop_Model_Base* h, ATT_MODEL_ID attID, CppImplementationDetails.Matrix4x4* mtx) {
+    internal static unsafe bool GetModelAttribute(Prop_Model_Base* model, ATT_MODEL_ID attID, CppImplementationDetails.Matrix4x4* mtx) {
         if ((attID != ATT_MODEL_ID.ATT_MODEL_VIEW_MTX))
         {
             return false;
         }
-        GetViewMatrix(((Scene_Props_WF*)(((int)h) + 544)), mtx);
+        GetViewMatrix(((Scene_Props_WF*)(((int)model) + 544)), mtx);
         return true;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool GetModelAttribute(Prop_Model_Base* h, ATT_MODEL_ID attID, float* attVector) {
+    internal static unsafe bool GetModelAttribute(Prop_Model_Base* model, ATT_MODEL_ID attID, float* attVector) {
         switch (attID) {
             case ATT_MODEL_ID.ATT_MODEL_LIGHT_DIR:
-                *attVector = ((float)(*((double*)(((int)h) + 552))));
-                *((float*)(((int)attVector) + 4)) = ((float)(*((double*)(((int)h) + 560))));
-                *((float*)(((int)attVector) + 8)) = ((float)(*((double*)(((int)h) + 568))));
+                *attVector = ((float)(*((double*)(((int)model) + 552))));
+                *((float*)(((int)attVector) + 4)) = ((float)(*((double*)(((int)model) + 560))));
+                *((float*)(((int)attVector) + 8)) = ((float)(*((double*)(((int)model) + 568))));
                 break;
             case ATT_MODEL_ID.ATT_MODEL_UP_VECTOR:
-                *attVector = ((float)(*((double*)(((int)h) + 576))));
-                *((float*)(((int)attVector) + 4)) = ((float)(*((double*)(((int)h) + 584))));
-                *((float*)(((int)attVector) + 8)) = ((float)(*((double*)(((int)h) + 592))));
+                *attVector = ((float)(*((double*)(((int)model) + 576))));
+                *((float*)(((int)attVector) + 4)) = ((float)(*((double*)(((int)model) + 584))));
+                *((float*)(((int)attVector) + 8)) = ((float)(*((double*)(((int)model) + 592))));
                 break;
             case ATT_MODEL_ID.ATT_MODEL_SCALE:
-                *attVector = ((float)(*((double*)(((int)h) + 888))));
-                *((float*)(((int)attVector) + 4)) = ((float)(*((double*)(((int)h) + 896))));
-                *((float*)(((int)attVector) + 8)) = ((float)(*((double*)(((int)h) + 904))));
+                *attVector = ((float)(*((double*)(((int)model) + 888))));
+                *((float*)(((int)attVector) + 4)) = ((float)(*((double*)(((int)model) + 896))));
+                *((float*)(((int)attVector) + 8)) = ((float)(*((double*)(((int)model) + 904))));
                 break;
             case ATT_MODEL_ID.ATT_MODEL_ORIGIN:
-                *attVector = ((float)(*((double*)(((int)h) + 864))));
-                *((float*)(((int)attVector) + 4)) = ((float)(*((double*)(((int)h) + 872))));
-                *((float*)(((int)attVector) + 8)) = ((float)(*((double*)(((int)h) + 880))));
+                *attVector = ((float)(*((double*)(((int)model) + 864))));
+                *((float*)(((int)attVector) + 4)) = ((float)(*((double*)(((int)model) + 872))));
+                *((float*)(((int)attVector) + 8)) = ((float)(*((double*)(((int)model) + 880))));
                 break;
             case ATT_MODEL_ID.ATT_MODEL_EXTENT:
-                *attVector = ((float)(*((double*)(((int)h) + 888))));
-                *((float*)(((int)attVector) + 4)) = ((float)(*((double*)(((int)h) + 896))));
-                *((float*)(((int)attVector) + 8)) = ((float)(*((double*)(((int)h) + 904))));
+                *attVector = ((float)(*((double*)(((int)model) + 888))));
+                *((float*)(((int)attVector) + 4)) = ((float)(*((double*)(((int)model) + 896))));
+                *((float*)(((int)attVector) + 8)) = ((float)(*((double*)(((int)model) + 904))));
                 break;
             case ATT_MODEL_ID.ATT_MODEL_CENTER:
-                *attVector = ((float)(*((double*)(((int)h) + 912))));
-                *((float*)(((int)attVector) + 4)) = ((float)(*((double*)(((int)h) + 920))));
-                *((float*)(((int)attVector) + 8)) = ((float)(*((double*)(((int)h) + 928))));
+                *attVector = ((float)(*((double*)(((int)model) + 912))));
+                *((float*)(((int)attVector) + 4)) = ((float)(*((double*)(((int)model) + 920))));
+                *((float*)(((int)attVector) + 8)) = ((float)(*((double*)(((int)model) + 928))));
                 break;
             default:
                 return false;
@@ -2260,16 +2260,16 @@ internal partial class Module1
         return true;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool GetModelAttribute(Prop_Model_Base* h, ATT_MODEL_ID attID, int* attValue) {
+    internal static unsafe bool GetModelAttribute(Prop_Model_Base* model, ATT_MODEL_ID attID, int* attValue) {
         switch (attID) {
             case ATT_MODEL_ID.ATT_MODEL_UNIT_SYSTEM:
-                *attValue = *((int*)(((int)h) + 856));
+                *attValue = *((int*)(((int)model) + 856));
                 break;
             case ATT_MODEL_ID.ATT_MODEL_EXT_APP:
-                *attValue = *((int*)(((int)h) + 16));
+                *attValue = *((int*)(((int)model) + 16));
                 break;
             case ATT_MODEL_ID.ATT_MODEL_ID:
-                *attValue = *((int*)(((int)h) + 8));
+                *attValue = *((int*)(((int)model) + 8));
                 break;
             default:
                 return false;
@@ -2277,10 +2277,10 @@ internal partial class Module1
         return true;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool GetModelAttribute(Prop_Model_Base* h, ATT_MODEL_ID attID, char* pAttStr) {
-        char* s;
-        short t;
-        int by;
+    internal static unsafe bool GetModelAttribute(Prop_Model_Base* model, ATT_MODEL_ID attID, char* pAttStr) {
+        char* source;
+        short character;
+        int offset;
         if ((pAttStr == null))
         {
             return false;
@@ -2289,529 +2289,529 @@ internal partial class Module1
         {
             return false;
         }
-        s = ((char*)(((int)h) + 20));
-        by = (((int)(pAttStr)) - ((int)(s)));
+        source = ((char*)(((int)model) + 20));
+        offset = (((int)(pAttStr)) - ((int)(source)));
         do {
-            t = *((short*)(s));
-            *((short*)(by + ((int)(s)))) = t;
-            s = (s + 1);
-        } while ((t != 0));
+            character = *((short*)(source));
+            *((short*)(offset + ((int)(source)))) = character;
+            source = (source + 1);
+        } while ((character != 0));
         return true;
     }
-    internal static unsafe std.PartVector* PartVectorConstruct(std.PartVector* h) {
-        *((int*)h) = 0;
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
-        return h;
+    internal static unsafe std.PartVector* PartVectorConstruct(std.PartVector* vector) {
+        *((int*)vector) = 0;
+        *((int*)(((int)vector) + 4)) = 0;
+        *((int*)(((int)vector) + 8)) = 0;
+        return vector;
     }
-    internal static unsafe void PartVectorDestruct(std.PartVector* h) {
-        if ((*((int*)h) != 0))
+    internal static unsafe void PartVectorDestruct(std.PartVector* vector) {
+        if ((*((int*)vector) != 0))
         {
-            OrphanAll(((std._Container_base0*)(h)));
-            delete(((void*)(*((int*)h))));
+            OrphanAll(((std._Container_base0*)(vector)));
+            delete(((void*)(*((int*)vector))));
         }
-        *((int*)h) = 0;
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
+        *((int*)vector) = 0;
+        *((int*)(((int)vector) + 4)) = 0;
+        *((int*)(((int)vector) + 8)) = 0;
     }
-    internal static unsafe uint PartVectorSize(std.PartVector* h) {
-        return ((uint)((*((int*)(((int)h) + 4)) - *((int*)h)) >> 2));
+    internal static unsafe uint PartVectorSize(std.PartVector* vector) {
+        return ((uint)((*((int*)(((int)vector) + 4)) - *((int*)vector)) >> 2));
     }
-    internal static unsafe Prop_Part_Base** PartVectorAt(std.PartVector* h, uint _Pos) {
-        return ((Prop_Part_Base**)((((int)(_Pos)) * 4) + *((int*)h)));
+    internal static unsafe Prop_Part_Base** PartVectorAt(std.PartVector* vector, uint _Pos) {
+        return ((Prop_Part_Base**)((((int)(_Pos)) * 4) + *((int*)vector)));
     }
-    internal static unsafe void PartVectorPushBack(std.PartVector* h, Prop_Part_Base** _Val) {
-        void* s;
-        Prop_Part_Base** t;
-        uint @as;
-        int by;
-        Prop_Part_Base** @do;
-        int @if;
-        Prop_Part_Base** fp;
-        Prop_Part_Base** hr;
-        @as = ((uint)(*((int*)(((int)h) + 4))));
-        if ((((uint)(_Val)) >= @as) || (((uint)(*((int*)h))) > ((uint)(_Val))))
+    internal static unsafe void PartVectorPushBack(std.PartVector* vector, Prop_Part_Base** _Val) {
+        void* last;
+        Prop_Part_Base** slot;
+        uint lastAddress;
+        int inside;
+        Prop_Part_Base** lastPlace;
+        int index;
+        Prop_Part_Base** place;
+        Prop_Part_Base** element;
+        lastAddress = ((uint)(*((int*)(((int)vector) + 4))));
+        if ((((uint)(_Val)) >= lastAddress) || (((uint)(*((int*)vector))) > ((uint)(_Val))))
         {
-            by = 0;
+            inside = 0;
         } else
         {
-            by = 1;
+            inside = 1;
         }
-        if ((by != 0))
+        if ((inside != 0))
         {
-            @if = ((((int)(_Val)) - *((int*)h)) >> 2);
-            if ((((int)(@as)) == *((int*)(((int)h) + 8))))
+            index = ((((int)(_Val)) - *((int*)vector)) >> 2);
+            if ((((int)(lastAddress)) == *((int*)(((int)vector) + 8))))
             {
-                PartVectorReserve(h, 1u);
+                PartVectorReserve(vector, 1u);
             }
-            hr = ((Prop_Part_Base**)((@if * 4) + *((int*)h)));
-            t = ((Prop_Part_Base**)(*((int*)(((int)h) + 4))));
-            fp = t;
-            bool @in = false;
+            element = ((Prop_Part_Base**)((index * 4) + *((int*)vector)));
+            slot = ((Prop_Part_Base**)(*((int*)(((int)vector) + 4))));
+            place = slot;
+            bool constructed = false;
             try {
-                if ((t != null))
+                if ((slot != null))
                 {
-                    *((int*)t) = *((int*)hr);
+                    *((int*)slot) = *((int*)element);
                 }
-                @in = true;
+                constructed = true;
             } finally {
-                if ((@in == false))
+                if ((constructed == false))
                 {
-                    delete(((void*)(fp)), ((void*)(t)));
+                    delete(((void*)(place)), ((void*)(slot)));
                 }
             }
-            *((int*)(((int)h) + 4)) = (*((int*)(((int)h) + 4)) + 4);
+            *((int*)(((int)vector) + 4)) = (*((int*)(((int)vector) + 4)) + 4);
         } else
         {
-            if ((((int)(@as)) == *((int*)(((int)h) + 8))))
+            if ((((int)(lastAddress)) == *((int*)(((int)vector) + 8))))
             {
-                PartVectorReserve(h, 1u);
+                PartVectorReserve(vector, 1u);
             }
-            s = ((void*)(*((int*)(((int)h) + 4))));
-            @do = ((Prop_Part_Base**)(s));
-            bool @is = false;
+            last = ((void*)(*((int*)(((int)vector) + 4))));
+            lastPlace = ((Prop_Part_Base**)(last));
+            bool valueConstructed = false;
             try {
-                if ((s != null))
+                if ((last != null))
                 {
-                    *((int*)s) = *((int*)_Val);
+                    *((int*)last) = *((int*)_Val);
                 }
-                @is = true;
+                valueConstructed = true;
             } finally {
-                if ((@is == false))
+                if ((valueConstructed == false))
                 {
-                    delete(((void*)(@do)), s);
+                    delete(((void*)(lastPlace)), last);
                 }
             }
-            *((int*)(((int)h) + 4)) = (*((int*)(((int)h) + 4)) + 4);
+            *((int*)(((int)vector) + 4)) = (*((int*)(((int)vector) + 4)) + 4);
         }
     }
-    internal static unsafe std.PartIterator* PartVectorBegin(std.PartVector* h, std.PartIterator* s) {
-        *((int*)s) = *((int*)h);
-        return s;
+    internal static unsafe std.PartIterator* PartVectorBegin(std.PartVector* vector, std.PartIterator* result) {
+        *((int*)result) = *((int*)vector);
+        return result;
     }
-    internal static unsafe std.PartIterator* PartVectorEnd(std.PartVector* h, std.PartIterator* s) {
-        *((int*)s) = *((int*)(((int)h) + 4));
-        return s;
+    internal static unsafe std.PartIterator* PartVectorEnd(std.PartVector* vector, std.PartIterator* result) {
+        *((int*)result) = *((int*)(((int)vector) + 4));
+        return result;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool PartVectorInside(std.PartVector* h, Prop_Part_Base** _Ptr) {
-        int s;
-        if ((((uint)(_Ptr)) >= ((uint)(*((int*)(((int)h) + 4))))) || (((uint)(*((int*)h))) > ((uint)(_Ptr))))
+    internal static unsafe bool PartVectorInside(std.PartVector* vector, Prop_Part_Base** _Ptr) {
+        int result;
+        if ((((uint)(_Ptr)) >= ((uint)(*((int*)(((int)vector) + 4))))) || (((uint)(*((int*)vector))) > ((uint)(_Ptr))))
         {
-            s = 0;
+            result = 0;
         } else
         {
-            s = 1;
+            result = 1;
         }
-        return (s != 0);
+        return (result != 0);
     }
-    internal static unsafe void PartVectorTidy(std.PartVector* h) {
-        if ((*((int*)h) != 0))
+    internal static unsafe void PartVectorTidy(std.PartVector* vector) {
+        if ((*((int*)vector) != 0))
         {
-            OrphanAll(((std._Container_base0*)(h)));
-            delete(((void*)(*((int*)h))));
+            OrphanAll(((std._Container_base0*)(vector)));
+            delete(((void*)(*((int*)vector))));
         }
-        *((int*)h) = 0;
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
+        *((int*)vector) = 0;
+        *((int*)(((int)vector) + 4)) = 0;
+        *((int*)(((int)vector) + 8)) = 0;
     }
-    internal static unsafe void PartVectorDestroy(std.PartVector* h, Prop_Part_Base** s, Prop_Part_Base** t) {
+    internal static unsafe void PartVectorDestroy(std.PartVector* vector, Prop_Part_Base** first, Prop_Part_Base** last) {
     }
-    internal static unsafe std.PartVectorVal* PartVectorValConstruct(std.PartVectorVal* h, std.PartAllocator* _Al) {
-        *((int*)h) = 0;
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
-        return h;
+    internal static unsafe std.PartVectorVal* PartVectorValConstruct(std.PartVectorVal* vectorVal, std.PartAllocator* _Al) {
+        *((int*)vectorVal) = 0;
+        *((int*)(((int)vectorVal) + 4)) = 0;
+        *((int*)(((int)vectorVal) + 8)) = 0;
+        return vectorVal;
     }
-    internal static unsafe void PartVectorValDestruct(std.PartVectorVal* h) {
+    internal static unsafe void PartVectorValDestruct(std.PartVectorVal* vectorVal) {
     }
-    internal static unsafe std.PartAllocator* PartAllocatorConstruct(std.PartAllocator* h) {
-        return h;
+    internal static unsafe std.PartAllocator* PartAllocatorConstruct(std.PartAllocator* allocator) {
+        return allocator;
     }
     [System.Runtime.CompilerServices.SpecialName()]
-    internal static unsafe std.PartAllocator* PartAllocatorConstruct(std.PartAllocator* h, std.PartAllocator* s) {
-        return h;
+    internal static unsafe std.PartAllocator* PartAllocatorConstruct(std.PartAllocator* allocator, std.PartAllocator* other) {
+        return allocator;
     }
-    internal static unsafe uint PartVectorCapacity(std.PartVector* h) {
-        return ((uint)((*((int*)(((int)h) + 8)) - *((int*)h)) >> 2));
+    internal static unsafe uint PartVectorCapacity(std.PartVector* vector) {
+        return ((uint)((*((int*)(((int)vector) + 8)) - *((int*)vector)) >> 2));
     }
-    internal static unsafe uint PartVectorMaxSize(std.PartVector* h) {
+    internal static unsafe uint PartVectorMaxSize(std.PartVector* vector) {
         return 1073741823u;
     }
-    internal static unsafe void PartVectorOrphanRange(std.PartVector* h, Prop_Part_Base** _First, Prop_Part_Base** _Last) {
+    internal static unsafe void PartVectorOrphanRange(std.PartVector* vector, Prop_Part_Base** _First, Prop_Part_Base** _Last) {
     }
-    internal static unsafe uint PartVectorGrowTo(std.PartVector* h, uint _Count) {
-        uint s;
-        uint t;
-        uint @as;
-        uint by;
-        t = ((uint)((*((int*)(((int)h) + 8)) - *((int*)h)) >> 2));
-        @as = (t / 2);
-        if (((1073741823u - @as) < t))
+    internal static unsafe uint PartVectorGrowTo(std.PartVector* vector, uint _Count) {
+        uint grown;
+        uint capacity;
+        uint growth;
+        uint result;
+        capacity = ((uint)((*((int*)(((int)vector) + 8)) - *((int*)vector)) >> 2));
+        growth = (capacity / 2);
+        if (((1073741823u - growth) < capacity))
         {
-            s = 0;
+            grown = 0;
         } else
         {
-            s = (@as + t);
+            grown = (growth + capacity);
         }
-        by = s;
-        if ((s < _Count))
+        result = grown;
+        if ((grown < _Count))
         {
-            by = _Count;
+            result = _Count;
         }
-        return by;
+        return result;
     }
-    internal static unsafe void PartAllocatorDeallocate(std.PartAllocator* h, Prop_Part_Base** _Ptr, uint __unnamed001) {
+    internal static unsafe void PartAllocatorDeallocate(std.PartAllocator* allocator, Prop_Part_Base** _Ptr, uint __unnamed001) {
         delete(((void*)(_Ptr)));
     }
-    internal static unsafe std.PartIterator* PartIteratorConstruct(std.PartIterator* h, Prop_Part_Base** _Parg, std._Container_base0* _Pvector) {
-        *((int*)h) = ((int)(_Parg));
-        return h;
+    internal static unsafe std.PartIterator* PartIteratorConstruct(std.PartIterator* iterator, Prop_Part_Base** _Parg, std._Container_base0* _Pvector) {
+        *((int*)iterator) = ((int)(_Parg));
+        return iterator;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool PartConstIteratorNotEqual(std.PartConstIterator* h, std.PartConstIterator* _Right) {
-        return (*((int*)h) != *((int*)_Right));
+    internal static unsafe bool PartConstIteratorNotEqual(std.PartConstIterator* iterator, std.PartConstIterator* _Right) {
+        return (*((int*)iterator) != *((int*)_Right));
     }
-    internal static unsafe Prop_Part_Base** PartAllocatorAllocate(std.PartAllocator* h, uint _Count) {
+    internal static unsafe Prop_Part_Base** PartAllocatorAllocate(std.PartAllocator* allocator, uint _Count) {
         return PartAllocate(_Count, null);
     }
-    internal static unsafe uint PartAllocatorMaxSize(std.PartAllocator* h) {
+    internal static unsafe uint PartAllocatorMaxSize(std.PartAllocator* allocator) {
         return 1073741823u;
     }
-    internal static unsafe std.PartConstIterator* PartConstIteratorConstruct(std.PartConstIterator* h, Prop_Part_Base** _Parg, std._Container_base0* _Pvector) {
-        *((int*)h) = ((int)(_Parg));
-        return h;
+    internal static unsafe std.PartConstIterator* PartConstIteratorConstruct(std.PartConstIterator* iterator, Prop_Part_Base** _Parg, std._Container_base0* _Pvector) {
+        *((int*)iterator) = ((int)(_Parg));
+        return iterator;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool PartConstIteratorEqual(std.PartConstIterator* h, std.PartConstIterator* _Right) {
-        return (*((int*)h) == *((int*)_Right));
+    internal static unsafe bool PartConstIteratorEqual(std.PartConstIterator* iterator, std.PartConstIterator* _Right) {
+        return (*((int*)iterator) == *((int*)_Right));
     }
-    internal static unsafe void PartConstIteratorCompat(std.PartConstIterator* h, std.PartConstIterator* s) {
+    internal static unsafe void PartConstIteratorCompat(std.PartConstIterator* iterator, std.PartConstIterator* right) {
     }
     internal static unsafe Prop_Part_Base** PartMoveValue(Prop_Part_Base** _Val) {
         return _Val;
     }
     internal static unsafe void PartConstruct(std.PartAllocator* _Alval, Prop_Part_Base** _Pdest, Prop_Part_Base** _Src) {
-        Prop_Part_Base** h;
-        h = _Pdest;
-        bool s;
-        s = false;
+        Prop_Part_Base** place;
+        place = _Pdest;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Pdest != null))
             {
                 *((int*)_Pdest) = *((int*)_Src);
             }
-            s = true;
+            constructed = true;
         } finally {
-            if ((s == false))
+            if ((constructed == false))
             {
-                delete(((void*)(h)), ((void*)(_Pdest)));
+                delete(((void*)(place)), ((void*)(_Pdest)));
             }
         }
     }
     internal static unsafe void PartConstructMove(std.PartAllocator* _Alval, Prop_Part_Base** _Pdest, Prop_Part_Base** _Src) {
-        Prop_Part_Base** h;
-        void* s;
-        s = ((void*)(_Pdest));
-        h = _Pdest;
-        bool t;
-        t = false;
+        Prop_Part_Base** place;
+        void* memory;
+        memory = ((void*)(_Pdest));
+        place = _Pdest;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Pdest != null))
             {
                 *((int*)_Pdest) = *((int*)_Src);
             }
-            t = true;
+            constructed = true;
         } finally {
-            if ((t == false))
+            if ((constructed == false))
             {
-                delete(((void*)(h)), s);
+                delete(((void*)(place)), memory);
             }
         }
     }
     internal static unsafe Prop_Part_Base** PartMove(Prop_Part_Base** _First, Prop_Part_Base** _Last, Prop_Part_Base** _Dest) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        memmove(((void*)(_Dest)), ((void*)(_First)), h);
-        return ((Prop_Part_Base**)(((int)(h)) + ((int)(_Dest))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        memmove(((void*)(_Dest)), ((void*)(_First)), size);
+        return ((Prop_Part_Base**)(((int)(size)) + ((int)(_Dest))));
     }
-    internal static unsafe Prop_Part_Base** PartVectorUmove(std.PartVector* h, Prop_Part_Base** _First, Prop_Part_Base** _Last, Prop_Part_Base** _Ptr) {
-        uint s;
-        s = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        return ((Prop_Part_Base**)(((int)(memmove(((void*)(_Ptr)), ((void*)(_First)), s))) + ((int)(s))));
+    internal static unsafe Prop_Part_Base** PartVectorUmove(std.PartVector* vector, Prop_Part_Base** _First, Prop_Part_Base** _Last, Prop_Part_Base** _Ptr) {
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        return ((Prop_Part_Base**)(((int)(memmove(((void*)(_Ptr)), ((void*)(_First)), size))) + ((int)(size))));
     }
     internal static unsafe void PartDestroyRange(Prop_Part_Base** _First, Prop_Part_Base** _Last, std.PartAllocator* _Al) {
     }
-    internal static unsafe void PartAllocatorConstructAt(std.PartAllocator* h, Prop_Part_Base** _Ptr, Prop_Part_Base** _Val) {
-        Prop_Part_Base** s;
-        void* t;
-        t = ((void*)(_Ptr));
-        s = _Ptr;
-        bool @as;
-        @as = false;
+    internal static unsafe void PartAllocatorConstructAt(std.PartAllocator* allocator, Prop_Part_Base** _Ptr, Prop_Part_Base** _Val) {
+        Prop_Part_Base** place;
+        void* memory;
+        memory = ((void*)(_Ptr));
+        place = _Ptr;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Ptr != null))
             {
                 *((int*)_Ptr) = *((int*)_Val);
             }
-            @as = true;
+            constructed = true;
         } finally {
-            if ((@as == false))
+            if ((constructed == false))
             {
-                delete(((void*)(s)), t);
+                delete(((void*)(place)), memory);
             }
         }
     }
     internal static unsafe Prop_Part_Base** PartForward(Prop_Part_Base** _Arg) {
         return _Arg;
     }
-    internal static unsafe void PartAllocatorConstructCopy(std.PartAllocator* h, Prop_Part_Base** _Ptr, Prop_Part_Base** _Val) {
-        Prop_Part_Base** s;
-        s = _Ptr;
-        bool t;
-        t = false;
+    internal static unsafe void PartAllocatorConstructCopy(std.PartAllocator* allocator, Prop_Part_Base** _Ptr, Prop_Part_Base** _Val) {
+        Prop_Part_Base** place;
+        place = _Ptr;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Ptr != null))
             {
                 *((int*)_Ptr) = *((int*)_Val);
             }
-            t = true;
+            constructed = true;
         } finally {
-            if ((t == false))
+            if ((constructed == false))
             {
-                delete(((void*)(s)), ((void*)(_Ptr)));
+                delete(((void*)(place)), ((void*)(_Ptr)));
             }
         }
     }
     internal static unsafe Prop_Part_Base** PartForwardCopy(Prop_Part_Base** _Arg) {
         return _Arg;
     }
-    internal static unsafe std._Scalar_ptr_iterator_tag PartPtrCategory(Prop_Part_Base** h, Prop_Part_Base** s) {
-        std._Scalar_ptr_iterator_tag t = default(std._Scalar_ptr_iterator_tag);
-        return t;
+    internal static unsafe std._Scalar_ptr_iterator_tag PartPtrCategory(Prop_Part_Base** first, Prop_Part_Base** last) {
+        std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
+        return tag;
     }
     internal static unsafe Prop_Part_Base** PartMove(Prop_Part_Base** _First, Prop_Part_Base** _Last, Prop_Part_Base** _Dest, std._Scalar_ptr_iterator_tag __unnamed003) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        memmove(((void*)(_Dest)), ((void*)(_First)), h);
-        return ((Prop_Part_Base**)(((int)(h)) + ((int)(_Dest))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        memmove(((void*)(_Dest)), ((void*)(_First)), size);
+        return ((Prop_Part_Base**)(((int)(size)) + ((int)(_Dest))));
     }
     internal static unsafe Prop_Part_Base** PartUninitializedMove(Prop_Part_Base** _First, Prop_Part_Base** _Last, Prop_Part_Base** _Dest, std.PartAllocator* _Al) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        return ((Prop_Part_Base**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), h))) + ((int)(h))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        return ((Prop_Part_Base**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), size))) + ((int)(size))));
     }
     internal static unsafe void PartDestroyRange(Prop_Part_Base** _First, Prop_Part_Base** _Last, std.PartAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003) {
     }
     internal static unsafe void PartConstructInPlace(Prop_Part_Base** _Ptr, Prop_Part_Base** _Val) {
-        Prop_Part_Base** h;
-        void* s;
-        s = ((void*)(_Ptr));
-        h = _Ptr;
-        bool t;
-        t = false;
+        Prop_Part_Base** place;
+        void* memory;
+        memory = ((void*)(_Ptr));
+        place = _Ptr;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Ptr != null))
             {
                 *((int*)_Ptr) = *((int*)_Val);
             }
-            t = true;
+            constructed = true;
         } finally {
-            if ((t == false))
+            if ((constructed == false))
             {
-                delete(((void*)(h)), s);
+                delete(((void*)(place)), memory);
             }
         }
     }
-    internal static unsafe Prop_Part_Base** PartValueType(Prop_Part_Base** h) {
+    internal static unsafe Prop_Part_Base** PartValueType(Prop_Part_Base** pointer) {
         return null;
     }
     internal static unsafe Prop_Part_Base** PartUninitializedMoveTagged(Prop_Part_Base** _First, Prop_Part_Base** _Last, Prop_Part_Base** _Dest, std.PartAllocator* __unnamed003, Prop_Part_Base** __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        return ((Prop_Part_Base**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), h))) + ((int)(h))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        return ((Prop_Part_Base**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), size))) + ((int)(size))));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool WriteObjectProps(Prop_Object_Base* h, _iobuf* fp) {
+    internal static unsafe bool WriteObjectProps(Prop_Object_Base* objectProps, _iobuf* fp) {
         if ((fp == null))
         {
             return false;
         }
-        fwrite(((void*)(((int)h) + 4)), 4u, 1u, fp);
+        fwrite(((void*)(((int)objectProps) + 4)), 4u, 1u, fp);
         return true;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ReadObjectProps(Prop_Object_Base* h, _iobuf* fp) {
+    internal static unsafe bool ReadObjectProps(Prop_Object_Base* objectProps, _iobuf* fp) {
         if ((fp == null))
         {
             return false;
         }
-        fread(((void*)(((int)h) + 4)), 4u, 1u, fp);
+        fread(((void*)(((int)objectProps) + 4)), 4u, 1u, fp);
         return true;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool WriteMaterial(Part_Material_CFD* h, _iobuf* fp) {
+    internal static unsafe bool WriteMaterial(Part_Material_CFD* material, _iobuf* fp) {
         if ((fp == null))
         {
             return false;
         }
-        if ((fwrite(((void*)(((int)h) + 4)), 1024u, 1u, fp) < 1u))
+        if ((fwrite(((void*)(((int)material) + 4)), 1024u, 1u, fp) < 1u))
         {
             return false;
         }
-        int s;
-        if ((fwrite(((void*)(((int)h) + 1032)), 248u, 1u, fp) >= 1u))
+        int result;
+        if ((fwrite(((void*)(((int)material) + 1032)), 248u, 1u, fp) >= 1u))
         {
-            s = 1;
+            result = 1;
         } else
         {
-            s = 0;
+            result = 0;
         }
-        return (s != 0);
+        return (result != 0);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ReadMaterial(Part_Material_CFD* h, _iobuf* fp) {
+    internal static unsafe bool ReadMaterial(Part_Material_CFD* material, _iobuf* fp) {
         if ((fp == null))
         {
             return false;
         }
-        if ((fread(((void*)(((int)h) + 4)), 1024u, 1u, fp) < 1u))
+        if ((fread(((void*)(((int)material) + 4)), 1024u, 1u, fp) < 1u))
         {
             return false;
         }
-        int s;
-        if ((fread(((void*)(((int)h) + 1032)), 248u, 1u, fp) >= 1u))
+        int result;
+        if ((fread(((void*)(((int)material) + 1032)), 248u, 1u, fp) >= 1u))
         {
-            s = 1;
+            result = 1;
         } else
         {
-            s = 0;
+            result = 0;
         }
-        return (s != 0);
+        return (result != 0);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool WriteSurfaceProps(Part_SurfaceProps_CFD* h, _iobuf* fp) {
+    internal static unsafe bool WriteSurfaceProps(Part_SurfaceProps_CFD* surfaceProps, _iobuf* fp) {
         if ((fp == null))
         {
             return false;
         }
-        int s;
-        if ((fwrite(((void*)(((int)h) + 8)), 1792u, 1u, fp) >= 1u))
+        int result;
+        if ((fwrite(((void*)(((int)surfaceProps) + 8)), 1792u, 1u, fp) >= 1u))
         {
-            s = 1;
+            result = 1;
         } else
         {
-            s = 0;
+            result = 0;
         }
-        return (s != 0);
+        return (result != 0);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ReadSurfaceProps(Part_SurfaceProps_CFD* h, _iobuf* fp) {
+    internal static unsafe bool ReadSurfaceProps(Part_SurfaceProps_CFD* surfaceProps, _iobuf* fp) {
         if ((fp == null))
         {
             return false;
         }
-        int s;
-        if ((fread(((void*)(((int)h) + 8)), 1792u, 1u, fp) >= 1u))
+        int result;
+        if ((fread(((void*)(((int)surfaceProps) + 8)), 1792u, 1u, fp) >= 1u))
         {
-            s = 1;
+            result = 1;
         } else
         {
-            s = 0;
+            result = 0;
         }
-        return (s != 0);
+        return (result != 0);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool AttachBody(Prop_Part_Base* h, Topo_Body_Base* s) {
+    internal static unsafe bool AttachBody(Prop_Part_Base* part, Topo_Body_Base* body) {
         return true;
     }
-    internal static unsafe void CollectMaterials(Prop_Part_Base* h, std.MaterialVector* materials) {
+    internal static unsafe void CollectMaterials(Prop_Part_Base* part, std.MaterialVector* materials) {
         MaterialVectorClear(materials);
     }
-    internal static unsafe void SetPartName(Prop_Part_Base* h, char* partName) {
+    internal static unsafe void SetPartName(Prop_Part_Base* part, char* partName) {
         if ((partName != null))
         {
-            char* s;
-            short t;
-            int @as;
-            s = partName;
-            @as = (((int)h) + 8 - ((int)(partName)));
+            char* source;
+            short character;
+            int offset;
+            source = partName;
+            offset = (((int)part) + 8 - ((int)(partName)));
             do {
-                t = *((short*)(s));
-                *((short*)(@as + ((int)(s)))) = t;
-                s = (s + 1);
-            } while ((t != 0));
+                character = *((short*)(source));
+                *((short*)(offset + ((int)(source)))) = character;
+                source = (source + 1);
+            } while ((character != 0));
         }
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool WritePartProps(Prop_Part_Base* h, _iobuf* fp) {
-        if ((WriteObjectProps(((Prop_Object_Base*)(h)), fp) == false))
+    internal static unsafe bool WritePartProps(Prop_Part_Base* part, _iobuf* fp) {
+        if ((WriteObjectProps(((Prop_Object_Base*)(part)), fp) == false))
         {
             return false;
         }
-        fwrite(((void*)(((int)h) + 8)), 1024u, 1u, fp);
-        if ((WriteUnitProps(((Unitsys_Props_Base*)(((int)h) + 1032)), fp) == false))
+        fwrite(((void*)(((int)part) + 8)), 1024u, 1u, fp);
+        if ((WriteUnitProps(((Unitsys_Props_Base*)(((int)part) + 1032)), fp) == false))
         {
             return false;
         }
-        if ((WriteMaterial(((Part_Material_CFD*)(((int)h) + 1568)), fp) == false))
+        if ((WriteMaterial(((Part_Material_CFD*)(((int)part) + 1568)), fp) == false))
         {
             return false;
         }
         if (((fp == null) 
-                    || (fwrite(((void*)(((int)h) + 2856)), 1792u, 1u, fp) < 1u)))
+                    || (fwrite(((void*)(((int)part) + 2856)), 1792u, 1u, fp) < 1u)))
         {
             return false;
         }
         return true;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ReadPartProps(Prop_Part_Base* h, _iobuf* fp) {
-        if ((ReadObjectProps(((Prop_Object_Base*)(h)), fp) == false))
+    internal static unsafe bool ReadPartProps(Prop_Part_Base* part, _iobuf* fp) {
+        if ((ReadObjectProps(((Prop_Object_Base*)(part)), fp) == false))
         {
             return false;
         }
-        fread(((void*)(((int)h) + 8)), 1024u, 1u, fp);
-        if ((ReadUnitProps(((Unitsys_Props_Base*)(((int)h) + 1032)), fp) == false))
+        fread(((void*)(((int)part) + 8)), 1024u, 1u, fp);
+        if ((ReadUnitProps(((Unitsys_Props_Base*)(((int)part) + 1032)), fp) == false))
         {
             return false;
         }
-        if ((ReadMaterial(((Part_Material_CFD*)(((int)h) + 1568)), fp) == false))
+        if ((ReadMaterial(((Part_Material_CFD*)(((int)part) + 1568)), fp) == false))
         {
             return false;
         }
         if (((fp == null) 
-                    || (fread(((void*)(((int)h) + 2856)), 1792u, 1u, fp) < 1u)))
+                    || (fread(((void*)(((int)part) + 2856)), 1792u, 1u, fp) < 1u)))
         {
             return false;
         }
         return true;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool GetPartAttribute(Prop_Part_Base* h, ATT_PART_ID attID, float* attValues) {
+    internal static unsafe bool GetPartAttribute(Prop_Part_Base* part, ATT_PART_ID attID, float* attValues) {
         if ((attID != ATT_PART_ID.ATT_PART_PHYS))
         {
             return false;
         }
-        *attValues = ((float)(*((double*)(((int)h) + 2904))));
-        *((float*)(((int)attValues) + 4)) = ((float)(*((double*)(((int)h) + 2912))));
-        *((float*)(((int)attValues) + 8)) = ((float)(*((double*)(((int)h) + 2920))));
+        *attValues = ((float)(*((double*)(((int)part) + 2904))));
+        *((float*)(((int)attValues) + 4)) = ((float)(*((double*)(((int)part) + 2912))));
+        *((float*)(((int)attValues) + 8)) = ((float)(*((double*)(((int)part) + 2920))));
         return true;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool GetPartScalarAttribute(Prop_Part_Base* h, ATT_PART_ID attID, float* attValue) {
+    internal static unsafe bool GetPartScalarAttribute(Prop_Part_Base* part, ATT_PART_ID attID, float* attValue) {
         switch (attID) {
             case ATT_PART_ID.ATT_PART_AMBTEMP:
-                *attValue = ((float)(*((double*)(((int)h) + 2856))));
+                *attValue = ((float)(*((double*)(((int)part) + 2856))));
                 break;
             case ATT_PART_ID.ATT_PART_PRESSURE:
-                *attValue = ((float)(*((double*)(((int)h) + 2864))));
+                *attValue = ((float)(*((double*)(((int)part) + 2864))));
                 break;
             case ATT_PART_ID.ATT_PART_MAGNX:
-                *attValue = ((float)(*((double*)(((int)h) + 2880))));
+                *attValue = ((float)(*((double*)(((int)part) + 2880))));
                 break;
             case ATT_PART_ID.ATT_PART_GRADIO:
-                *attValue = ((float)(*((double*)(((int)h) + 2896))));
+                *attValue = ((float)(*((double*)(((int)part) + 2896))));
                 break;
             default:
                 return false;
@@ -2819,10 +2819,10 @@ internal partial class Module1
         return true;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool GetPartAttribute(Prop_Part_Base* h, ATT_PART_ID attID, char* pAttStr) {
-        char* s;
-        short t;
-        int by;
+    internal static unsafe bool GetPartAttribute(Prop_Part_Base* part, ATT_PART_ID attID, char* pAttStr) {
+        char* source;
+        short character;
+        int offset;
         if ((pAttStr == null))
         {
             return false;
@@ -2830,274 +2830,274 @@ internal partial class Module1
         *((short*)(pAttStr)) = 0;
         switch (attID) {
             case ATT_PART_ID.ATT_PART_SCORSMODEL:
-                s = ((char*)(((int)h) + 1572));
+                source = ((char*)(((int)part) + 1572));
                 break;
             case ATT_PART_ID.ATT_PART_SCORSMODEL_DIR:
-                s = ((char*)(((int)h) + 1040));
+                source = ((char*)(((int)part) + 1040));
                 break;
             default:
                 return false;
         }
-        by = (((int)(pAttStr)) - ((int)(s)));
+        offset = (((int)(pAttStr)) - ((int)(source)));
         do {
-            t = *((short*)(s));
-            *((short*)(by + ((int)(s)))) = t;
-            s = (s + 1);
-        } while ((t != 0));
+            character = *((short*)(source));
+            *((short*)(offset + ((int)(source)))) = character;
+            source = (source + 1);
+        } while ((character != 0));
         return true;
     }
     internal static unsafe void RegisterPartCleanup() {
         _atexit_m(&PartCleanup);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ValidateBody(Topo_Body_Base* h) {
-        return IsBodyValid(h);
+    internal static unsafe bool ValidateBody(Topo_Body_Base* body) {
+        return IsBodyValid(body);
     }
-    internal static unsafe std.HandleVector* HandleVectorConstruct(std.HandleVector* h) {
-        *((int*)h) = 0;
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
-        return h;
+    internal static unsafe std.HandleVector* HandleVectorConstruct(std.HandleVector* vector) {
+        *((int*)vector) = 0;
+        *((int*)(((int)vector) + 4)) = 0;
+        *((int*)(((int)vector) + 8)) = 0;
+        return vector;
     }
-    internal static unsafe void HandleVectorPushBack(std.HandleVector* h, void** _Val) {
-        void** s;
-        void** t;
-        uint @as;
-        int by;
-        void** @do;
-        int @if;
-        void** fp;
-        void** hr;
-        @as = ((uint)(*((int*)(((int)h) + 4))));
-        if ((((uint)(_Val)) >= @as) || (((uint)(*((int*)h))) > ((uint)(_Val))))
+    internal static unsafe void HandleVectorPushBack(std.HandleVector* vector, void** _Val) {
+        void** last;
+        void** slot;
+        uint lastAddress;
+        int inside;
+        void** lastPlace;
+        int index;
+        void** place;
+        void** element;
+        lastAddress = ((uint)(*((int*)(((int)vector) + 4))));
+        if ((((uint)(_Val)) >= lastAddress) || (((uint)(*((int*)vector))) > ((uint)(_Val))))
         {
-            by = 0;
+            inside = 0;
         } else
         {
-            by = 1;
+            inside = 1;
         }
-        if ((by != 0))
+        if ((inside != 0))
         {
-            @if = ((((int)(_Val)) - *((int*)h)) >> 2);
-            if ((((int)(@as)) == *((int*)(((int)h) + 8))))
+            index = ((((int)(_Val)) - *((int*)vector)) >> 2);
+            if ((((int)(lastAddress)) == *((int*)(((int)vector) + 8))))
             {
-                HandleVectorReserve(h, 1u);
+                HandleVectorReserve(vector, 1u);
             }
-            hr = ((void**)((@if * 4) + *((int*)h)));
-            t = ((void**)(*((int*)(((int)h) + 4))));
-            fp = t;
-            bool @in = false;
+            element = ((void**)((index * 4) + *((int*)vector)));
+            slot = ((void**)(*((int*)(((int)vector) + 4))));
+            place = slot;
+            bool constructed = false;
             try {
-                if ((t != null))
+                if ((slot != null))
                 {
-                    *((int*)t) = *((int*)hr);
+                    *((int*)slot) = *((int*)element);
                 }
-                @in = true;
+                constructed = true;
             } finally {
-                if ((@in == false))
+                if ((constructed == false))
                 {
-                    delete(((void*)(fp)), ((void*)(t)));
+                    delete(((void*)(place)), ((void*)(slot)));
                 }
             }
-            *((int*)(((int)h) + 4)) = (*((int*)(((int)h) + 4)) + 4);
+            *((int*)(((int)vector) + 4)) = (*((int*)(((int)vector) + 4)) + 4);
         } else
         {
-            if ((((int)(@as)) == *((int*)(((int)h) + 8))))
+            if ((((int)(lastAddress)) == *((int*)(((int)vector) + 8))))
             {
-                HandleVectorReserve(h, 1u);
+                HandleVectorReserve(vector, 1u);
             }
-            s = ((void**)(*((int*)(((int)h) + 4))));
-            @do = s;
-            bool @is = false;
+            last = ((void**)(*((int*)(((int)vector) + 4))));
+            lastPlace = last;
+            bool valueConstructed = false;
             try {
-                if ((s != null))
+                if ((last != null))
                 {
-                    *((int*)s) = *((int*)_Val);
+                    *((int*)last) = *((int*)_Val);
                 }
-                @is = true;
+                valueConstructed = true;
             } finally {
-                if ((@is == false))
+                if ((valueConstructed == false))
                 {
-                    delete(((void*)(@do)), ((void*)(s)));
+                    delete(((void*)(lastPlace)), ((void*)(last)));
                 }
             }
-            *((int*)(((int)h) + 4)) = (*((int*)(((int)h) + 4)) + 4);
+            *((int*)(((int)vector) + 4)) = (*((int*)(((int)vector) + 4)) + 4);
         }
     }
-    internal static unsafe void HandleVectorDestruct(std.HandleVector* h) {
-        if ((*((int*)h) != 0))
+    internal static unsafe void HandleVectorDestruct(std.HandleVector* vector) {
+        if ((*((int*)vector) != 0))
         {
-            OrphanAll(((std._Container_base0*)(h)));
-            delete(((void*)(*((int*)h))));
+            OrphanAll(((std._Container_base0*)(vector)));
+            delete(((void*)(*((int*)vector))));
         }
-        *((int*)h) = 0;
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
+        *((int*)vector) = 0;
+        *((int*)(((int)vector) + 4)) = 0;
+        *((int*)(((int)vector) + 8)) = 0;
     }
-    internal static unsafe std.HandleIterator* HandleVectorBegin(std.HandleVector* h, std.HandleIterator* s) {
-        *((int*)s) = *((int*)h);
-        return s;
+    internal static unsafe std.HandleIterator* HandleVectorBegin(std.HandleVector* vector, std.HandleIterator* result) {
+        *((int*)result) = *((int*)vector);
+        return result;
     }
-    internal static unsafe std.HandleIterator* HandleVectorEnd(std.HandleVector* h, std.HandleIterator* s) {
-        *((int*)s) = *((int*)(((int)h) + 4));
-        return s;
+    internal static unsafe std.HandleIterator* HandleVectorEnd(std.HandleVector* vector, std.HandleIterator* result) {
+        *((int*)result) = *((int*)(((int)vector) + 4));
+        return result;
     }
-    internal static unsafe uint HandleVectorSize(std.HandleVector* h) {
-        return ((uint)((*((int*)(((int)h) + 4)) - *((int*)h)) >> 2));
+    internal static unsafe uint HandleVectorSize(std.HandleVector* vector) {
+        return ((uint)((*((int*)(((int)vector) + 4)) - *((int*)vector)) >> 2));
     }
-    internal static unsafe void** HandleVectorAt(std.HandleVector* h, uint _Pos) {
-        return ((void**)((((int)(_Pos)) * 4) + *((int*)h)));
+    internal static unsafe void** HandleVectorAt(std.HandleVector* vector, uint _Pos) {
+        return ((void**)((((int)(_Pos)) * 4) + *((int*)vector)));
     }
-    internal static unsafe uint MaterialVectorSize(std.MaterialVector* h) {
-        return ((uint)((*((int*)(((int)h) + 4)) - *((int*)h)) >> 2));
+    internal static unsafe uint MaterialVectorSize(std.MaterialVector* vector) {
+        return ((uint)((*((int*)(((int)vector) + 4)) - *((int*)vector)) >> 2));
     }
-    internal static unsafe Part_Material_Base** MaterialVectorAt(std.MaterialVector* h, uint _Pos) {
-        return ((Part_Material_Base**)((((int)(_Pos)) * 4) + *((int*)h)));
+    internal static unsafe Part_Material_Base** MaterialVectorAt(std.MaterialVector* vector, uint _Pos) {
+        return ((Part_Material_Base**)((((int)(_Pos)) * 4) + *((int*)vector)));
     }
-    internal static unsafe std.HandleIterator* HandleIteratorConstruct(std.HandleIterator* h) {
-        *((int*)h) = 0;
-        return h;
+    internal static unsafe std.HandleIterator* HandleIteratorConstruct(std.HandleIterator* iterator) {
+        *((int*)iterator) = 0;
+        return iterator;
     }
-    internal static unsafe void** HandleIteratorValue(std.HandleIterator* h) {
-        return ((void**)(*((int*)h)));
+    internal static unsafe void** HandleIteratorValue(std.HandleIterator* iterator) {
+        return ((void**)(*((int*)iterator)));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool HandleConstIteratorNotEqual(std.HandleConstIterator* h, std.HandleConstIterator* _Right) {
-        return (*((int*)h) != *((int*)_Right));
+    internal static unsafe bool HandleConstIteratorNotEqual(std.HandleConstIterator* iterator, std.HandleConstIterator* _Right) {
+        return (*((int*)iterator) != *((int*)_Right));
     }
-    internal static unsafe void HandleVectorOrphanRange(std.HandleVector* h, void** _First, void** _Last) {
+    internal static unsafe void HandleVectorOrphanRange(std.HandleVector* vector, void** _First, void** _Last) {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool HandleVectorInside(std.HandleVector* h, void** _Ptr) {
-        int s;
-        if ((((uint)(_Ptr)) >= ((uint)(*((int*)(((int)h) + 4))))) || (((uint)(*((int*)h))) > ((uint)(_Ptr))))
+    internal static unsafe bool HandleVectorInside(std.HandleVector* vector, void** _Ptr) {
+        int result;
+        if ((((uint)(_Ptr)) >= ((uint)(*((int*)(((int)vector) + 4))))) || (((uint)(*((int*)vector))) > ((uint)(_Ptr))))
         {
-            s = 0;
+            result = 0;
         } else
         {
-            s = 1;
+            result = 1;
         }
-        return (s != 0);
+        return (result != 0);
     }
-    internal static unsafe void HandleVectorTidy(std.HandleVector* h) {
-        if ((*((int*)h) != 0))
+    internal static unsafe void HandleVectorTidy(std.HandleVector* vector) {
+        if ((*((int*)vector) != 0))
         {
-            OrphanAll(((std._Container_base0*)(h)));
-            delete(((void*)(*((int*)h))));
+            OrphanAll(((std._Container_base0*)(vector)));
+            delete(((void*)(*((int*)vector))));
         }
-        *((int*)h) = 0;
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
+        *((int*)vector) = 0;
+        *((int*)(((int)vector) + 4)) = 0;
+        *((int*)(((int)vector) + 8)) = 0;
     }
-    internal static unsafe void HandleVectorDestroy(std.HandleVector* h, void** s, void** t) {
+    internal static unsafe void HandleVectorDestroy(std.HandleVector* vector, void** first, void** last) {
     }
-    internal static unsafe std.HandleVectorVal* HandleVectorValConstruct(std.HandleVectorVal* h, std.HandleAllocator* _Al) {
-        *((int*)h) = 0;
-        *((int*)(((int)h) + 4)) = 0;
-        *((int*)(((int)h) + 8)) = 0;
-        return h;
+    internal static unsafe std.HandleVectorVal* HandleVectorValConstruct(std.HandleVectorVal* vectorVal, std.HandleAllocator* _Al) {
+        *((int*)vectorVal) = 0;
+        *((int*)(((int)vectorVal) + 4)) = 0;
+        *((int*)(((int)vectorVal) + 8)) = 0;
+        return vectorVal;
     }
-    internal static unsafe void HandleVectorValDestruct(std.HandleVectorVal* h) {
+    internal static unsafe void HandleVectorValDestruct(std.HandleVectorVal* vectorVal) {
     }
-    internal static unsafe std.HandleAllocator* HandleAllocatorConstruct(std.HandleAllocator* h) {
-        return h;
+    internal static unsafe std.HandleAllocator* HandleAllocatorConstruct(std.HandleAllocator* allocator) {
+        return allocator;
     }
     [System.Runtime.CompilerServices.SpecialName()]
-    internal static unsafe std.HandleAllocator* HandleAllocatorConstruct(std.HandleAllocator* h, std.HandleAllocator* s) {
-        return h;
+    internal static unsafe std.HandleAllocator* HandleAllocatorConstruct(std.HandleAllocator* allocator, std.HandleAllocator* other) {
+        return allocator;
     }
-    internal static unsafe std.MaterialIterator* MaterialVectorBegin(std.MaterialVector* h, std.MaterialIterator* s) {
-        *((int*)s) = *((int*)h);
-        return s;
+    internal static unsafe std.MaterialIterator* MaterialVectorBegin(std.MaterialVector* vector, std.MaterialIterator* result) {
+        *((int*)result) = *((int*)vector);
+        return result;
     }
-    internal static unsafe std.MaterialIterator* MaterialVectorEnd(std.MaterialVector* h, std.MaterialIterator* s) {
-        *((int*)s) = *((int*)(((int)h) + 4));
-        return s;
+    internal static unsafe std.MaterialIterator* MaterialVectorEnd(std.MaterialVector* vector, std.MaterialIterator* result) {
+        *((int*)result) = *((int*)(((int)vector) + 4));
+        return result;
     }
-    internal static unsafe std.HandleIterator* HandleIteratorConstruct(std.HandleIterator* h, void** _Parg, std._Container_base0* _Pvector) {
-        *((int*)h) = ((int)(_Parg));
-        return h;
+    internal static unsafe std.HandleIterator* HandleIteratorConstruct(std.HandleIterator* iterator, void** _Parg, std._Container_base0* _Pvector) {
+        *((int*)iterator) = ((int)(_Parg));
+        return iterator;
     }
-    internal static unsafe std.HandleIterator* HandleIteratorIncrement(std.HandleIterator* h) {
-        *((int*)h) = (*((int*)h) + 4);
-        return h;
+    internal static unsafe std.HandleIterator* HandleIteratorIncrement(std.HandleIterator* iterator) {
+        *((int*)iterator) = (*((int*)iterator) + 4);
+        return iterator;
     }
-    internal static unsafe std.HandleConstIterator* HandleConstIteratorConstruct(std.HandleConstIterator* h) {
-        *((int*)h) = 0;
-        return h;
+    internal static unsafe std.HandleConstIterator* HandleConstIteratorConstruct(std.HandleConstIterator* iterator) {
+        *((int*)iterator) = 0;
+        return iterator;
     }
-    internal static unsafe void** HandleConstIteratorValue(std.HandleConstIterator* h) {
-        return ((void**)(*((int*)h)));
+    internal static unsafe void** HandleConstIteratorValue(std.HandleConstIterator* iterator) {
+        return ((void**)(*((int*)iterator)));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool HandleConstIteratorEqual(std.HandleConstIterator* h, std.HandleConstIterator* _Right) {
-        return (*((int*)h) == *((int*)_Right));
+    internal static unsafe bool HandleConstIteratorEqual(std.HandleConstIterator* iterator, std.HandleConstIterator* _Right) {
+        return (*((int*)iterator) == *((int*)_Right));
     }
-    internal static unsafe uint HandleVectorCapacity(std.HandleVector* h) {
-        return ((uint)((*((int*)(((int)h) + 8)) - *((int*)h)) >> 2));
+    internal static unsafe uint HandleVectorCapacity(std.HandleVector* vector) {
+        return ((uint)((*((int*)(((int)vector) + 8)) - *((int*)vector)) >> 2));
     }
-    internal static unsafe uint HandleVectorMaxSize(std.HandleVector* h) {
+    internal static unsafe uint HandleVectorMaxSize(std.HandleVector* vector) {
         return 1073741823u;
     }
-    internal static unsafe uint HandleVectorGrowTo(std.HandleVector* h, uint _Count) {
-        uint s;
-        uint t;
-        uint @as;
-        uint by;
-        t = ((uint)((*((int*)(((int)h) + 8)) - *((int*)h)) >> 2));
-        @as = (t / 2);
-        if (((1073741823u - @as) < t))
+    internal static unsafe uint HandleVectorGrowTo(std.HandleVector* vector, uint _Count) {
+        uint grown;
+        uint capacity;
+        uint growth;
+        uint result;
+        capacity = ((uint)((*((int*)(((int)vector) + 8)) - *((int*)vector)) >> 2));
+        growth = (capacity / 2);
+        if (((1073741823u - growth) < capacity))
         {
-            s = 0;
+            grown = 0;
         } else
         {
-            s = (@as + t);
+            grown = (growth + capacity);
         }
-        by = s;
-        if ((s < _Count))
+        result = grown;
+        if ((grown < _Count))
         {
-            by = _Count;
+            result = _Count;
         }
-        return by;
+        return result;
     }
-    internal static unsafe void HandleAllocatorDeallocate(std.HandleAllocator* h, void** _Ptr, uint __unnamed001) {
+    internal static unsafe void HandleAllocatorDeallocate(std.HandleAllocator* allocator, void** _Ptr, uint __unnamed001) {
         delete(((void*)(_Ptr)));
     }
-    internal static unsafe void MaterialVectorOrphanRange(std.MaterialVector* h, Part_Material_Base** _First, Part_Material_Base** _Last) {
+    internal static unsafe void MaterialVectorOrphanRange(std.MaterialVector* vector, Part_Material_Base** _First, Part_Material_Base** _Last) {
     }
-    internal static unsafe std.HandleConstIterator* HandleConstIteratorConstruct(std.HandleConstIterator* h, void** _Parg, std._Container_base0* _Pvector) {
-        *((int*)h) = ((int)(_Parg));
-        return h;
+    internal static unsafe std.HandleConstIterator* HandleConstIteratorConstruct(std.HandleConstIterator* iterator, void** _Parg, std._Container_base0* _Pvector) {
+        *((int*)iterator) = ((int)(_Parg));
+        return iterator;
     }
-    internal static unsafe std.HandleConstIterator* HandleConstIteratorIncrement(std.HandleConstIterator* h) {
-        *((int*)h) = (*((int*)h) + 4);
-        return h;
+    internal static unsafe std.HandleConstIterator* HandleConstIteratorIncrement(std.HandleConstIterator* iterator) {
+        *((int*)iterator) = (*((int*)iterator) + 4);
+        return iterator;
     }
-    internal static unsafe void HandleConstIteratorCompat(std.HandleConstIterator* h, std.HandleConstIterator* s) {
+    internal static unsafe void HandleConstIteratorCompat(std.HandleConstIterator* iterator, std.HandleConstIterator* right) {
     }
-    internal static unsafe std.MaterialIterator* MaterialIteratorConstruct(std.MaterialIterator* h, Part_Material_Base** _Parg, std._Container_base0* _Pvector) {
-        *((int*)h) = ((int)(_Parg));
-        return h;
+    internal static unsafe std.MaterialIterator* MaterialIteratorConstruct(std.MaterialIterator* iterator, Part_Material_Base** _Parg, std._Container_base0* _Pvector) {
+        *((int*)iterator) = ((int)(_Parg));
+        return iterator;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool MaterialConstIteratorNotEqual(std.MaterialConstIterator* h, std.MaterialConstIterator* _Right) {
-        return (*((int*)h) != *((int*)_Right));
+    internal static unsafe bool MaterialConstIteratorNotEqual(std.MaterialConstIterator* iterator, std.MaterialConstIterator* _Right) {
+        return (*((int*)iterator) != *((int*)_Right));
     }
-    internal static unsafe void** HandleAllocatorAllocate(std.HandleAllocator* h, uint _Count) {
+    internal static unsafe void** HandleAllocatorAllocate(std.HandleAllocator* allocator, uint _Count) {
         return HandleAllocate(_Count, null);
     }
-    internal static unsafe uint HandleAllocatorMaxSize(std.HandleAllocator* h) {
+    internal static unsafe uint HandleAllocatorMaxSize(std.HandleAllocator* allocator) {
         return 1073741823u;
     }
-    internal static unsafe std.MaterialConstIterator* MaterialConstIteratorConstruct(std.MaterialConstIterator* h, Part_Material_Base** _Parg, std._Container_base0* _Pvector) {
-        *((int*)h) = ((int)(_Parg));
-        return h;
+    internal static unsafe std.MaterialConstIterator* MaterialConstIteratorConstruct(std.MaterialConstIterator* iterator, Part_Material_Base** _Parg, std._Container_base0* _Pvector) {
+        *((int*)iterator) = ((int)(_Parg));
+        return iterator;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool MaterialConstIteratorEqual(std.MaterialConstIterator* h, std.MaterialConstIterator* _Right) {
-        return (*((int*)h) == *((int*)_Right));
+    internal static unsafe bool MaterialConstIteratorEqual(std.MaterialConstIterator* iterator, std.MaterialConstIterator* _Right) {
+        return (*((int*)iterator) == *((int*)_Right));
     }
-    internal static unsafe void MaterialConstIteratorCompat(std.MaterialConstIterator* h, std.MaterialConstIterator* s) {
+    internal static unsafe void MaterialConstIteratorCompat(std.MaterialConstIterator* iterator, std.MaterialConstIterator* right) {
     }
     internal static unsafe void** HandleMoveValue(void** _Val) {
         return _Val;
@@ -3106,113 +3106,113 @@ internal partial class Module1
         return _Arg;
     }
     internal static unsafe void HandleConstruct(std.HandleAllocator* _Alval, void** _Pdest, void** _Src) {
-        void** s;
-        s = _Pdest;
-        bool t;
-        t = false;
+        void** place;
+        place = _Pdest;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Pdest != null))
             {
                 *((int*)_Pdest) = *((int*)_Src);
             }
-            t = true;
+            constructed = true;
         } finally {
-            if ((t == false))
+            if ((constructed == false))
             {
-                delete(((void*)(s)), ((void*)(_Pdest)));
+                delete(((void*)(place)), ((void*)(_Pdest)));
             }
         }
     }
     internal static unsafe void** HandleMove(void** _First, void** _Last, void** _Dest) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        memmove(((void*)(_Dest)), ((void*)(_First)), h);
-        return ((void**)(((int)(h)) + ((int)(_Dest))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        memmove(((void*)(_Dest)), ((void*)(_First)), size);
+        return ((void**)(((int)(size)) + ((int)(_Dest))));
     }
     internal static unsafe void HandleDestroyRange(void** _First, void** _Last, std.HandleAllocator* _Al) {
     }
     internal static unsafe Part_Material_Base** MaterialMove(Part_Material_Base** _First, Part_Material_Base** _Last, Part_Material_Base** _Dest) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        memmove(((void*)(_Dest)), ((void*)(_First)), h);
-        return ((Part_Material_Base**)(((int)(h)) + ((int)(_Dest))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        memmove(((void*)(_Dest)), ((void*)(_First)), size);
+        return ((Part_Material_Base**)(((int)(size)) + ((int)(_Dest))));
     }
-    internal static unsafe void** HandleVectorUmove(std.HandleVector* h, void** _First, void** _Last, void** _Ptr) {
-        uint s;
-        s = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        return ((void**)(((int)(memmove(((void*)(_Ptr)), ((void*)(_First)), s))) + ((int)(s))));
+    internal static unsafe void** HandleVectorUmove(std.HandleVector* vector, void** _First, void** _Last, void** _Ptr) {
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        return ((void**)(((int)(memmove(((void*)(_Ptr)), ((void*)(_First)), size))) + ((int)(size))));
     }
     internal static unsafe void MaterialDestroyRange(Part_Material_Base** _First, Part_Material_Base** _Last, std.MaterialAllocator* _Al) {
     }
-    internal static unsafe void HandleAllocatorConstructCopy(std.HandleAllocator* h, void** _Ptr, void** _Val) {
-        void** s;
-        s = _Ptr;
-        bool t;
-        t = false;
+    internal static unsafe void HandleAllocatorConstructCopy(std.HandleAllocator* allocator, void** _Ptr, void** _Val) {
+        void** place;
+        place = _Ptr;
+        bool constructed;
+        constructed = false;
         try {
             if ((_Ptr != null))
             {
                 *((int*)_Ptr) = *((int*)_Val);
             }
-            t = true;
+            constructed = true;
         } finally {
-            if ((t == false))
+            if ((constructed == false))
             {
-                delete(((void*)(s)), ((void*)(_Ptr)));
+                delete(((void*)(place)), ((void*)(_Ptr)));
             }
         }
     }
-    internal static unsafe std._Scalar_ptr_iterator_tag HandlePtrCategory(void** h, void** s) {
-        std._Scalar_ptr_iterator_tag t = default(std._Scalar_ptr_iterator_tag);
-        return t;
+    internal static unsafe std._Scalar_ptr_iterator_tag HandlePtrCategory(void** first, void** last) {
+        std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
+        return tag;
     }
     internal static unsafe void** HandleMove(void** _First, void** _Last, void** _Dest, std._Scalar_ptr_iterator_tag __unnamed003) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        memmove(((void*)(_Dest)), ((void*)(_First)), h);
-        return ((void**)(((int)(h)) + ((int)(_Dest))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        memmove(((void*)(_Dest)), ((void*)(_First)), size);
+        return ((void**)(((int)(size)) + ((int)(_Dest))));
     }
     internal static unsafe void HandleDestroyRange(void** _First, void** _Last, std.HandleAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003) {
     }
-    internal static unsafe std._Scalar_ptr_iterator_tag MaterialPtrCategory(Part_Material_Base** h, Part_Material_Base** s) {
-        std._Scalar_ptr_iterator_tag t = default(std._Scalar_ptr_iterator_tag);
-        return t;
+    internal static unsafe std._Scalar_ptr_iterator_tag MaterialPtrCategory(Part_Material_Base** first, Part_Material_Base** last) {
+        std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
+        return tag;
     }
     internal static unsafe Part_Material_Base** MaterialMove(Part_Material_Base** _First, Part_Material_Base** _Last, Part_Material_Base** _Dest, std._Scalar_ptr_iterator_tag __unnamed003) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        memmove(((void*)(_Dest)), ((void*)(_First)), h);
-        return ((Part_Material_Base**)(((int)(h)) + ((int)(_Dest))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        memmove(((void*)(_Dest)), ((void*)(_First)), size);
+        return ((Part_Material_Base**)(((int)(size)) + ((int)(_Dest))));
     }
     internal static unsafe void** HandleUninitializedMove(void** _First, void** _Last, void** _Dest, std.HandleAllocator* _Al) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        return ((void**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), h))) + ((int)(h))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        return ((void**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), size))) + ((int)(size))));
     }
     internal static unsafe void MaterialDestroyRange(Part_Material_Base** _First, Part_Material_Base** _Last, std.MaterialAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003) {
     }
-    internal static unsafe void** HandleValueType(void** h) {
+    internal static unsafe void** HandleValueType(void** pointer) {
         return null;
     }
     internal static unsafe void** HandleUninitializedMoveTagged(void** _First, void** _Last, void** _Dest, std.HandleAllocator* __unnamed003, void** __unnamed004, std._Scalar_ptr_iterator_tag __unnamed005) {
-        uint h;
-        h = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
-        return ((void**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), h))) + ((int)(h))));
+        uint size;
+        size = ((uint)(((((int)(_Last)) - ((int)(_First))) >> 2) * 4));
+        return ((void**)(((int)(memmove(((void*)(_Dest)), ((void*)(_First)), size))) + ((int)(size))));
     }
     internal static unsafe uint FormatMessage(uint dwFlags, void* lpSource, uint dwMessageId, uint dwLanguageId, char* lpBuffer, uint nSize, sbyte** Arguments) {
         return FormatMessageW(dwFlags, lpSource, dwMessageId, dwLanguageId, lpBuffer, nSize, Arguments);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsInDllMain() {
-        int h;
-        if ((__native_dllmain_reason == 4294967295u))
+        int result;
+        if ((__native_dllmain_reason == uint.MaxValue))
         {
-            h = 0;
+            result = 0;
         } else
         {
-            h = 1;
+            result = 1;
         }
-        return (h != 0);
+        return (result != 0);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsInProcessAttach() {
@@ -3224,52 +3224,52 @@ internal partial class Module1
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsInVcclrit() {
-        int h;
-        if ((__native_vcclrit_reason == 4294967295u))
+        int result;
+        if ((__native_vcclrit_reason == uint.MaxValue))
         {
-            h = 0;
+            result = 0;
         } else
         {
-            h = 1;
+            result = 1;
         }
-        return (h != 0);
+        return (result != 0);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsSafeLoaderState() {
-        int s;
-        int t;
-        if ((__native_dllmain_reason == 4294967295u))
+        int inDllMain;
+        int inVcclrit;
+        if ((__native_dllmain_reason == uint.MaxValue))
         {
-            s = 0;
+            inDllMain = 0;
         } else
         {
-            s = 1;
+            inDllMain = 1;
         }
-        if ((0 == s))
+        if ((0 == inDllMain))
         {
             return true;
         }
-        if ((__native_vcclrit_reason == 4294967295u))
+        if ((__native_vcclrit_reason == uint.MaxValue))
         {
-            t = 0;
+            inVcclrit = 0;
         } else
         {
-            t = 1;
+            inVcclrit = 1;
         }
-        if ((t != 0))
+        if ((inVcclrit != 0))
         {
             return true;
         }
-        int h;
+        int result;
         if (((__native_dllmain_reason != 1u) 
                     && (__native_dllmain_reason != 0u)))
         {
-            h = 1;
+            result = 1;
         } else
         {
-            h = 0;
+            result = 0;
         }
-        return (h != 0);
+        return (result != 0);
     }
     internal static void ThrowNestedModuleLoadException(System.Exception innerException, System.Exception nestedException) {
         throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
@@ -3285,9 +3285,9 @@ internal partial class Module1
     }
     [System.Security.SecuritySafeCritical()]
     internal static unsafe System.Guid ToGuid(_GUID* guid) {
-        System.Guid h = new System.Guid(((uint)(*((int*)(guid)))), *((ushort*)(((int)(guid)) + 4)), *((ushort*)(((int)(guid)) + 6)), *((byte*)(((int)(guid)) + 8)), *((byte*)(((int)(guid)) + 9)), *((byte*)(((int)(guid)) + 10)), *((byte*)(((int)(guid)) + 11)), *((byte*)(((int)(guid)) + 12)), *((byte*)(((int)(guid)) + 13)), 
+        System.Guid result = new System.Guid(((uint)(*((int*)(guid)))), *((ushort*)(((int)(guid)) + 4)), *((ushort*)(((int)(guid)) + 6)), *((byte*)(((int)(guid)) + 8)), *((byte*)(((int)(guid)) + 9)), *((byte*)(((int)(guid)) + 10)), *((byte*)(((int)(guid)) + 11)), *((byte*)(((int)(guid)) + 12)), *((byte*)(((int)(guid)) + 13)), 
                 *((byte*)(((int)(guid)) + 14)), *((byte*)(((int)(guid)) + 15)));
-        return h;
+        return result;
     }
     [System.Security.SecuritySafeCritical()]
     internal static unsafe int DefaultDomainCallback(void* cookie) {
@@ -3297,15 +3297,15 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical()]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool NeedsNativeInitialization() {
-        int h;
+        int result;
         if ((HasPerProcessInitialization() && !initializedPerProcess) || (HasNativeInitialization() && !initializedNative && __native_startup_state == __enative_startup_state.__uninitialized))
         {
-            h = 1;
+            result = 1;
         } else
         {
-            h = 0;
+            result = 0;
         }
-        return (h != 0);
+        return (result != 0);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsInitializedPerAppDomain() {
@@ -3333,14 +3333,14 @@ internal partial class Module1
         initializationState = 0;
     }
     [System.Security.SecurityCritical()]
-    internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* h) {
-        GcRootSetTarget(((GcRoot*)(h)), "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+    internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* languageSupport) {
+        GcRootSetTarget(((GcRoot*)(languageSupport)), "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         InitializeNative();
     }
     [System.Security.SecurityCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
-    internal static unsafe void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* h) {
-        GcRootSetTarget(((GcRoot*)(h)), "The C++ module failed to load during registration for the unload events.\n");
+    internal static unsafe void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* languageSupport) {
+        GcRootSetTarget(((GcRoot*)(languageSupport)), "The C++ module failed to load during registration for the unload events.\n");
         System.EventHandler handler = new System.EventHandler(DomainUnload);
         CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
@@ -3380,7 +3380,7 @@ internal partial class Module1
                  System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Diagnostics.DebuggerStepThrough()]
     [System.Security.SecurityCritical()]
-    internal static unsafe void Cleanup(CrtImplementationDetails.LanguageSupport* h, System.Exception innerException) {
+    internal static unsafe void Cleanup(CrtImplementationDetails.LanguageSupport* languageSupport, System.Exception innerException) {
         try {
             bool allShutdownCollected = System.Threading.Interlocked.Decrement(ref appDomainCount) == 0;
             UninitializeAppDomain();
@@ -3395,77 +3395,77 @@ internal partial class Module1
         }
     }
     [System.Security.SecurityCritical()]
-    internal static unsafe CrtImplementationDetails.LanguageSupport* LanguageSupportConstruct(CrtImplementationDetails.LanguageSupport* h) {
-        GcRootConstruct(((GcRoot*)(h)));
-        return h;
+    internal static unsafe CrtImplementationDetails.LanguageSupport* LanguageSupportConstruct(CrtImplementationDetails.LanguageSupport* languageSupport) {
+        GcRootConstruct(((GcRoot*)(languageSupport)));
+        return languageSupport;
     }
     [System.Security.SecurityCritical()]
-    internal static unsafe void LanguageSupportDestruct(CrtImplementationDetails.LanguageSupport* h) {
-        GcRootDestruct(((GcRoot*)(h)));
+    internal static unsafe void LanguageSupportDestruct(CrtImplementationDetails.LanguageSupport* languageSupport) {
+        GcRootDestruct(((GcRoot*)(languageSupport)));
     }
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState,
                  System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Diagnostics.DebuggerStepThrough()]
     [System.Security.SecurityCritical()]
-    internal static unsafe void LanguageSupportInitialize(CrtImplementationDetails.LanguageSupport* h) {
+    internal static unsafe void LanguageSupportInitialize(CrtImplementationDetails.LanguageSupport* languageSupport) {
         bool flag = false;
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         try {
-            GcRootSetTarget(((GcRoot*)(h)), "The C++ module failed to load.\n");
+            GcRootSetTarget(((GcRoot*)(languageSupport)), "The C++ module failed to load.\n");
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             try {
             } finally {
                 System.Threading.Interlocked.Increment(ref appDomainCount);
                 flag = true;
             }
-            InitializeProcessAndDomain(h);
+            InitializeProcessAndDomain(languageSupport);
         } catch (System.Exception exception) {
             if (flag)
             {
-                Cleanup(h, exception);
+                Cleanup(languageSupport, exception);
             }
-            throw new CrtImplementationDetails.ModuleLoadException(GcRootGetTarget(((GcRoot*)(h))), exception);
+            throw new CrtImplementationDetails.ModuleLoadException(GcRootGetTarget(((GcRoot*)(languageSupport))), exception);
         } catch {
             if (flag)
             {
-                Cleanup(h, null);
+                Cleanup(languageSupport, null);
             }
-            throw new CrtImplementationDetails.ModuleLoadException(GcRootGetTarget(((GcRoot*)(h))), ((System.Exception)(null)));
+            throw new CrtImplementationDetails.ModuleLoadException(GcRootGetTarget(((GcRoot*)(languageSupport))), ((System.Exception)(null)));
         }
     }
     [System.Security.SecuritySafeCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
-    internal static unsafe GcRoot* GcRootConstruct(GcRoot* h) {
+    internal static unsafe GcRoot* GcRootConstruct(GcRoot* root) {
         System.IntPtr allocatedHandle;
         allocatedHandle = ((System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc(null)));
-        *((int*)(h)) = ((int)(allocatedHandle.ToPointer()));
-        return h;
+        *((int*)(root)) = ((int)(allocatedHandle.ToPointer()));
+        return root;
     }
     [System.Diagnostics.DebuggerStepThrough()]
     [System.Security.SecurityCritical()]
-    internal static unsafe void GcRootDestruct(GcRoot* h) {
+    internal static unsafe void GcRootDestruct(GcRoot* root) {
         System.IntPtr nativeHandle;
         System.Runtime.InteropServices.GCHandle handle;
-        nativeHandle = new System.IntPtr(*((int*)(h)));
+        nativeHandle = new System.IntPtr(*((int*)(root)));
         handle = ((System.Runtime.InteropServices.GCHandle)(nativeHandle));
         handle.Free();
-        *((int*)(h)) = 0;
+        *((int*)(root)) = 0;
     }
     [System.Security.SecurityCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
-    internal static unsafe GcRoot* GcRootSetTarget(GcRoot* h, string error) {
+    internal static unsafe GcRoot* GcRootSetTarget(GcRoot* root, string error) {
         System.IntPtr nativeHandle;
         System.Runtime.InteropServices.GCHandle handle;
-        nativeHandle = new System.IntPtr(*((int*)(h)));
+        nativeHandle = new System.IntPtr(*((int*)(root)));
         handle = ((System.Runtime.InteropServices.GCHandle)(nativeHandle));
         handle.Target = error;
-        return h;
+        return root;
     }
     [System.Security.SecuritySafeCritical()]
-    internal static unsafe string GcRootGetTarget(GcRoot* h) {
+    internal static unsafe string GcRootGetTarget(GcRoot* root) {
         System.IntPtr nativeHandle;
         System.Runtime.InteropServices.GCHandle handle;
-        nativeHandle = new System.IntPtr(*((int*)(h)));
+        nativeHandle = new System.IntPtr(*((int*)(root)));
         handle = ((System.Runtime.InteropServices.GCHandle)(nativeHandle));
         return ((string)(handle.Target));
     }
@@ -3490,15 +3490,15 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough()]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsLockInitialized() {
-        int h;
+        int result;
         if (GetLockObject() == null)
         {
-            h = 0;
+            result = 0;
         } else
         {
-            h = 1;
+            result = 1;
         }
-        return (h != 0);
+        return (result != 0);
     }
     [System.Diagnostics.DebuggerStepThrough()]
     [System.Security.SecurityCritical()]
@@ -3572,86 +3572,84 @@ internal partial class Module1
     }
     [System.Security.SecurityCritical()]
     internal static unsafe int _atexit_helper(delegate*<void> func, uint* __pexit_list_size, delegate*<void>** __ponexitend_e, delegate*<void>** __ponexitbegin_e) {
-        bool bhq = true;
-        delegate*<void>* h;
-        delegate*<void>* s;
-        uint t;
-        uint @as;
-        int by;
-        uint fp;
-        uint @if;
-        int @in;
-        delegate*<void> @is = null;
+        delegate*<void>* end;
+        delegate*<void>* begin;
+        uint capacity;
+        uint bytes;
+        int result;
+        uint extra;
+        uint extraBytes;
+        int usedBytes;
+        delegate*<void> added = null;
         if ((func == null))
         {
             return -1;
         }
-        by = -1;
-        if ((TryEnterLock() == bhq))
+        result = -1;
+        if (TryEnterLock())
         {
             try {
                 try {
-                    s = ((delegate*<void>*)(DecodePointer(*((void**)(__ponexitbegin_e)))));
-                    h = ((delegate*<void>*)(DecodePointer(*((void**)(__ponexitend_e)))));
-                    @in = (((int)(h)) - ((int)(s)));
-                    if ((((uint)(*((int*)(__pexit_list_size)) - 1)) < (((uint)(@in)) >> 2)))
+                    begin = ((delegate*<void>*)(DecodePointer(*((void**)(__ponexitbegin_e)))));
+                    end = ((delegate*<void>*)(DecodePointer(*((void**)(__ponexitend_e)))));
+                    usedBytes = (((int)(end)) - ((int)(begin)));
+                    if ((((uint)(*((int*)(__pexit_list_size)) - 1)) < (((uint)(usedBytes)) >> 2)))
                     {
                         try {
-                            @as = ((uint)(*((int*)(__pexit_list_size)) * 4));
-                            if ((@as < 2048u))
+                            bytes = ((uint)(*((int*)(__pexit_list_size)) * 4));
+                            if ((bytes < 2048u))
                             {
-                                @if = @as;
+                                extraBytes = bytes;
                             } else
                             {
-                                @if = 2048u;
+                                extraBytes = 2048u;
                             }
-                            System.IntPtr newSize = new System.IntPtr(((int)(@as + @if)));
-                            System.IntPtr oldBlock = new System.IntPtr(((void*)(s)));
+                            System.IntPtr newSize = new System.IntPtr(((int)(bytes + extraBytes)));
+                            System.IntPtr oldBlock = new System.IntPtr(((void*)(begin)));
                             System.IntPtr newBlock = System.Runtime.InteropServices.Marshal.ReAllocHGlobal(oldBlock, newSize);
-                            h = ((delegate*<void>*)(((int)(newBlock.ToPointer())) + @in));
-                            s = ((delegate*<void>*)(newBlock.ToPointer()));
-                            t = ((uint)(*((int*)(__pexit_list_size))));
-                            if ((512u < t))
+                            end = ((delegate*<void>*)(((int)(newBlock.ToPointer())) + usedBytes));
+                            begin = ((delegate*<void>*)(newBlock.ToPointer()));
+                            capacity = ((uint)(*((int*)(__pexit_list_size))));
+                            if ((512u < capacity))
                             {
-                                fp = 512u;
+                                extra = 512u;
                             } else
                             {
-                                fp = t;
+                                extra = capacity;
                             }
-                            *((int*)(__pexit_list_size)) = ((int)(t + fp));
+                            *((int*)(__pexit_list_size)) = ((int)(capacity + extra));
                         } catch (System.OutOfMemoryException) {
                             System.IntPtr newSize = new System.IntPtr(((*((int*)(__pexit_list_size)) * 4) + 16));
-                            System.IntPtr oldBlock = new System.IntPtr(((void*)(s)));
+                            System.IntPtr oldBlock = new System.IntPtr(((void*)(begin)));
                             System.IntPtr newBlock = System.Runtime.InteropServices.Marshal.ReAllocHGlobal(oldBlock, newSize);
-                            h = ((delegate*<void>*)((((int)(newBlock.ToPointer())) - ((int)(s))) + ((int)(h))));
-                            s = ((delegate*<void>*)(newBlock.ToPointer()));
+                            end = ((delegate*<void>*)((((int)(newBlock.ToPointer())) - ((int)(begin))) + ((int)(end))));
+                            begin = ((delegate*<void>*)(newBlock.ToPointer()));
                             *((int*)(__pexit_list_size)) = (*((int*)(__pexit_list_size)) + 4);
                         }
                     }
-                    *((int*)(h)) = ((int)(((void*)(func))));
-                    h = ((delegate*<void>*)(((int)(h)) + 4));
-                    @is = func;
-                    *((void**)(__ponexitbegin_e)) = EncodePointer(((void*)(s)));
-                    *((void**)(__ponexitend_e)) = EncodePointer(((void*)(h)));
+                    *((int*)(end)) = ((int)(((void*)(func))));
+                    end = ((delegate*<void>*)(((int)(end)) + 4));
+                    added = func;
+                    *((void**)(__ponexitbegin_e)) = EncodePointer(((void*)(begin)));
+                    *((void**)(__ponexitend_e)) = EncodePointer(((void*)(end)));
                 } catch (System.OutOfMemoryException) {
                 }
             } finally {
                 TryExitLock();
             }
-            if ((@is != null))
+            if ((added != null))
             {
-                by = 0;
+                result = 0;
             }
         }
-        return by;
+        return result;
     }
     [System.Security.SecurityCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
     internal static unsafe int _initatexit_m() {
         int allocatedCallbacksCount;
-        bool bhq = true;
         allocatedCallbacksCount = 0;
-        if ((InitializeLock() == bhq))
+        if (InitializeLock())
         {
             System.IntPtr allocOut = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
             __onexitbegin_m = ((delegate*<void>*)(EncodePointer(allocOut.ToPointer())));
@@ -3688,152 +3686,152 @@ internal partial class Module1
         functionPointer = methodHandle.GetFunctionPointer();
         return ((delegate*<void*>)(functionPointer.ToPointer()));
     }
-    internal static unsafe void SignalVectorReserve(std.SignalVector* h, uint _Count) {
-        uint s;
-        uint t;
-        _tagDsPushInSignal** @as;
-        s = SignalVectorSize(h);
-        if (((s + _Count) > SignalVectorCapacity(h)))
+    internal static unsafe void SignalVectorReserve(std.SignalVector* vector, uint _Count) {
+        uint size;
+        uint newCapacity;
+        _tagDsPushInSignal** block;
+        size = SignalVectorSize(vector);
+        if (((size + _Count) > SignalVectorCapacity(vector)))
         {
-            t = SignalVectorGrowTo(h, (s + _Count));
-            @as = SignalAllocate(t, null);
-            SignalVectorUmove(h, ((_tagDsPushInSignal**)(*((int*)h))), ((_tagDsPushInSignal**)(*((int*)(((int)h) + 4)))), @as);
-            if ((*((int*)h) != 0))
+            newCapacity = SignalVectorGrowTo(vector, (size + _Count));
+            block = SignalAllocate(newCapacity, null);
+            SignalVectorUmove(vector, ((_tagDsPushInSignal**)(*((int*)vector))), ((_tagDsPushInSignal**)(*((int*)(((int)vector) + 4)))), block);
+            if ((*((int*)vector) != 0))
             {
-                delete(((void*)(*((int*)h))));
+                delete(((void*)(*((int*)vector))));
             }
-            *((int*)h) = ((int)(@as));
-            *((int*)(((int)h) + 4)) = (((int)(@as)) + ((int)((s * 4u))));
-            *((int*)(((int)h) + 8)) = (((int)(@as)) + ((int)((t * 4u))));
+            *((int*)vector) = ((int)(block));
+            *((int*)(((int)vector) + 4)) = (((int)(block)) + ((int)((size * 4u))));
+            *((int*)(((int)vector) + 8)) = (((int)(block)) + ((int)((newCapacity * 4u))));
         }
     }
     internal static unsafe _tagDsPushInSignal** SignalAllocate(uint _Count, _tagDsPushInSignal** __unnamed001) {
         return ((_tagDsPushInSignal**)(@new((_Count * 4u))));
     }
-    internal static unsafe void EntityVectorReserve(std.EntityVector* h, uint _Count) {
-        uint s;
-        uint t;
-        CadTaggedEntity** @as;
-        s = EntityVectorSize(h);
-        if (((s + _Count) > EntityVectorCapacity(h)))
+    internal static unsafe void EntityVectorReserve(std.EntityVector* vector, uint _Count) {
+        uint size;
+        uint newCapacity;
+        CadTaggedEntity** block;
+        size = EntityVectorSize(vector);
+        if (((size + _Count) > EntityVectorCapacity(vector)))
         {
-            t = EntityVectorGrowTo(h, (s + _Count));
-            @as = EntityAllocate(t, null);
-            EntityVectorUmove(h, ((CadTaggedEntity**)(*((int*)h))), ((CadTaggedEntity**)(*((int*)(((int)h) + 4)))), @as);
-            if ((*((int*)h) != 0))
+            newCapacity = EntityVectorGrowTo(vector, (size + _Count));
+            block = EntityAllocate(newCapacity, null);
+            EntityVectorUmove(vector, ((CadTaggedEntity**)(*((int*)vector))), ((CadTaggedEntity**)(*((int*)(((int)vector) + 4)))), block);
+            if ((*((int*)vector) != 0))
             {
-                delete(((void*)(*((int*)h))));
+                delete(((void*)(*((int*)vector))));
             }
-            *((int*)h) = ((int)(@as));
-            *((int*)(((int)h) + 4)) = (((int)(@as)) + ((int)((s * 4u))));
-            *((int*)(((int)h) + 8)) = (((int)(@as)) + ((int)((t * 4u))));
+            *((int*)vector) = ((int)(block));
+            *((int*)(((int)vector) + 4)) = (((int)(block)) + ((int)((size * 4u))));
+            *((int*)(((int)vector) + 8)) = (((int)(block)) + ((int)((newCapacity * 4u))));
         }
     }
     internal static unsafe CadTaggedEntity** EntityAllocate(uint _Count, CadTaggedEntity** __unnamed001) {
         return ((CadTaggedEntity**)(@new((_Count * 4u))));
     }
-    internal static unsafe void GroupVectorReserve(std.GroupVector* h, uint _Count) {
-        uint s;
-        uint t;
-        CadTagGroup** @as;
-        s = GroupVectorSize(h);
-        if (((s + _Count) > GroupVectorCapacity(h)))
+    internal static unsafe void GroupVectorReserve(std.GroupVector* vector, uint _Count) {
+        uint size;
+        uint newCapacity;
+        CadTagGroup** block;
+        size = GroupVectorSize(vector);
+        if (((size + _Count) > GroupVectorCapacity(vector)))
         {
-            t = GroupVectorGrowTo(h, (s + _Count));
-            @as = GroupAllocate(t, null);
-            GroupVectorUmove(h, ((CadTagGroup**)(*((int*)h))), ((CadTagGroup**)(*((int*)(((int)h) + 4)))), @as);
-            if ((*((int*)h) != 0))
+            newCapacity = GroupVectorGrowTo(vector, (size + _Count));
+            block = GroupAllocate(newCapacity, null);
+            GroupVectorUmove(vector, ((CadTagGroup**)(*((int*)vector))), ((CadTagGroup**)(*((int*)(((int)vector) + 4)))), block);
+            if ((*((int*)vector) != 0))
             {
-                delete(((void*)(*((int*)h))));
+                delete(((void*)(*((int*)vector))));
             }
-            *((int*)h) = ((int)(@as));
-            *((int*)(((int)h) + 4)) = (((int)(@as)) + ((int)((s * 4u))));
-            *((int*)(((int)h) + 8)) = (((int)(@as)) + ((int)((t * 4u))));
+            *((int*)vector) = ((int)(block));
+            *((int*)(((int)vector) + 4)) = (((int)(block)) + ((int)((size * 4u))));
+            *((int*)(((int)vector) + 8)) = (((int)(block)) + ((int)((newCapacity * 4u))));
         }
     }
     internal static unsafe CadTagGroup** GroupAllocate(uint _Count, CadTagGroup** __unnamed001) {
         return ((CadTagGroup**)(@new((_Count * 4u))));
     }
-    internal static unsafe void PartVectorReserve(std.PartVector* h, uint _Count) {
-        uint s;
-        uint t;
-        Prop_Part_Base** @as;
-        s = PartVectorSize(h);
-        if (((s + _Count) > PartVectorCapacity(h)))
+    internal static unsafe void PartVectorReserve(std.PartVector* vector, uint _Count) {
+        uint size;
+        uint newCapacity;
+        Prop_Part_Base** block;
+        size = PartVectorSize(vector);
+        if (((size + _Count) > PartVectorCapacity(vector)))
         {
-            t = PartVectorGrowTo(h, (s + _Count));
-            @as = PartAllocate(t, null);
-            PartVectorUmove(h, ((Prop_Part_Base**)(*((int*)h))), ((Prop_Part_Base**)(*((int*)(((int)h) + 4)))), @as);
-            if ((*((int*)h) != 0))
+            newCapacity = PartVectorGrowTo(vector, (size + _Count));
+            block = PartAllocate(newCapacity, null);
+            PartVectorUmove(vector, ((Prop_Part_Base**)(*((int*)vector))), ((Prop_Part_Base**)(*((int*)(((int)vector) + 4)))), block);
+            if ((*((int*)vector) != 0))
             {
-                delete(((void*)(*((int*)h))));
+                delete(((void*)(*((int*)vector))));
             }
-            *((int*)h) = ((int)(@as));
-            *((int*)(((int)h) + 4)) = (((int)(@as)) + ((int)((s * 4u))));
-            *((int*)(((int)h) + 8)) = (((int)(@as)) + ((int)((t * 4u))));
+            *((int*)vector) = ((int)(block));
+            *((int*)(((int)vector) + 4)) = (((int)(block)) + ((int)((size * 4u))));
+            *((int*)(((int)vector) + 8)) = (((int)(block)) + ((int)((newCapacity * 4u))));
         }
     }
     internal static unsafe Prop_Part_Base** PartAllocate(uint _Count, Prop_Part_Base** __unnamed001) {
         return ((Prop_Part_Base**)(@new((_Count * 4u))));
     }
-    internal static unsafe void HandleVectorReserve(std.HandleVector* h, uint _Count) {
-        uint s;
-        uint t;
-        void** @as;
-        s = HandleVectorSize(h);
-        if (((s + _Count) > HandleVectorCapacity(h)))
+    internal static unsafe void HandleVectorReserve(std.HandleVector* vector, uint _Count) {
+        uint size;
+        uint newCapacity;
+        void** block;
+        size = HandleVectorSize(vector);
+        if (((size + _Count) > HandleVectorCapacity(vector)))
         {
-            t = HandleVectorGrowTo(h, (s + _Count));
-            @as = HandleAllocate(t, null);
-            HandleVectorUmove(h, ((void**)(*((int*)h))), ((void**)(*((int*)(((int)h) + 4)))), @as);
-            if ((*((int*)h) != 0))
+            newCapacity = HandleVectorGrowTo(vector, (size + _Count));
+            block = HandleAllocate(newCapacity, null);
+            HandleVectorUmove(vector, ((void**)(*((int*)vector))), ((void**)(*((int*)(((int)vector) + 4)))), block);
+            if ((*((int*)vector) != 0))
             {
-                delete(((void*)(*((int*)h))));
+                delete(((void*)(*((int*)vector))));
             }
-            *((int*)h) = ((int)(@as));
-            *((int*)(((int)h) + 4)) = (((int)(@as)) + ((int)((s * 4u))));
-            *((int*)(((int)h) + 8)) = (((int)(@as)) + ((int)((t * 4u))));
+            *((int*)vector) = ((int)(block));
+            *((int*)(((int)vector) + 4)) = (((int)(block)) + ((int)((size * 4u))));
+            *((int*)(((int)vector) + 8)) = (((int)(block)) + ((int)((newCapacity * 4u))));
         }
     }
     internal static unsafe void** HandleAllocate(uint _Count, void** __unnamed001) {
         return ((void**)(@new((_Count * 4u))));
     }
-    internal static unsafe void ReadDisplayUnits(Prop_Model_Revit* h, Autodesk.Revit.DB.Document document, Unitsys_Props_Base* units) {
-        Autodesk.Revit.DB.UnitType[] s = new Autodesk.Revit.DB.UnitType[] { Autodesk.Revit.DB.UnitType.UT_Length, Autodesk.Revit.DB.UnitType.UT_Mass,
+    internal static unsafe void ReadDisplayUnits(Prop_Model_Revit* model, Autodesk.Revit.DB.Document document, Unitsys_Props_Base* units) {
+        Autodesk.Revit.DB.UnitType[] unitTypes = new Autodesk.Revit.DB.UnitType[] { Autodesk.Revit.DB.UnitType.UT_Length, Autodesk.Revit.DB.UnitType.UT_Mass,
             Autodesk.Revit.DB.UnitType.UT_HVAC_Temperature, Autodesk.Revit.DB.UnitType.UT_HVAC_Pressure };
-        Autodesk.Revit.DB.Units t = document.GetUnits();
-        *((int*)(((int)h) + 856)) = ((int)(document.DisplayUnitSystem));
-        for (int @as = 0; (@as < 4); @as = (@as + 1))
+        Autodesk.Revit.DB.Units documentUnits = document.GetUnits();
+        *((int*)(((int)model) + 856)) = ((int)(document.DisplayUnitSystem));
+        for (int index = 0; (index < 4); index = (index + 1))
         {
-            Autodesk.Revit.DB.DisplayUnitType by = t.GetFormatOptions(s[@as]).DisplayUnits;
-            string @do = by.ToString();
-            char* fp = ((char*)(((int)units) + 8 + (@as * 132)));
-            int hr = 0;
-            *((int*)(((int)units) + 4 + (@as * 132))) = ((int)(by));
-            for (; ((hr < @do.Length) && (hr < 63)); hr = (hr + 1))
+            Autodesk.Revit.DB.DisplayUnitType displayUnit = documentUnits.GetFormatOptions(unitTypes[index]).DisplayUnits;
+            string name = displayUnit.ToString();
+            char* text = ((char*)(((int)units) + 8 + (index * 132)));
+            int length = 0;
+            *((int*)(((int)units) + 4 + (index * 132))) = ((int)(displayUnit));
+            for (; ((length < name.Length) && (length < 63)); length = (length + 1))
             {
-                *(fp + hr) = @do[hr];
+                *(text + length) = name[length];
             }
-            *(fp + hr) = '\0';
+            *(text + length) = '\0';
         }
     }
-    internal static unsafe Prop_Model_Base* ModelPropsConstruct(Prop_Model_Base* h, int id) {
-        int s;
-        s = 0;
+    internal static unsafe Prop_Model_Base* ModelPropsConstruct(Prop_Model_Base* model, int id) {
+        int offset;
+        offset = 0;
         do {
-            *((int*)(((int)h) + s)) = 0;
-            s = (s + 4);
-        } while ((s < 976));
-        *((int*)(((int)h) + 8)) = id;
-        PartVectorConstruct(((std.PartVector*)(((int)h) + 936)));
-        return h;
+            *((int*)(((int)model) + offset)) = 0;
+            offset = (offset + 4);
+        } while ((offset < 976));
+        *((int*)(((int)model) + 8)) = id;
+        PartVectorConstruct(((std.PartVector*)(((int)model) + 936)));
+        return model;
     }
     internal static unsafe void MaterialVectorClear(std.MaterialVector* materials) {
         *((int*)(((int)materials) + 4)) = *((int*)materials);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsBodyValid(Topo_Body_Base* h) {
-        return (h != null);
+    internal static unsafe bool IsBodyValid(Topo_Body_Base* body) {
+        return (body != null);
     }
     internal static void AtlThrow(int hr) {
         System.Runtime.InteropServices.Marshal.ThrowExceptionForHR(hr);
@@ -3868,55 +3866,55 @@ internal partial class Module1
     internal static __enative_startup_state __native_startup_state;
     [System.Security.SecurityCritical()]
     internal static unsafe int _atexit_m(delegate*<void> func) {
-        fixed (uint* s = &__exit_list_size_m)
-        fixed (delegate*<void>** t = &__onexitend_m)
-        fixed (delegate*<void>** @as = &__onexitbegin_m)
+        fixed (uint* listSize = &__exit_list_size_m)
+        fixed (delegate*<void>** endSlot = &__onexitend_m)
+        fixed (delegate*<void>** beginSlot = &__onexitbegin_m)
         {
-            return _atexit_helper(func, s, t, @as);
+            return _atexit_helper(func, listSize, endSlot, beginSlot);
         }
     }
     [System.Security.SecurityCritical()]
     internal static unsafe void _exit_list_helper(uint __exit_list_size, delegate*<void>** __ponexitend_e, delegate*<void>** __ponexitbegin_e) {
-        delegate*<void>* h;
-        delegate*<void>* s;
-        delegate*<void> t;
+        delegate*<void>* end;
+        delegate*<void>* begin;
+        delegate*<void> callback;
         if ((__exit_list_size == 0u))
         {
             return;
         }
-        s = ((delegate*<void>*)(DecodePointer(*((void**)(__ponexitbegin_e)))));
-        h = ((delegate*<void>*)(DecodePointer(*((void**)(__ponexitend_e)))));
-        if ((s != null) && (h != null))
+        begin = ((delegate*<void>*)(DecodePointer(*((void**)(__ponexitbegin_e)))));
+        end = ((delegate*<void>*)(DecodePointer(*((void**)(__ponexitend_e)))));
+        if ((begin != null) && (end != null))
         {
-            while ((((uint)(h)) > ((uint)(s))))
+            while ((((uint)(end)) > ((uint)(begin))))
             {
-                h = ((delegate*<void>*)(((int)(h)) - 4));
-                t = ((delegate*<void>)(((void*)(*((int*)(h))))));
-                *((int*)(h)) = 0;
-                if ((t != null))
+                end = ((delegate*<void>*)(((int)(end)) - 4));
+                callback = ((delegate*<void>)(((void*)(*((int*)(end))))));
+                *((int*)(end)) = 0;
+                if ((callback != null))
                 {
-                    t();
+                    callback();
                 }
             }
-            System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(((void*)(s))));
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(((void*)(begin))));
         }
         *((void**)(__ponexitbegin_e)) = EncodePointer(null);
         *((void**)(__ponexitend_e)) = *((void**)(__ponexitbegin_e));
     }
     [System.Security.SecurityCritical()]
     internal static unsafe void _app_exit_callback() {
-        fixed (delegate*<void>** s = &__onexitend_app_domain)
-        fixed (delegate*<void>** t = &__onexitbegin_app_domain)
+        fixed (delegate*<void>** endSlot = &__onexitend_app_domain)
+        fixed (delegate*<void>** beginSlot = &__onexitbegin_app_domain)
         {
-            _exit_list_helper(__exit_list_size_app_domain, s, t);
+            _exit_list_helper(__exit_list_size_app_domain, endSlot, beginSlot);
         }
     }
     [System.Security.SecurityCritical()]
     internal static unsafe void _exit_callback() {
-        fixed (delegate*<void>** s = &__onexitend_m)
-        fixed (delegate*<void>** t = &__onexitbegin_m)
+        fixed (delegate*<void>** endSlot = &__onexitend_m)
+        fixed (delegate*<void>** beginSlot = &__onexitbegin_m)
         {
-            _exit_list_helper(__exit_list_size_m, s, t);
+            _exit_list_helper(__exit_list_size_m, endSlot, beginSlot);
         }
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -3942,13 +3940,13 @@ internal partial class Module1
         }
     }
     [System.Security.SecurityCritical()]
-    internal static unsafe void InitializeProcessAndDomain(CrtImplementationDetails.LanguageSupport* h) {
+    internal static unsafe void InitializeProcessAndDomain(CrtImplementationDetails.LanguageSupport* languageSupport) {
         if (System.AppDomain.CurrentDomain.IsDefaultAppDomain())
         {
-            InitializeDefaultAppDomain(h);
+            InitializeDefaultAppDomain(languageSupport);
             if (HasPerProcessInitialization() && !initializedPerProcess)
             {
-                GcRootSetTarget(((GcRoot*)(h)), "The C++ module failed to load during process initialization.\n");
+                GcRootSetTarget(((GcRoot*)(languageSupport)), "The C++ module failed to load during process initialization.\n");
                 _initatexit_m();
                 RegisterReleaseFactories();
                 RegisterTagGroupCleanup();
@@ -3956,13 +3954,13 @@ internal partial class Module1
                 initializedPerProcess = true;
             }
         }
-        GcRootSetTarget(((GcRoot*)(h)), "The C++ module failed to load during appdomain initialization.\n");
+        GcRootSetTarget(((GcRoot*)(languageSupport)), "The C++ module failed to load during appdomain initialization.\n");
         initializationState = CrtImplementationDetails.Progress.State.Started;
         _initatexit_app_domain();
         initializedPerAppDomain = true;
         initializationState = CrtImplementationDetails.Progress.State.Completed;
         domainInitialized = 1;
-        InitializeUninitializer(h);
+        InitializeUninitializer(languageSupport);
     }
     [System.Security.SecurityCritical()]
     internal static unsafe void SetLockHandle(object value) {
