@@ -51,78 +51,78 @@ internal partial class Module1
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe void* @new(uint p0);
+    internal static extern unsafe void* @new(uint size);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "delete", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe void delete(void* p0);
+    internal static extern unsafe void delete(void* block);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "DeleteArray", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe void DeleteArray(void* p0);
+    internal static extern unsafe void DeleteArray(void* block);
     [System.Runtime.InteropServices.DllImport("MSVCP100.dll", EntryPoint = "__ExceptionPtrCopy", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe void __ExceptionPtrCopy(void* p0, void* p1);
+    internal static extern unsafe void __ExceptionPtrCopy(void* destination, void* source);
     [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "DeleteCriticalSection", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
+    internal static extern unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* criticalSection);
     [System.Runtime.InteropServices.DllImport("OLEAUT32.dll", EntryPoint = "SysStringByteLen", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe uint SysStringByteLen(char* p0);
+    internal static extern unsafe uint SysStringByteLen(char* bstr);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_CxxThrowException", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
+    internal static extern unsafe void _CxxThrowException(void* exceptionObject, _s__ThrowInfo* throwInfo);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_waccess", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int _waccess(char* p0, int p1);
+    internal static extern unsafe int _waccess(char* path, int mode);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "wcsrchr", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe char* FindLastChar(char* p0,
-                                            [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char p1);
+    internal static extern unsafe char* FindLastChar(char* text,
+                                            [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char character);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_wremove", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int _wremove(char* p0);
+    internal static extern unsafe int _wremove(char* path);
     [System.Runtime.InteropServices.DllImport("OLEAUT32.dll", EntryPoint = "SysAllocStringByteLen", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe char* SysAllocStringByteLen(sbyte* p0, uint p1);
+    internal static extern unsafe char* SysAllocStringByteLen(sbyte* text, uint length);
     [System.Runtime.InteropServices.DllImport("OLEAUT32.dll", EntryPoint = "VariantCopy", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int VariantCopy(tagVARIANT* p0, tagVARIANT* p1);
+    internal static extern unsafe int VariantCopy(tagVARIANT* destination, tagVARIANT* source);
     [System.Runtime.InteropServices.DllImport("USER32.dll", EntryPoint = "MessageBoxW", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int MessageBoxW(HWND__* p0, char* p1, char* p2, uint p3);
+    internal static extern unsafe int MessageBoxW(HWND__* window, char* text, char* caption, uint type);
     [System.Runtime.InteropServices.DllImport("MSVCP100.dll", EntryPoint = "OrphanAll", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe void OrphanAll(std._Container_base0* p0);
+    internal static extern unsafe void OrphanAll(std._Container_base0* container);
     [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "DeleteFileW", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int DeleteFileW(char* p0);
+    internal static extern unsafe int DeleteFileW(char* fileName);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "__CxxQueryExceptionSize", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -132,161 +132,161 @@ internal partial class Module1
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int __CxxDetectRethrow(void* p0);
+    internal static extern unsafe int __CxxDetectRethrow(void* exceptionPointers);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "fclose", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int fclose(_iobuf* p0);
+    internal static extern unsafe int fclose(_iobuf* file);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "wcscpy_s", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int wcscpy_s(char* p0, uint p1, char* p2);
+    internal static extern unsafe int wcscpy_s(char* destination, uint size, char* source);
     [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "FindNextFileW", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int FindNextFileW(void* p0, _WIN32_FIND_DATAW* p1);
+    internal static extern unsafe int FindNextFileW(void* findFile, _WIN32_FIND_DATAW* findData);
     [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "RemoveDirectoryW", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int RemoveDirectoryW(char* p0);
+    internal static extern unsafe int RemoveDirectoryW(char* pathName);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "fwrite", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe uint fwrite(void* p0, uint p1, uint p2, _iobuf* p3);
+    internal static extern unsafe uint fwrite(void* buffer, uint size, uint count, _iobuf* file);
     [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "FindClose", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int FindClose(void* p0);
+    internal static extern unsafe int FindClose(void* findFile);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "__CxxUnregisterExceptionObject", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
+    internal static extern unsafe void __CxxUnregisterExceptionObject(void* storage, int rethrow);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "__CxxExceptionFilter", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
+    internal static extern unsafe int __CxxExceptionFilter(void* exceptionPointers, void* type, int adjectives, void* buildObject);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "fread", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe uint fread(void* p0, uint p1, uint p2, _iobuf* p3);
+    internal static extern unsafe uint fread(void* buffer, uint size, uint count, _iobuf* file);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "fopen_s", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int fopen_s(_iobuf** p0, sbyte* p1, sbyte* p2);
+    internal static extern unsafe int fopen_s(_iobuf** file, sbyte* fileName, sbyte* mode);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "remove", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int remove(sbyte* p0);
+    internal static extern unsafe int remove(sbyte* path);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_wstat64i32", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int _wstat64i32(char* p0, _stat64i32* p1);
+    internal static extern unsafe int _wstat64i32(char* path, _stat64i32* buffer);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_wmkdir", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int _wmkdir(char* p0);
+    internal static extern unsafe int _wmkdir(char* path);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "__CxxRegisterExceptionObject", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
+    internal static extern unsafe int __CxxRegisterExceptionObject(void* exceptionPointers, void* storage);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_wgetenv", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe char* _wgetenv(char* p0);
+    internal static extern unsafe char* _wgetenv(char* variable);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "memmove", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe void* memmove(void* p0, void* p1, uint p2);
+    internal static extern unsafe void* memmove(void* destination, void* source, uint count);
     [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "FindFirstFileW", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe void* FindFirstFileW(char* p0, _WIN32_FIND_DATAW* p1);
+    internal static extern unsafe void* FindFirstFileW(char* fileName, _WIN32_FIND_DATAW* findData);
     [System.Runtime.InteropServices.DllImport("MSVCP100.dll", EntryPoint = "ThrowLengthError", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe void ThrowLengthError(sbyte* p0);
+    internal static extern unsafe void ThrowLengthError(sbyte* message);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "ConstructException", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe std.exception* ConstructException(std.exception* p0, std.exception* p1);
+    internal static extern unsafe std.exception* ConstructException(std.exception* exception, std.exception* other);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "ConstructException", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe std.exception* ConstructException(std.exception* p0, sbyte** p1);
+    internal static extern unsafe std.exception* ConstructException(std.exception* exception, sbyte** message);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "DestructException", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe void DestructException(std.exception* p0);
+    internal static extern unsafe void DestructException(std.exception* exception);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_wfopen_s", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int _wfopen_s(_iobuf** p0, char* p1, char* p2);
+    internal static extern unsafe int _wfopen_s(_iobuf** file, char* fileName, char* mode);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_wfopen", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe _iobuf* _wfopen(char* p0, char* p1);
+    internal static extern unsafe _iobuf* _wfopen(char* fileName, char* mode);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "AllocateArray", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe void* AllocateArray(uint p0);
+    internal static extern unsafe void* AllocateArray(uint size);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_wcsupr_s", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int _wcsupr_s(char* p0, uint p1);
+    internal static extern unsafe int _wcsupr_s(char* text, uint size);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_wcslwr", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe char* _wcslwr(char* p0);
+    internal static extern unsafe char* _wcslwr(char* text);
     [System.Runtime.InteropServices.DllImport("ADVAPI32.dll", EntryPoint = "RegCloseKey", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int RegCloseKey(HKEY__* p0);
+    internal static extern unsafe int RegCloseKey(HKEY__* key);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "wcscat_s", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int wcscat_s(char* p0, uint p1, char* p2);
+    internal static extern unsafe int wcscat_s(char* destination, uint size, char* source);
     [System.Runtime.InteropServices.DllImport("ADVAPI32.dll", EntryPoint = "RegOpenKeyExW", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int RegOpenKeyExW(HKEY__* p0, char* p1, uint p2, uint p3, HKEY__** p4);
+    internal static extern unsafe int RegOpenKeyExW(HKEY__* key, char* subKey, uint options, uint access, HKEY__** result);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "mbstowcs_s", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int mbstowcs_s(uint* p0, char* p1, uint p2, sbyte* p3, uint p4);
+    internal static extern unsafe int mbstowcs_s(uint* converted, char* destination, uint size, sbyte* source, uint count);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "wcstombs_s", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int wcstombs_s(uint* p0, sbyte* p1, uint p2, char* p3, uint p4);
+    internal static extern unsafe int wcstombs_s(uint* converted, sbyte* destination, uint size, char* source, uint count);
     [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "GetLastError", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -296,17 +296,17 @@ internal partial class Module1
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe uint FormatMessageW(uint p0, void* p1, uint p2, uint p3, char* p4, uint p5, sbyte** p6);
+    internal static extern unsafe uint FormatMessageW(uint flags, void* source, uint messageId, uint languageId, char* buffer, uint size, sbyte** arguments);
     [System.Runtime.InteropServices.DllImport("ADVAPI32.dll", EntryPoint = "RegQueryValueExW", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int RegQueryValueExW(HKEY__* p0, char* p1, uint* p2, uint* p3, byte* p4, uint* p5);
+    internal static extern unsafe int RegQueryValueExW(HKEY__* key, char* valueName, uint* reserved, uint* type, byte* data, uint* dataSize);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_wfindfirst64i32", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int _wfindfirst64i32(char* p0, _wfinddata64i32_t* p1);
+    internal static extern unsafe int _wfindfirst64i32(char* fileSpec, _wfinddata64i32_t* fileInfo);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern unsafe void* _getFiberPtrId();
@@ -314,7 +314,7 @@ internal partial class Module1
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern void _amsg_exit(int p0);
+    internal static extern void _amsg_exit(int messageNumber);
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
     internal static extern void __security_init_cookie();
@@ -322,7 +322,7 @@ internal partial class Module1
     System.Runtime.InteropServices.CallingConvention.StdCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern void Sleep(uint p0);
+    internal static extern void Sleep(uint milliseconds);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "_cexit", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -332,7 +332,7 @@ internal partial class Module1
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
+    internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* exceptionPointers);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint = "terminate", SetLastError = true, CallingConvention =
     System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]

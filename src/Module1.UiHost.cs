@@ -6,23 +6,23 @@ internal unsafe partial class Module1
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint="new64", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
      System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
      System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe extern static void* @new(ulong p0);
+    internal unsafe extern static void* @new(ulong size);
     [System.Runtime.InteropServices.DllImport("MSVCR100.dll", EntryPoint="wcscpy_s64", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
      System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
      System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe extern static int wcscpy_s(char* p0, ulong p1, char* p2);
+    internal unsafe extern static int wcscpy_s(char* destination, ulong size, char* source);
     [System.Runtime.InteropServices.DllImport("ADVAPI32.dll", EntryPoint="RegCreateKeyExW", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
      System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
      System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe extern static int RegCreateKeyExW(HKEY__* p0, char* p1, uint p2, char* p3, uint p4, uint p5, _SECURITY_ATTRIBUTES* p6, HKEY__** p7, uint* p8);
+    internal unsafe extern static int RegCreateKeyExW(HKEY__* key, char* subKey, uint reserved, char* className, uint options, uint access, _SECURITY_ATTRIBUTES* securityAttributes, HKEY__** result, uint* disposition);
     [System.Runtime.InteropServices.DllImport("USER32.dll", EntryPoint="ReleaseDC", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
      System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
      System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe extern static int ReleaseDC(HWND__* p0, HDC__* p1);
+    internal unsafe extern static int ReleaseDC(HWND__* window, HDC__* dc);
     [System.Runtime.InteropServices.DllImport("GDI32.dll", EntryPoint="GetDeviceCaps", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
      System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
      System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe extern static int GetDeviceCaps(HDC__* p0, int p1);
+    internal unsafe extern static int GetDeviceCaps(HDC__* dc, int index);
     [System.Runtime.InteropServices.DllImport("USER32.dll", EntryPoint="GetDesktopWindow", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
      System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
      System.Security.SuppressUnmanagedCodeSecurity]
@@ -30,15 +30,15 @@ internal unsafe partial class Module1
     [System.Runtime.InteropServices.DllImport("USER32.dll", EntryPoint="GetDC", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
      System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
      System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe extern static HDC__* GetDC(HWND__* p0);
+    internal unsafe extern static HDC__* GetDC(HWND__* window);
     [System.Runtime.InteropServices.DllImport("USER32.dll", EntryPoint="MoveWindow", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
      System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
      System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe extern static int MoveWindow(HWND__* p0, int p1, int p2, int p3, int p4, int p5);
+    internal unsafe extern static int MoveWindow(HWND__* window, int x, int y, int width, int height, int repaint);
     [System.Runtime.InteropServices.DllImport("USER32.dll", EntryPoint="GetClientRect", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
      System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
      System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe extern static int GetClientRect(HWND__* p0, tagRECT* p1);
+    internal unsafe extern static int GetClientRect(HWND__* window, tagRECT* rect);
 
     internal unsafe static char* GetWideString(
         StringToWchar* value) {
@@ -1755,15 +1755,15 @@ internal unsafe partial class Module1
     [System.Runtime.InteropServices.DllImport("USER32.dll", EntryPoint="PostMessageW", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
      System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
      System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe extern static int PostMessageW(HWND__* p0, uint p1, ulong p2, long p3);
+    internal unsafe extern static int PostMessageW(HWND__* window, uint message, ulong wParam, long lParam);
     [System.Runtime.InteropServices.DllImport("USER32.dll", EntryPoint="SetParent", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
      System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
      System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe extern static HWND__* SetParent(HWND__* p0, HWND__* p1);
+    internal unsafe extern static HWND__* SetParent(HWND__* child, HWND__* newParent);
     [System.Runtime.InteropServices.DllImport("USER32.dll", EntryPoint="GetParent", SetLastError=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl),
      System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged),
      System.Security.SuppressUnmanagedCodeSecurity]
-    internal unsafe extern static HWND__* GetParent(HWND__* p0);
+    internal unsafe extern static HWND__* GetParent(HWND__* window);
 
     internal unsafe static AirlookManager* AirlookManagerInstance;
     internal unsafe static ApplicationMenuHost* ApplicationMenuHostInstance;
