@@ -42,12 +42,12 @@ internal unsafe partial class Module1
 
     internal unsafe static char* GetWideString(
         StringToWchar* value) {
-        return (char*)((long*)(value))[(int)0];
+        return (char*)((long*)(value))[0];
     }
 
     internal unsafe static void CreateAirlookManager() {
         if ((AirlookManagerInstance == null)) {
-            AirlookManager* manager = ((AirlookManager*)(@new((ulong)20488)));
+            AirlookManager* manager = ((AirlookManager*)(@new(20488)));
             bool owned = false;
             AirlookManager* result;
             try {
@@ -77,7 +77,7 @@ internal unsafe partial class Module1
     internal unsafe static void SetAirlookManagerPath(
         AirlookManager* manager, 
          char* path) {
-        wcscpy_s(((char*)(manager)), (ulong)1024, path);
+        wcscpy_s(((char*)(manager)), 1024, path);
     }
 
     internal unsafe static char* GetAirlookManagerPath(
@@ -137,7 +137,7 @@ internal unsafe partial class Module1
     internal unsafe static ApplicationMenuHost* ConstructApplicationMenuHost(
         ApplicationMenuHost* host) {
         *((long*)(host)) = 0;
-        ApplicationMenuImp* imp = ((ApplicationMenuImp*)(@new((ulong)1)));
+        ApplicationMenuImp* imp = ((ApplicationMenuImp*)(@new(1)));
         bool owned = false;
         ApplicationMenuImp* result;
         try {
@@ -160,7 +160,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void DestructApplicationMenuHost(
         ApplicationMenuHost* host) {
-        ApplicationMenuImp* imp = (ApplicationMenuImp*)((long*)(host))[(int)0];
+        ApplicationMenuImp* imp = (ApplicationMenuImp*)((long*)(host))[0];
         if ((imp != null)) {
             DestructApplicationMenuImp(imp);
             delete((void*)(imp));
@@ -170,13 +170,13 @@ internal unsafe partial class Module1
 
     internal unsafe static void CreateApplicationMenuHost() {
         if ((ApplicationMenuHostInstance == null)) {
-            ApplicationMenuHost* host = ((ApplicationMenuHost*)(@new((ulong)8)));
+            ApplicationMenuHost* host = ((ApplicationMenuHost*)(@new(8)));
             bool owned = false;
             ApplicationMenuHost* result;
             try {
                 if ((host != null)) {
                     *((long*)(host)) = 0;
-                    ApplicationMenuImp* imp = ((ApplicationMenuImp*)(@new((ulong)1)));
+                    ApplicationMenuImp* imp = ((ApplicationMenuImp*)(@new(1)));
                     bool impOwned = false;
                     ApplicationMenuImp* impResult;
                     try {
@@ -213,7 +213,7 @@ internal unsafe partial class Module1
     internal unsafe static void DestroyApplicationMenuHost() {
         ApplicationMenuHost* host = ApplicationMenuHostInstance;
         if ((host != null)) {
-            ApplicationMenuImp* imp = (ApplicationMenuImp*)((long*)(host))[(int)0];
+            ApplicationMenuImp* imp = (ApplicationMenuImp*)((long*)(host))[0];
             if ((imp != null)) {
                 DestructApplicationMenuImp(imp);
                 delete((void*)(imp));
@@ -230,7 +230,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void CustomizeApplicationMenu(
         ApplicationMenuHost* host) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             CustomizeApplicationMenuImpl((ApplicationMenuImp*)imp);
         }
@@ -238,7 +238,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void HideApplicationMenu(
         ApplicationMenuHost* host) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             HideApplicationMenuImpl((ApplicationMenuImp*)imp);
         }
@@ -247,7 +247,7 @@ internal unsafe partial class Module1
     internal unsafe static void LoadApplicationMenu(
         ApplicationMenuHost* host, 
          char* pszFile) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             LoadApplicationMenuImpl((ApplicationMenuImp*)imp, pszFile);
         }
@@ -256,7 +256,7 @@ internal unsafe partial class Module1
     internal unsafe static void AddRecentDocument(
         ApplicationMenuHost* host, 
          char* pszFile) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             AddRecentDocumentImpl((ApplicationMenuImp*)imp, pszFile);
         }
@@ -264,7 +264,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void ClearRecentDocuments(
         ApplicationMenuHost* host) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             ClearRecentDocumentsImpl((ApplicationMenuImp*)imp);
         }
@@ -374,12 +374,12 @@ internal unsafe partial class Module1
     internal unsafe static void CreateInfoCenterHost(
         HWND__* hParent) {
         if ((InfoCenterHostInstance == null)) {
-            InfoCenterHost* host = ((InfoCenterHost*)(@new((ulong)8)));
+            InfoCenterHost* host = ((InfoCenterHost*)(@new(8)));
             bool owned = false;
             InfoCenterHost* result;
             try {
                 if ((host != null)) {
-                    InfoCenterImp* imp = ((InfoCenterImp*)(@new((ulong)8)));
+                    InfoCenterImp* imp = ((InfoCenterImp*)(@new(8)));
                     bool impOwned = false;
                     InfoCenterImp* impResult;
                     try {
@@ -416,7 +416,7 @@ internal unsafe partial class Module1
     internal unsafe static void DestroyInfoCenterHost() {
         InfoCenterHost* host = InfoCenterHostInstance;
         if ((host != null)) {
-            InfoCenterImp* imp = (InfoCenterImp*)((long*)(host))[(int)0];
+            InfoCenterImp* imp = (InfoCenterImp*)((long*)(host))[0];
             if ((imp != null)) {
                 DestructInfoCenterImp(imp);
                 delete((void*)(imp));
@@ -435,7 +435,7 @@ internal unsafe partial class Module1
         InfoCenterHost* host, 
         HWND__* hParent)
 {
-        InfoCenterImp* imp = ((InfoCenterImp*)(@new((ulong)8)));
+        InfoCenterImp* imp = ((InfoCenterImp*)(@new(8)));
         bool owned = false;
         InfoCenterImp* result;
         try {
@@ -458,7 +458,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void DestructInfoCenterHost(
         InfoCenterHost* host) {
-        InfoCenterImp* imp = (InfoCenterImp*)((long*)(host))[(int)0];
+        InfoCenterImp* imp = (InfoCenterImp*)((long*)(host))[0];
         if ((imp != null)) {
             DestructInfoCenterImp(imp);
             delete((void*)(imp));
@@ -468,12 +468,12 @@ internal unsafe partial class Module1
 
     internal unsafe static HWND__* GetInfoCenterWindow(
         InfoCenterHost* host) {
-        return GetInfoCenterWindowImpl((InfoCenterImp*)((long*)(host))[(int)0]);
+        return GetInfoCenterWindowImpl((InfoCenterImp*)((long*)(host))[0]);
     }
 
     internal unsafe static void ExecuteInfoCenterItem(
         InfoCenterHost* host) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             ExecuteInfoCenterItemImpl((InfoCenterImp*)imp);
         }
@@ -514,13 +514,13 @@ internal unsafe partial class Module1
 
     internal unsafe static void CreateQuickAccessToolBarHost() {
         if ((QuickAccessToolBarHostInstance == null)) {
-            QuickAccessToolBarHost* host = ((QuickAccessToolBarHost*)(@new((ulong)8)));
+            QuickAccessToolBarHost* host = ((QuickAccessToolBarHost*)(@new(8)));
             bool owned = false;
             QuickAccessToolBarHost* result;
             try {
                 if ((host != null)) {
                     *((long*)(host)) = 0;
-                    QuickAccessToolBarImp* imp = ((QuickAccessToolBarImp*)(@new((ulong)8)));
+                    QuickAccessToolBarImp* imp = ((QuickAccessToolBarImp*)(@new(8)));
                     bool impOwned = false;
                     QuickAccessToolBarImp* impResult;
                     try {
@@ -557,7 +557,7 @@ internal unsafe partial class Module1
     internal unsafe static void DestroyQuickAccessToolBarHost() {
         QuickAccessToolBarHost* host = QuickAccessToolBarHostInstance;
         if ((host != null)) {
-            QuickAccessToolBarImp* imp = (QuickAccessToolBarImp*)((long*)(host))[(int)0];
+            QuickAccessToolBarImp* imp = (QuickAccessToolBarImp*)((long*)(host))[0];
             if ((imp != null)) {
                 DestructQuickAccessToolBarImp(imp);
                 delete((void*)(imp));
@@ -574,7 +574,7 @@ internal unsafe partial class Module1
     internal unsafe static QuickAccessToolBarHost* ConstructQuickAccessToolBarHost(
         QuickAccessToolBarHost* host) {
         *((long*)(host)) = 0;
-        QuickAccessToolBarImp* imp = ((QuickAccessToolBarImp*)(@new((ulong)8)));
+        QuickAccessToolBarImp* imp = ((QuickAccessToolBarImp*)(@new(8)));
         bool owned = false;
         QuickAccessToolBarImp* result;
         try {
@@ -597,7 +597,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void DestructQuickAccessToolBarHost(
         QuickAccessToolBarHost* host) {
-        QuickAccessToolBarImp* imp = (QuickAccessToolBarImp*)((long*)(host))[(int)0];
+        QuickAccessToolBarImp* imp = (QuickAccessToolBarImp*)((long*)(host))[0];
         if ((imp != null)) {
             DestructQuickAccessToolBarImp(imp);
             delete((void*)(imp));
@@ -607,23 +607,23 @@ internal unsafe partial class Module1
     internal unsafe static void AddQuickAccessItem(
         QuickAccessToolBarHost* host, 
         RibbonItemHost* item) {
-        if ((((long*)(host))[(int)0] != 0)) {
-            AddQuickAccessItemImpl((QuickAccessToolBarImp*)((long*)(host))[(int)0], GetRibbonItemFromBlock(GetRibbonItemBlock(item)));
+        if ((((long*)(host))[0] != 0)) {
+            AddQuickAccessItemImpl((QuickAccessToolBarImp*)((long*)(host))[0], GetRibbonItemFromBlock(GetRibbonItemBlock(item)));
         }
     }
 
     internal unsafe static void AddQuickAccessSeparator(
         QuickAccessToolBarHost* host, 
         RibbonItemHost* item) {
-        if ((((long*)(host))[(int)0] != 0)) {
-            AddQuickAccessSeparatorImpl((QuickAccessToolBarImp*)((long*)(host))[(int)0], GetRibbonItemFromBlock(GetRibbonItemBlock(item)));
+        if ((((long*)(host))[0] != 0)) {
+            AddQuickAccessSeparatorImpl((QuickAccessToolBarImp*)((long*)(host))[0], GetRibbonItemFromBlock(GetRibbonItemBlock(item)));
         }
     }
 
     internal unsafe static void AddShareButton(
         QuickAccessToolBarHost* host, 
          char* text) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             AddShareButtonImpl((QuickAccessToolBarImp*)imp, text);
         }
@@ -631,7 +631,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void AddStandardButtons(
         QuickAccessToolBarHost* host) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             AddStandardButtonsImpl((QuickAccessToolBarImp*)imp);
         }
@@ -639,7 +639,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void LoadQuickAccessState(
         QuickAccessToolBarHost* host) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             LoadQuickAccessStateImpl((QuickAccessToolBarImp*)imp);
         }
@@ -647,7 +647,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void SaveQuickAccessState(
         QuickAccessToolBarHost* host) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             SaveQuickAccessStateImpl((QuickAccessToolBarImp*)imp);
         }
@@ -656,7 +656,7 @@ internal unsafe partial class Module1
     internal unsafe static void EnableQuickAccessToolBar(
         QuickAccessToolBarHost* host, 
         bool bEnabled) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             EnableQuickAccessToolBarImpl((QuickAccessToolBarImp*)imp, bEnabled);
         }
@@ -664,7 +664,7 @@ internal unsafe partial class Module1
 
     internal unsafe static bool IsQuickAccessToolBarEnabled(
         QuickAccessToolBarHost* host) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             return IsQuickAccessToolBarEnabledImpl((QuickAccessToolBarImp*)imp);
         }
@@ -835,7 +835,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void DestructRibbonBarHost(
         RibbonBarHost* host) {
-        RibbonBarImp* imp = (RibbonBarImp*)((long*)(host))[(int)0];
+        RibbonBarImp* imp = (RibbonBarImp*)((long*)(host))[0];
         if ((imp != null)) {
             DestructRibbonBarImp(imp);
             delete((void*)(imp));
@@ -846,7 +846,7 @@ internal unsafe partial class Module1
     internal unsafe static bool LoadRibbonBar(
         RibbonBarHost* host, 
          char* pszFile) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             return  LoadRibbonBarImpl((RibbonBarImp*)imp, pszFile);
         }
@@ -855,12 +855,12 @@ internal unsafe partial class Module1
 
     internal unsafe static HWND__* GetRibbonBarWindow(
         RibbonBarHost* host) {
-        return GetRibbonBarWindowImpl((RibbonBarImp*)((long*)(host))[(int)0]);
+        return GetRibbonBarWindowImpl((RibbonBarImp*)((long*)(host))[0]);
     }
 
     internal unsafe static void RefreshRibbonBar(
         RibbonBarHost* host) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             RefreshRibbonBarImpl((RibbonBarImp*)imp);
         }
@@ -869,7 +869,7 @@ internal unsafe partial class Module1
     internal unsafe static void AttachRibbonBar(
         RibbonBarHost* host, 
         HWND__* hWnd) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             AttachRibbonBarImpl((RibbonBarImp*)imp, hWnd);
         }
@@ -877,7 +877,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void DetachRibbonBar(
         RibbonBarHost* host) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             DetachRibbonBarImpl((RibbonBarImp*)imp);
         }
@@ -887,7 +887,7 @@ internal unsafe partial class Module1
         RibbonBarHost* host, 
         int cx, 
         int cy) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             ResizeRibbonBarImpl((RibbonBarImp*)imp);
         }
@@ -897,14 +897,14 @@ internal unsafe partial class Module1
         RibbonBarHost* host, 
          char* tabName) {
         string name = new string(tabName);
-        Autodesk.Windows.RibbonTab tab = GetRibbonBarControl((RibbonBarImp*)((long*)(host))[(int)0]).FindTab(name);
+        Autodesk.Windows.RibbonTab tab = GetRibbonBarControl((RibbonBarImp*)((long*)(host))[0]).FindTab(name);
         return ((tab != null) ? true : false);
     }
 
     internal unsafe static void ActivateRibbonTab(
         RibbonBarHost* host, 
          char* tabName) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             ActivateRibbonTabImpl((RibbonBarImp*)imp, tabName);
         }
@@ -912,7 +912,7 @@ internal unsafe partial class Module1
 
     internal unsafe static char* GetActiveRibbonTab(
         RibbonBarHost* host) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             return  GetActiveRibbonTabImpl((RibbonBarImp*)imp);
         }
@@ -923,7 +923,7 @@ internal unsafe partial class Module1
         RibbonBarHost* host, 
          char* tabName, 
          char* text) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             SetRibbonTabTextImpl((RibbonBarImp*)imp, tabName, text);
         }
@@ -932,7 +932,7 @@ internal unsafe partial class Module1
     internal unsafe static void RemoveRibbonTab(
         RibbonBarHost* host, 
          char* tabName) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             RemoveRibbonTabImpl((RibbonBarImp*)imp, tabName);
         }
@@ -941,7 +941,7 @@ internal unsafe partial class Module1
     internal unsafe static void SetRibbonBarState(
         RibbonBarHost* host, 
         int state) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             SetRibbonBarStateImpl((RibbonBarImp*)imp, state);
         }
@@ -949,7 +949,7 @@ internal unsafe partial class Module1
 
     internal unsafe static int GetRibbonBarState(
         RibbonBarHost* host) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             return  GetRibbonBarStateImpl((RibbonBarImp*)imp);
         }
@@ -958,7 +958,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void MinimizeRibbonBar(
         RibbonBarHost* host) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             MinimizeRibbonBarImpl((RibbonBarImp*)imp);
         }
@@ -966,7 +966,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void RestoreRibbonBar(
         RibbonBarHost* host) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             RestoreRibbonBarImpl((RibbonBarImp*)imp);
         }
@@ -974,7 +974,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void ResetRibbonBar(
         RibbonBarHost* host) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             ResetRibbonBarImpl((RibbonBarImp*)imp);
         }
@@ -983,7 +983,7 @@ internal unsafe partial class Module1
     internal unsafe static void EnableRibbonBar(
         RibbonBarHost* host, 
         bool bEnabled) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             EnableRibbonBarImpl((RibbonBarImp*)imp, bEnabled);
         }
@@ -991,7 +991,7 @@ internal unsafe partial class Module1
 
     internal unsafe static bool IsRibbonBarEnabled(
         RibbonBarHost* host) {
-        ulong imp = (ulong)(((long*)(host))[(int)0]);
+        ulong imp = (ulong)(((long*)(host))[0]);
         if ((imp != 0)) {
             return  IsRibbonBarEnabledImpl((RibbonBarImp*)imp);
         }
@@ -1146,7 +1146,7 @@ internal unsafe partial class Module1
     internal unsafe static StatusBarHost* ConstructStatusBarHost(
         StatusBarHost* host, 
         HWND__* hWndApplicationStatusBar) {
-        StatusBarImp* imp = ((StatusBarImp*)(@new((ulong)1)));
+        StatusBarImp* imp = ((StatusBarImp*)(@new(1)));
         bool owned = false;
         StatusBarImp* result;
         try {
@@ -1169,7 +1169,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void DestructStatusBarHost(
         StatusBarHost* host) {
-        StatusBarImp* imp = (StatusBarImp*)((long*)(host))[(int)0];
+        StatusBarImp* imp = (StatusBarImp*)((long*)(host))[0];
         if ((imp != null)) {
             DestructStatusBarImp(imp);
             delete((void*)(imp));
@@ -1194,7 +1194,7 @@ internal unsafe partial class Module1
     internal unsafe static ToolTipHost* ConstructToolTipHost(
         ToolTipHost* host) {
         *((long*)(host)) = 0;
-        ToolTipImp* imp = ((ToolTipImp*)(@new((ulong)8)));
+        ToolTipImp* imp = ((ToolTipImp*)(@new(8)));
         bool owned = false;
         ToolTipImp* result;
         try {
@@ -1217,7 +1217,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void DestructToolTipHost(
         ToolTipHost* host) {
-        ToolTipImp* imp = (ToolTipImp*)((long*)(host))[(int)0];
+        ToolTipImp* imp = (ToolTipImp*)((long*)(host))[0];
         if ((imp != null)) {
             DestructToolTipImp(imp);
             delete((void*)(imp));
@@ -1227,13 +1227,13 @@ internal unsafe partial class Module1
 
     internal unsafe static void CreateToolTipHost() {
         if ((ToolTipHostInstance == null)) {
-            ToolTipHost* host = ((ToolTipHost*)(@new((ulong)8)));
+            ToolTipHost* host = ((ToolTipHost*)(@new(8)));
             bool owned = false;
             ToolTipHost* result;
             try {
                 if ((host != null)) {
                     *((long*)(host)) = 0;
-                    ToolTipImp* imp = ((ToolTipImp*)(@new((ulong)8)));
+                    ToolTipImp* imp = ((ToolTipImp*)(@new(8)));
                     bool impOwned = false;
                     ToolTipImp* impResult;
                     try {
@@ -1270,7 +1270,7 @@ internal unsafe partial class Module1
     internal unsafe static void DestroyToolTipHost() {
         ToolTipHost* host = ToolTipHostInstance;
         if ((host != null)) {
-            ToolTipImp* imp = (ToolTipImp*)((long*)(host))[(int)0];
+            ToolTipImp* imp = (ToolTipImp*)((long*)(host))[0];
             if ((imp != null)) {
                 DestructToolTipImp(imp);
                 delete((void*)(imp));
@@ -1289,13 +1289,13 @@ internal unsafe partial class Module1
         ToolTipHost* host, 
          char* pszXamlFile, 
          char* pszKey) {
-        ShowToolTipImpl((ToolTipImp*)((long*)(host))[(int)0], pszXamlFile, pszKey);
+        ShowToolTipImpl((ToolTipImp*)((long*)(host))[0], pszXamlFile, pszKey);
     }
 
     internal unsafe static void CloseToolTip(
         ToolTipHost* host, 
         bool bImmediately) {
-        CloseToolTipImpl((ToolTipImp*)((long*)(host))[(int)0], bImmediately);
+        CloseToolTipImpl((ToolTipImp*)((long*)(host))[0], bImmediately);
     }
 
     internal unsafe static void DestructToolTipImp(
@@ -1350,7 +1350,7 @@ internal unsafe partial class Module1
     internal unsafe static VaultHost* ConstructVaultHost(
         VaultHost* host) {
         *((long*)(host)) = 0;
-        vaultImp* imp = ((vaultImp*)(@new((ulong)64)));
+        vaultImp* imp = ((vaultImp*)(@new(64)));
         bool owned = false;
         vaultImp* result;
         try {
@@ -1373,7 +1373,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void DestructVaultHost(
         VaultHost* host) {
-        vaultImp* imp = (vaultImp*)((long*)(host))[(int)0];
+        vaultImp* imp = (vaultImp*)((long*)(host))[0];
         if ((imp != null)) {
             DestructVaultImp(imp);
             delete((void*)(imp));
@@ -1383,13 +1383,13 @@ internal unsafe partial class Module1
 
     internal unsafe static void CreateVaultHost() {
         if ((VaultHostInstance == null)) {
-            VaultHost* host = ((VaultHost*)(@new((ulong)8)));
+            VaultHost* host = ((VaultHost*)(@new(8)));
             bool owned = false;
             VaultHost* result;
             try {
                 if ((host != null)) {
                     *((long*)(host)) = 0;
-                    vaultImp* imp = ((vaultImp*)(@new((ulong)64)));
+                    vaultImp* imp = ((vaultImp*)(@new(64)));
                     bool impOwned = false;
                     vaultImp* impResult;
                     try {
@@ -1426,7 +1426,7 @@ internal unsafe partial class Module1
     internal unsafe static void DestroyVaultHost() {
         VaultHost* host = VaultHostInstance;
         if ((host != null)) {
-            vaultImp* imp = (vaultImp*)((long*)(host))[(int)0];
+            vaultImp* imp = (vaultImp*)((long*)(host))[0];
             if ((imp != null)) {
                 DestructVaultImp(imp);
                 delete((void*)(imp));
@@ -1443,22 +1443,22 @@ internal unsafe partial class Module1
 
     internal unsafe static void VaultLogin(
         VaultHost* host) {
-        VaultLoginImpl((vaultImp*)((long*)(host))[(int)0]);
+        VaultLoginImpl((vaultImp*)((long*)(host))[0]);
     }
 
     internal unsafe static void VaultLogout(
         VaultHost* host) {
-        VaultLogoutImpl((vaultImp*)((long*)(host))[(int)0]);
+        VaultLogoutImpl((vaultImp*)((long*)(host))[0]);
     }
 
     internal unsafe static bool IsVaultLoggedIn(
         VaultHost* host) {
-        return  IsVaultLoggedInImpl((vaultImp*)((long*)(host))[(int)0]);
+        return  IsVaultLoggedInImpl((vaultImp*)((long*)(host))[0]);
     }
 
     internal unsafe static bool IsVaultConnected(
         VaultHost* host) {
-        return  IsVaultConnectedImpl((vaultImp*)((long*)(host))[(int)0]);
+        return  IsVaultConnectedImpl((vaultImp*)((long*)(host))[0]);
     }
 
     internal unsafe static bool VaultCheckIn(
@@ -1467,7 +1467,7 @@ internal unsafe partial class Module1
         long folderId, 
         long attachmentFileId, 
          char* comment) {
-        return  VaultCheckInImpl((vaultImp*)((long*)(host))[(int)0], localFile, folderId, attachmentFileId, comment);
+        return  VaultCheckInImpl((vaultImp*)((long*)(host))[0], localFile, folderId, attachmentFileId, comment);
     }
 
     internal unsafe static char* VaultDownload(
@@ -1475,7 +1475,7 @@ internal unsafe partial class Module1
          char* source, 
          char** result, 
          char* destination) {
-        return  VaultDownloadImpl((vaultImp*)((long*)(host))[(int)0], source, result, destination);
+        return  VaultDownloadImpl((vaultImp*)((long*)(host))[0], source, result, destination);
     }
 
     internal unsafe static bool VaultSelect(
@@ -1483,12 +1483,12 @@ internal unsafe partial class Module1
         int type, 
         long* id, 
          char** path) {
-        return  VaultSelectImpl((vaultImp*)((long*)(host))[(int)0], type, id, path);
+        return  VaultSelectImpl((vaultImp*)((long*)(host))[0], type, id, path);
     }
 
     internal unsafe static char* GetVaultPath(
         VaultHost* host) {
-        return  GetVaultPathImpl((vaultImp*)((long*)(host))[(int)0]);
+        return  GetVaultPathImpl((vaultImp*)((long*)(host))[0]);
     }
 
     internal unsafe static HWND__* GetVaultParentWindow(
@@ -1569,7 +1569,7 @@ internal unsafe partial class Module1
         catch (System.Web.Services.Protocols.SoapException) {
             // If the saveAs file is being saved to root, looking up the old Folder's parent
             // will cause an error, so we look up the root instead.
-            folder = AccessThreadLocalSlotConnection(((ThreadLocalSlot*)(imp))).WebServiceManager.DocumentService.GetFolderById(((long)(1)));
+            folder = AccessThreadLocalSlotConnection(((ThreadLocalSlot*)(imp))).WebServiceManager.DocumentService.GetFolderById(1);
         }
         catch (System.Exception exc) {
             System.Windows.Forms.MessageBox.Show("Vault upload failed. " + exc.Message);
@@ -1819,10 +1819,10 @@ internal unsafe partial class Module1
     internal unsafe static StringToWchar* SetStringToWchar(
         StringToWchar* value, 
         string text) {
-        if ((((long*)(value))[(int)0] != 0)) {
-            System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(((long*)(value))[(int)0]));
+        if ((((long*)(value))[0] != 0)) {
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(((long*)(value))[0]));
         }
-        ((long*)(value))[(int)0] = ((text != null) ? (long)System.Runtime.InteropServices.Marshal.StringToHGlobalUni(text) : 0);
+        ((long*)(value))[0] = ((text != null) ? (long)System.Runtime.InteropServices.Marshal.StringToHGlobalUni(text) : 0);
         return value;
     }
 
@@ -1860,7 +1860,7 @@ internal unsafe partial class Module1
     internal unsafe static void CreateStatusBarHost(
         HWND__* hWndApplicationStatusBar) {
         if ((StatusBarHostInstance == null)) {
-            StatusBarHost* host = ((StatusBarHost*)(@new((ulong)8)));
+            StatusBarHost* host = ((StatusBarHost*)(@new(8)));
             bool owned = false;
             StatusBarHost* result;
             try {
@@ -1897,8 +1897,8 @@ internal unsafe partial class Module1
          char* pszId) {
         string id = new string(pszId);
         Autodesk.Windows.RibbonItem item = null;
-        if (((ribbonBar != null) && (((long*)(ribbonBar))[(int)0] != 0))) {
-            item = FindRibbonBarItem((RibbonBarImp*)((long*)(ribbonBar))[(int)0], id);
+        if (((ribbonBar != null) && (((long*)(ribbonBar))[0] != 0))) {
+            item = FindRibbonBarItem((RibbonBarImp*)((long*)(ribbonBar))[0], id);
         }
         if ((item == null)) {
             item = FindApplicationMenuItem(null, Autodesk.Windows.ComponentManager.ApplicationMenu.MenuContent.Items, id);
@@ -1938,7 +1938,7 @@ internal unsafe partial class Module1
     internal unsafe static RibbonBarHost* ConstructRibbonBarHost(
         RibbonBarHost* host) {
         *((long*)(host)) = 0;
-        RibbonBarImp* imp = ((RibbonBarImp*)(@new((ulong)24)));
+        RibbonBarImp* imp = ((RibbonBarImp*)(@new(24)));
         bool owned = false;
         RibbonBarImp* result;
         try {
@@ -1963,7 +1963,7 @@ internal unsafe partial class Module1
         RibbonBarImp* imp) {
         InitScopeRecord(((ScopeRecord*)(imp)));
         InitContextRecord(((ContextRecord*)(((long)(imp)) + 8)));
-        ((long*)(imp))[(int)2] = 0;
+        ((long*)(imp))[2] = 0;
         SetContextRecordControl(((ContextRecord*)(((long)(imp)) + 8)), new CFDRibbonControl());
         return imp;
     }
@@ -2040,10 +2040,10 @@ internal unsafe partial class Module1
             return;
         }
         HWND__* window = (HWND__*)((void*)(source.Handle));
-        tagRECT* rect = ((tagRECT*)(@new((ulong)16)));
+        tagRECT* rect = ((tagRECT*)(@new(16)));
         GetClientRect(GetParent(window), rect);
-        int width = (((int*)(rect))[(int)2] - ((int*)(rect))[(int)0]);
-        int height = (((int*)(rect))[(int)3] - ((int*)(rect))[(int)1]);
+        int width = (((int*)(rect))[2] - ((int*)(rect))[0]);
+        int height = (((int*)(rect))[3] - ((int*)(rect))[1]);
         delete((void*)(rect));
         MoveWindow(window, 0, 0, width, height, 1);
         GetRibbonBarControl(imp).HostWindowResized(new System.Windows.Size(((width * 96.0) / DpiX), ((height * 96.0) / DpiY)));
@@ -2135,9 +2135,9 @@ internal unsafe partial class Module1
         InitThreadLocalBlock(((ThreadLocalBlock*)(((long)(imp)) + 8)));
         InitModuleBlock(((ModuleBlock*)(((long)(imp)) + 16)));
         InitProcessHandleBlock(((ProcessHandleBlock*)(((long)(imp)) + 24)));
-        ((long*)(imp))[(int)4] = 0;
-        ((long*)(imp))[(int)5] = 0;
-        ((long*)(imp))[(int)6] = 0;
+        ((long*)(imp))[4] = 0;
+        ((long*)(imp))[5] = 0;
+        ((long*)(imp))[6] = 0;
         return imp;
     }
 
