@@ -1,5 +1,5 @@
-// The native types of the module's CAD-model part. The native half is gone: each is an opaque block
-// that the code reaches by pointer and offset, so only its name is declared here.
+// The native types of the module's CAD-model part. Each is an opaque block that the code reaches by
+// pointer and offset, so only its name is declared here.
 internal struct Prop_Part_Base { }
 internal struct Prop_Model_Base { }
 internal struct Prop_Model_Revit { }
