@@ -2646,8 +2646,7 @@ internal partial class Module1
         {
             return false;
         }
-        fread(((void*)(((int)objectProps) + 4)), 4u, 1u, fp);
-        return true;
+        return (fread(((void*)(((int)objectProps) + 4)), 4u, 1u, fp) >= 1u);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool WriteMaterial(Part_Material_CFD* material, _iobuf* fp) {

@@ -72,6 +72,10 @@ public unsafe class CadModelTests
         Assert.False(ReadPartProps((Prop_Part_Base*)Block(4648), fp));
         CloseFile(manager, fp);
         Assert.False(ReadPartProps((Prop_Part_Base*)Block(4648), null));
+        using (var stream = new FileStream(file, FileMode.Open)) stream.SetLength(0);
+        fp = OpenFile(manager, W(file), W("rb"));
+        Assert.False(ReadObjectProps((Prop_Object_Base*)Block(4648), fp));
+        CloseFile(manager, fp);
         File.Delete(file);
     }
 
