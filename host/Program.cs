@@ -103,8 +103,9 @@ internal static unsafe class Program
         foreach (RibbonItem item in menu.MenuContent.RecentDocuments) Console.WriteLine("recent: " + item.Id + " " + item.Text);
         RibbonItem found = FindApplicationMenuItem(null, menu.MenuContent.RecentDocuments, "ID_RecentFile_0");
         Console.WriteLine("find ID_RecentFile_0: " + (found == null ? "(none)" : ((DocumentItem)found).FullName));
+        menu.PlacementRectangle = new System.Windows.Rect(10, 20, 300, 400);
         HideApplicationMenu(host);
-        Console.WriteLine("hidden: exit visible " + menu.ExitButton.IsVisible + ", options visible " + menu.OptionsButton.IsVisible);
+        Console.WriteLine("hidden: exit visible " + menu.ExitButton.IsVisible + ", options visible " + menu.OptionsButton.IsVisible + ", placement " + menu.PlacementRectangle);
         ClearRecentDocuments(host);
         Console.WriteLine("recent after clear: " + menu.MenuContent.RecentDocuments.Count);
         DestroyApplicationMenuHost();
@@ -134,6 +135,8 @@ internal static unsafe class Program
         toolbar.Execute(toolbar.Source.Items[4]);
         Console.WriteLine("application window received: " + ReadMessage((void*)0x500));
         DestroyInfoCenterHost();
+        toolbar.RequestExchangeButtonUrl += (sender, args) => Console.WriteLine("exchange URL after destroy: " + (args.FullUrl ?? "(none)"));
+        toolbar.Execute(toolbar.Source.Items[1]);
         DestroyAirlookManager();
     }
 

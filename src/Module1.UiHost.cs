@@ -299,12 +299,16 @@ internal unsafe partial class Module1
         menu.IsDocumentGroupByButtonVisible = false;
         System.Windows.Rect rectX = menu.PlacementRectangle;
         rectX.X = 0;
+        menu.PlacementRectangle = rectX;
         System.Windows.Rect rectY = menu.PlacementRectangle;
         rectY.Y = 0;
+        menu.PlacementRectangle = rectY;
         System.Windows.Rect rectWidth = menu.PlacementRectangle;
         rectWidth.Width = 0;
+        menu.PlacementRectangle = rectWidth;
         System.Windows.Rect rectHeight = menu.PlacementRectangle;
         rectHeight.Height = 0;
+        menu.PlacementRectangle = rectHeight;
     }
 
     internal unsafe static void LoadApplicationMenuImpl(
@@ -312,8 +316,12 @@ internal unsafe partial class Module1
          char* pszFile) {
         System.Xml.XmlTextReader reader = new System.Xml.XmlTextReader(new string(pszFile));
         reader.XmlResolver = null;
-        Autodesk.Windows.ComponentManager.ApplicationMenu.MenuContent = ((Autodesk.Windows.MenuContent)(System.Windows.Markup.XamlReader.Load((System.Xml.XmlReader)reader)));
-        reader.Close();
+        try {
+            Autodesk.Windows.ComponentManager.ApplicationMenu.MenuContent = ((Autodesk.Windows.MenuContent)(System.Windows.Markup.XamlReader.Load((System.Xml.XmlReader)reader)));
+        }
+        finally {
+            reader.Close();
+        }
     }
 
     internal unsafe static void AddRecentDocumentImpl(
@@ -488,6 +496,7 @@ internal unsafe partial class Module1
     internal unsafe static void DestructInfoCenterImp(
         InfoCenterImp* imp) {
         Autodesk.Windows.ComponentManager.InfoCenterToolBar.InfoToolbarButtonClicked -= new System.EventHandler<Autodesk.Internal.InfoCenter.InfoToolbarItemClickedEventArgs>(ButtonClickedEvent);
+        Autodesk.Windows.ComponentManager.InfoCenterToolBar.RequestExchangeButtonUrl -= new System.EventHandler<Autodesk.Internal.InfoCenter.RequestExchangeButtonUrlEventArgs>(OnRequestAuthorizedURL);
     }
 
     internal unsafe static HWND__* GetInfoCenterWindowImpl(
@@ -1522,7 +1531,7 @@ internal unsafe partial class Module1
     internal unsafe static void VaultLogoutImpl(
         vaultImp* imp) {
         Autodesk.DataManagement.Client.Framework.Vault.Library.ConnectionManager.LogOut(GetThreadLocalSlotConnection(((ThreadLocalSlot*)(imp))));
-        GetThreadLocalSlotConnection(((ThreadLocalSlot*)(imp)));
+        SetThreadLocalSlotConnection(((ThreadLocalSlot*)(imp)), (Autodesk.DataManagement.Client.Framework.Vault.Currency.Connections.Connection)null);
     }
 
     internal unsafe static bool IsVaultLoggedInImpl(
@@ -1989,8 +1998,13 @@ internal unsafe partial class Module1
         }
         System.Xml.XmlTextReader reader = new System.Xml.XmlTextReader(new string(pszFile));
         reader.XmlResolver = null;
-        Autodesk.Windows.RibbonControl ribbon = ((Autodesk.Windows.RibbonControl)(System.Windows.Markup.XamlReader.Load((System.Xml.XmlReader)reader)));
-        reader.Close();
+        Autodesk.Windows.RibbonControl ribbon;
+        try {
+            ribbon = ((Autodesk.Windows.RibbonControl)(System.Windows.Markup.XamlReader.Load((System.Xml.XmlReader)reader)));
+        }
+        finally {
+            reader.Close();
+        }
         CFDRibbonControl control = GetRibbonBarControl(imp);
         System.Collections.Generic.List<Autodesk.Windows.RibbonTab> tabs = new System.Collections.Generic.List<Autodesk.Windows.RibbonTab>(ribbon.Tabs);
         ribbon.Tabs.Clear();

@@ -66,7 +66,9 @@ public unsafe class UiHostTests
         Assert.Equal(second, found.FullName);
         Assert.Equal("study2.cfdst", found.Text);
 
+        menu.PlacementRectangle = new System.Windows.Rect(10, 20, 300, 400);
         HideApplicationMenu(host);
+        Assert.Equal(new System.Windows.Rect(0, 0, 0, 0), menu.PlacementRectangle);
         Assert.False(menu.ExitButton.IsVisible);
         Assert.False(menu.IsDocumentGroupByButtonVisible);
         ClearRecentDocuments(host);
@@ -112,6 +114,10 @@ public unsafe class UiHostTests
         DestroyInfoCenterHost();
         toolbar.Execute(help);
         Assert.Equal("none", ReadMessage((void*)0x2100));
+        string requested = null;
+        toolbar.RequestExchangeButtonUrl += (sender, args) => requested = args.FullUrl;
+        toolbar.Execute(toolbar.Source.Items[1]);
+        Assert.Null(requested);
         DestroyAirlookManager();
     }
 

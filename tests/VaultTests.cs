@@ -79,6 +79,7 @@ public unsafe class VaultTests : IDisposable
         Assert.False(VaultSelect(host, 0, &id, &path));
 
         VaultLogout(host);
+        Assert.Null(Connection);
         Assert.False(IsVaultLoggedIn(host));
         Assert.False(IsVaultConnected(host));
         DeleteVaultSettings((vaultImp*)((long*)host)[0]);
